@@ -1,0 +1,291 @@
+using System;
+using System.Data.SqlClient;
+using System.IO;
+using System.Resources;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using System.Text.RegularExpressions;
+using System.Timers;
+using System.Windows.Forms;
+using CapaNegocio;
+using Microsoft.VisualBasic;
+using Microsoft.VisualBasic.CompilerServices;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using AlriMex;
+
+namespace AlriMex;
+
+public partial class Principal : Form
+{
+	private void BTN_TER_INL_CO_Click(object sender, EventArgs e)
+	{
+		// Expects an F followed by 7 or 8 digits at the end of the text; because the start is not
+		// anchored, leading characters are also accepted, e.g. "XF1234567" matches.
+		Regex regex = new Regex("[F]{1}[0-9]{7,8}$");
+		if (IMP_2.Text == "")
+		{
+			MessageBox.Show("Debe ingresar el importe del Check-Out");
+			IMP_2.Focus();
+			return;
+		}
+		// Only the exact strings "0" and "0.00" are rejected here; other spellings of zero such as
+		// "0.0" pass this check.
+		if ((IMP_2.Text == "0") | (IMP_2.Text == "0.00"))
+		{
+			MessageBox.Show("El importe del Check-Out no puede ser cero, el minimo aceptado es 0.01");
+			IMP_2.Focus();
+			return;
+		}
+		if (NUM_OPE.Text == "")
+		{
+			MessageBox.Show("Debe ingresar el Nº operación");
+			NUM_OPE.Focus();
+			return;
+		}
+		if (CO_NUM_CNTR.Text == "")
+		{
+			MessageBox.Show("Debe ingresar el N° contrato");
+			CO_NUM_CNTR.Focus();
+			return;
+		}
+		if (!regex.IsMatch(CO_NUM_CNTR.Text))
+		{
+			MessageBox.Show("El Nº de contrato: " + CO_NUM_CNTR.Text + " es incorrecto");
+			CO_NUM_CNTR.Focus();
+			return;
+		}
+		if (nAutorizacionTxt.Text == "")
+		{
+			MessageBox.Show("Debe ingresar el N° de autorización");
+			nAutorizacionTxt.Focus();
+			return;
+		}
+		// Keeps the first eight characters, so "F12345678" becomes "F1234567". This runs after the
+		// regex check, and the shortened number is the one charged and recorded.
+		CO_NUM_CNTR.Text = CO_NUM_CNTR.Text.Substring(0, 8);
+		string importe = IMP_2.Text;
+		if (ConfirmaOperacion("Check-out", importe))
+		{
+			string operacion = "3";
+			string data = "MXN";
+			// A non-empty result from CobrarConInalambrica is treated as approval; the approved
+			// details are then read from Program.sJson, not from the returned string.
+			if (CobrarConInalambrica(operacion, "", CO_NUM_CNTR.Text, NUM_OPE.Text, nAutorizacionTxt.Text, IMP_2.Text.Replace(",", ""), data, "0").Length > 0)
+			{
+				JObject jObject = JObject.Parse(Program.sJson);
+				txtDisplay2.Text = "Aprobado\r\nNOperacion = " + jObject["num_operacion"]!.ToString() + "\r\nNAutorizacion = " + jObject["num_autorizacion"]!.ToString() + "\r\nAidLabel = " + jObject["tipo_tarjeta"]!.ToString();
+				Program.h_autorizacion = jObject["num_autorizacion"]!.ToString();
+				Program.h_importe = IMP_2.Text;
+				// Recording is tried up to three times: the second call runs only if the first
+				// returns false, and the third only if both fail. The third result is not checked,
+				// so the flow continues to invoicing either way.
+				if (!RegistraMovimiento(NUM_OPE.Text, IMP_2.Text, jObject["num_operacion"]!.ToString(), Program.h_autorizacion, CO_NUM_CNTR.Text, "3", "", "", 0, "", "", "", data) && !RegistraMovimiento(NUM_OPE.Text, IMP_2.Text, jObject["num_operacion"]!.ToString(), Program.h_autorizacion, CO_NUM_CNTR.Text, "3", "", "", 0, "", "", "", data))
+				{
+					RegistraMovimiento(NUM_OPE.Text, IMP_2.Text, jObject["num_operacion"]!.ToString(), Program.h_autorizacion, CO_NUM_CNTR.Text, "3", "", "", 0, "", "", "", data);
+				}
+				SET_AUT_PPL(jObject["num_autorizacion"]!.ToString());
+				Program.ncontrato = CO_NUM_CNTR.Text;
+				Program.id_lote_dev_aut = 0;
+				if (!Program.ModoPruebas)
+				{
+					Program.FacturaOK = false;
+					// The invoice dialog is shown again and again until it sets Program.FacturaOK;
+					// closing it without success reopens it, so an approved charge cannot leave
+					// this screen uninvoiced.
+					while (!Program.FacturaOK)
+					{
+						Program.fe_es_cierre = "S";
+						Program.fe_importe = "0";
+						Program.num_operacion = jObject["num_operacion"]!.ToString();
+						Program.ValidaDepositoGarantiaEnFact = false;
+						FacturarN facturarN = new FacturarN();
+						facturarN.ShowDialog();
+					}
+					// The lot id is set to 0 just before it is tested, so the automatic-refund
+					// branch below cannot run as written.
+					Program.id_lote_dev_aut = 0;
+					if (Program.id_lote_dev_aut > 0)
+					{
+						MessageBox.Show("A continuación se procesarán las devoluciones automáticas de la renta.");
+						PROC_LOT_DEV(Program.id_lote_dev_aut.ToString(), Program.ncontrato);
+					}
+				}
+				EMP_SUC_NAME.Text = Program.EmpresaNombre + " (" + Program.SucursalNombre + ")";
+			}
+		}
+	}
+
+	private void BTN_TER_INL_DEV_Click(object sender, EventArgs e)
+	{
+		if (NUM_CNTR_DG.Text == "")
+		{
+			MessageBox.Show("Debe ingresar el N° contrato");
+			NUM_CNTR_DG.Focus();
+			return;
+		}
+		if (IMP_5.Text == "")
+		{
+			MessageBox.Show("Debe ingresar el importe de la devolución");
+			IMP_5.Focus();
+			return;
+		}
+		if (NUM_OPE_3.Text == "")
+		{
+			MessageBox.Show("Debe ingresar el Nº operación");
+			NUM_OPE_3.Focus();
+			return;
+		}
+		if (REF_3.Text == "")
+		{
+			MessageBox.Show("Debe ingresar el N° autorización");
+			REF_3.Focus();
+			return;
+		}
+		// An empty result means the deposit refund did not validate; otherwise the result is
+		// pipe-separated, with the name first and the contract's operation number second.
+		string text = ValidaDevDepGar(NUM_OPE_3.Text, "", IMP_5.Text);
+		if (text != "")
+		{
+			string importe = IMP_5.Text;
+			if (ConfirmaOperacion("Devolución de depósito en garantía", importe))
+			{
+				char[] separator = "|".ToCharArray();
+				string[] array = text.Split(separator);
+				// Indexing assumes at least two fields; a result without a pipe would throw here.
+				string name = array[0];
+				string num_operacion = array[1];
+				string operacion = "6";
+				string data = "MXN";
+				if (CobrarConInalambrica(operacion, "", NUM_CNTR_DG.Text, NUM_OPE_3.Text, REF_3.Text, IMP_5.Text.Replace(",", ""), data, "0").Length > 0)
+				{
+					JObject jObject = JObject.Parse(Program.sJson);
+					txtDisplay2.Text = "Aprobado\r\nNOperacion = " + jObject["num_operacion"]!.ToString() + "\r\nNAutorizacion = " + jObject["num_autorizacion"]!.ToString() + "\r\nAidLabel = " + jObject["tipo_tarjeta"]!.ToString();
+					if (!RegistraMovimiento(NUM_OPE_3.Text + "-" + REF_3.Text, IMP_5.Text, jObject["num_operacion"]!.ToString(), jObject["num_autorizacion"]!.ToString(), num_operacion, "6", "", "", 0, "", "", name, data) && !RegistraMovimiento(NUM_OPE_3.Text + "-" + REF_3.Text, IMP_5.Text, jObject["num_operacion"]!.ToString(), jObject["num_autorizacion"]!.ToString(), num_operacion, "6", "", "", 0, "", "", name, data))
+					{
+						RegistraMovimiento(NUM_OPE_3.Text + "-" + REF_3.Text, IMP_5.Text, jObject["num_operacion"]!.ToString(), jObject["num_autorizacion"]!.ToString(), num_operacion, "6", "", "", 0, "", "", name, data);
+					}
+					SET_AUT_PPL(jObject["num_autorizacion"]!.ToString());
+					// For deposit refunds, the contract used for invoicing is the operation number
+					// returned by validation, not the text typed into NUM_CNTR_DG.
+					Program.ncontrato = num_operacion;
+					if (!Program.ModoPruebas)
+					{
+						Program.FacturaOK = false;
+						while (!Program.FacturaOK)
+						{
+							Program.fe_es_cierre = "S";
+							Program.fe_importe = "0";
+							Program.ValidaDepositoGarantiaEnFact = false;
+							FacturarN facturarN = new FacturarN();
+							facturarN.ShowDialog();
+						}
+					}
+					EMP_SUC_NAME.Text = Program.EmpresaNombre + " (" + Program.SucursalNombre + ")";
+				}
+			}
+		}
+	}
+
+	private void BTN_TER_INL_CNC_Click(object sender, EventArgs e)
+	{
+		if (CAT_NUM_OPE.Text == "")
+		{
+			MessageBox.Show("Debe ingresar el Nº operación");
+			return;
+		}
+		if (CAT_IMP.Text == "")
+		{
+			MessageBox.Show("Debe ingresar el importe");
+			return;
+		}
+		if (CAT_NUM_AUT.Text == "")
+		{
+			MessageBox.Show("Debe ingresar el N° autorización");
+			return;
+		}
+		if (CAT_REF.Text == "")
+		{
+			MessageBox.Show("Debe ingresar la referencia");
+			return;
+		}
+		if (PWD_DEV.Text == "")
+		{
+			MessageBox.Show("Debe ingresar la contraseña");
+			return;
+		}
+		// The charge runs only after the password check passes. Empty fields above return without
+		// moving focus, unlike the other buttons.
+		if (ValidaPwdDevCAT(PWD_DEV.Text))
+		{
+			string importe = CAT_IMP.Text;
+			if (ConfirmaOperacion("Cancelación/Devolución", importe))
+			{
+				string operacion = "6";
+				string data = "MXN";
+				if (CobrarConInalambrica(operacion, "", CAT_REF.Text, CAT_NUM_OPE.Text, CAT_NUM_AUT.Text, CAT_IMP.Text.Replace(",", ""), data, "0").Length > 0)
+				{
+					JObject jObject = JObject.Parse(Program.sJson);
+					txtDisplay2.Text = "Aprobado\r\nNOperacion = " + jObject["num_operacion"]!.ToString() + "\r\nNAutorizacion = " + jObject["num_autorizacion"]!.ToString() + "\r\nAidLabel = " + jObject["tipo_tarjeta"]!.ToString();
+					// Cancellations are recorded with an empty contract, and this method never
+					// opens the invoice dialog.
+					Program.ncontrato = "";
+					if (!RegistraMovimiento(CAT_REF.Text, CAT_IMP.Text, jObject["num_operacion"]!.ToString(), jObject["num_autorizacion"]!.ToString(), Program.ncontrato, "6", "", "", 0, "", "", "", data) && !RegistraMovimiento(CAT_REF.Text, CAT_IMP.Text, jObject["num_operacion"]!.ToString(), jObject["num_autorizacion"]!.ToString(), Program.ncontrato, "6", "", "", 0, "", "", "", data))
+					{
+						RegistraMovimiento(CAT_REF.Text, CAT_IMP.Text, jObject["num_operacion"]!.ToString(), jObject["num_autorizacion"]!.ToString(), Program.ncontrato, "6", "", "", 0, "", "", "", data);
+					}
+					SET_AUT_PPL(jObject["num_autorizacion"]!.ToString());
+				}
+			}
+		}
+	}
+
+	private void BTN_SEL_PAT_Click(object sender, EventArgs e)
+	{
+		FolderBrowserDialog folderBrowserDialog = new FolderBrowserDialog();
+		if (folderBrowserDialog.ShowDialog() == DialogResult.OK && !string.IsNullOrWhiteSpace(folderBrowserDialog.SelectedPath))
+		{
+			PAT_CARS.Text = folderBrowserDialog.SelectedPath;
+			setDirectorioContratos(folderBrowserDialog.SelectedPath);
+		}
+	}
+
+	private void setDirectorioContratos(string nuevoPath)
+	{
+		// The in-memory path is updated before the write, so it stays in effect for this session
+		// even if saving the file fails.
+		Program.dcontratos = nuevoPath;
+		// The folder is stored in OS_Dcontratos.txt under the user's roaming ApplicationData, so
+		// the choice is kept per Windows user.
+		string path = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "OS_Dcontratos.txt");
+		try
+		{
+			// StreamWriter replaces any existing content, so the file only ever holds the last
+			// chosen folder.
+			StreamWriter streamWriter = new StreamWriter(path);
+			streamWriter.Write(nuevoPath);
+			streamWriter.Close();
+		}
+		catch (Exception ex)
+		{
+			// Write errors are caught and the message is not shown, so the user gets no sign that
+			// the folder was not saved.
+			string message = ex.Message;
+		}
+	}
+
+	private void upd_PAT_CARS_Click(object sender, EventArgs e)
+	{
+		PAT_CARS.Text = Program.dcontratos;
+	}
+
+	protected override void Dispose(bool disposing)
+	{
+		if (disposing && components != null)
+		{
+			components.Dispose();
+		}
+		base.Dispose(disposing);
+	}
+
+}
