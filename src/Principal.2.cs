@@ -9,63 +9,6 @@ namespace AlriMex
     public partial class Principal : Form
     {
 
-        private string VComercio;
-        private string VCliente;
-
-        private System.Windows.Forms.Timer tmrDisplay;
-
-        public System.Windows.Forms.TextBox NUM_OPE;
-        private System.Windows.Forms.TextBox IMP_2;
-
-        private System.Windows.Forms.TextBox txtDisplay2;
-        private System.Windows.Forms.Button BTN_VOU_2;
-        private System.Windows.Forms.TextBox TxtVoucher2;
-        private System.Windows.Forms.TextBox TxtVoucher3;
-        private System.Windows.Forms.Button BTN_VOU_3;
-        private System.Windows.Forms.TextBox txtDisplay3;
-        public System.Windows.Forms.TextBox NUM_OPE_2;
-
-        private System.Windows.Forms.TextBox IMP_3;
-
-        private System.Windows.Forms.TextBox TxtVoucher4;
-        public System.Windows.Forms.TextBox txtMerchant2;
-        private System.Windows.Forms.TextBox txtOperType2;
-        private System.Windows.Forms.ComboBox cbxType2;
-        private System.Windows.Forms.Button BTN_VOU_4;
-        private System.Windows.Forms.Button BTN_COB_2;
-        private System.Windows.Forms.Button BTN_CNC_LEE_2;
-        private System.Windows.Forms.Button BTN_LEE_2;
-        private System.Windows.Forms.TextBox txtDisplay4;
-        private System.Windows.Forms.TextBox NumTdc2;
-        private System.Windows.Forms.TextBox NomTdc2;
-        private System.Windows.Forms.ComboBox Mes2;
-        private System.Windows.Forms.ComboBox Anio2;
-        private System.Windows.Forms.TextBox IMP_4;
-        private System.Windows.Forms.TextBox REF_2;
-        private System.Windows.Forms.TextBox txtDisplay5;
-        public System.Windows.Forms.TextBox NUM_OPE_3;
-        private System.Windows.Forms.TextBox IMP_5;
-        private System.Windows.Forms.TextBox TxtVoucher5;
-        private System.Windows.Forms.Button BTN_VOU_5;
-        private System.Windows.Forms.TextBox REF_3;
-        public System.Windows.Forms.TextBox NUM_OPE_4;
-        private System.Windows.Forms.TextBox TxtVoucher6;
-        private System.Windows.Forms.TextBox txtCvvAmex;
-        private RadioButton CLO;
-        private RadioButton PRE_PAG;
-        private Label EMP_SUC_NAME;
-        private RadioButton DEP_GAR;
-        private TextBox DG_NUM_TAR_CNF;
-        private TextBox DG_NUM_TAR;
-        private RadioButton CHG_FOR_PAG;
-        private TextBox NUM_CNTR_DG;
-        private TextBox NUM_CNTR_V;
-        private TextBox NUM_CNTR_REA;
-
-        private string XML;
-        private string cvvAmex;
-        private string numeroTarjeta;
-        private string nombreTarjeta;
 
         /// <summary>
         /// Handles the terminal response for the operation recorded as type "3" against the given

@@ -14,7 +14,6 @@ using System.Text.RegularExpressions;
 using System.Globalization;
 using System.Xml.Serialization;
 using System.Text;
-using MITEncrypt;
 using iTextSharp.text.pdf;
 using Microsoft.VisualBasic;
 

@@ -13,7 +13,7 @@ namespace AlriMex
 {
 	public class frmLogin : Form
 	{
-		private frmPrincipal frmprincipal = new frmPrincipal();
+		private Principal frmprincipal = new Principal();
 
 		private string Url;
 
@@ -235,7 +235,7 @@ namespace AlriMex
 			GetModoPruebas();
 			if (Program.ModoPruebas)
 			{
-				Program.servidor = "https://c8.velneo.com:4242/api_rental/";
+				Program.servidor = Properties.Settings.Default.ServidorPruebas;
 				Program.token_servicios = "TEST_SERVICE_TOKEN";
 				Program.token_servicios_inalambrica = "TEST_WIRELESS_SERVICE_TOKEN";
 				LBL_MOD_PRU.Visible = true;
@@ -347,7 +347,7 @@ namespace AlriMex
 		{
 			try
 			{
-				HttpWebRequest httpWebRequest = (HttpWebRequest)WebRequest.Create("https://oblabex.example/webservices/hcservicios.php");
+				HttpWebRequest httpWebRequest = (HttpWebRequest)WebRequest.Create(Properties.Settings.Default.ServidorConsulta);
 				httpWebRequest.Method = "POST";
 				byte[] bytes = Encoding.UTF8.GetBytes("hcparametros=" + HttpUtility.UrlEncode("{\"token\":\"API_TOKEN\"}"));
 				httpWebRequest.ContentType = "application/x-www-form-urlencoded";
@@ -367,12 +367,12 @@ namespace AlriMex
 					return result;
 				}
 				MessageBox.Show(text2);
-				return "203.0.113.10";
+				return Properties.Settings.Default.ServidorDefecto;
 			}
 			catch
 			{
 				MessageBox.Show("Ocurrió un problema al tratar de establecer la conexión con el servicio, se utiliza servidor por defecto.");
-				return "203.0.113.10";
+				return Properties.Settings.Default.ServidorDefecto;
 			}
 		}
 

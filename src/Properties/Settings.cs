@@ -15,5 +15,37 @@ namespace AlriMex.Properties {
                 return defaultInstance;
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("https://oblabex.example/webservices/hcservicios.php")]
+        public string ServidorConsulta {
+            get {
+                return ((string)(this["ServidorConsulta"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("203.0.113.10")]
+        public string ServidorDefecto {
+            get {
+                return ((string)(this["ServidorDefecto"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("https://c8.velneo.com:4242/api_rental/")]
+        public string ServidorPruebas {
+            get {
+                return ((string)(this["ServidorPruebas"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("https://oblabex.example/webservices/")]
+        public string ServidorDocumentos {
+            get {
+                return ((string)(this["ServidorDocumentos"]));
+            }
+        }
     }
 }
