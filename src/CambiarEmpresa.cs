@@ -61,9 +61,9 @@ namespace AlriMex
 
         /// <summary>
         /// Only the first line of the file is read. A missing or unreadable file gives "0||", which
-        /// parses as zero records.
+        /// parses as zero records. Principal also reads it, to hide its company-change button.
         /// </summary>
-        private string GetLocaciones()
+        internal static string GetLocaciones()
         {
             string carpeta = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "OS_locaciones.txt");
             string locaciones = "";

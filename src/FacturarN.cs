@@ -39,6 +39,20 @@ namespace AlriMex
             InitializeComponent();
         }
 
+        /// <summary>
+        /// Closing without an invoice shows InformaFactura: "Generar Factura" goes back to the
+        /// caller's invoice loop, "No Facturar" records the reason and sets FacturaOK, ending it.
+        /// </summary>
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            base.OnFormClosed(e);
+            if (!Program.FacturaOK)
+            {
+                InformaFactura frmInf = new InformaFactura();
+                frmInf.ShowDialog();
+            }
+        }
+
         private void BTN_GEN_FAC_Click(object sender, EventArgs e)
         {
             bool Validado = true;
@@ -210,7 +224,7 @@ namespace AlriMex
                         }
                     }
 
-                    if ((TIP_PROC_ID == "1" && (TIP_COMI_ID == "1" || TIP_COMI_ID == "3")) || TIP_PROC_ID != "1")
+                    if ((TIP_PROC_ID == "1" && (TIP_COMI_ID == "2" || TIP_COMI_ID == "3")) || TIP_PROC_ID != "1")
                     {
                         // The state key depends on the position of the item in ENT, not on its
                         // text. Index 13, "Ciudad de México", maps to DIF, and index 1, "Baja

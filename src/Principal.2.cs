@@ -337,8 +337,8 @@ namespace AlriMex
                 }
                 else
                 {
-                    txtDisplay4.Text = "DescError = " + Program.cpIntegraEMV.chkPp_CdError() + "\r\n" +
-                                        "CodError =  " + Program.cpIntegraEMV.chkPp_DsError();
+                    txtDisplay4.Text = "DescError = " + Program.cpIntegraEMV.chkPp_DsError() + "\r\n" +
+                                        "CodError =  " + Program.cpIntegraEMV.chkPp_CdError();
                     LecturaNoCorrecta2();
                 }
             }
@@ -419,13 +419,12 @@ namespace AlriMex
                     tdcValida = ValidaNumTarLN(DG_NUM_TAR.Text);
                     if (tdcValida)
                     {
-                        // If the operator answers No, tdcValida stays true. The operation-type
-                        // confirmation that follows is then the only thing that can still stop the
-                        // read.
+                        // If the operator answers No, the card is refused and nothing is read or
+                        // charged.
                         if (MessageBox.Show("¿El N° de tarjeta es correcto?" + "\n\n" +
-                                      spaces, "OblaBex PcPay", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                                      spaces, "OblaBex PcPay", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
                         {
-                            tdcValida = true;
+                            tdcValida = false;
                         }
                     }
                 }
@@ -491,7 +490,7 @@ namespace AlriMex
             txtDisplay4.Text = "";
             // The CVV is copied into a field before the charge, because EjecutaCobroBanda1 reads
             // that field rather than the text box.
-            cvvAmex = txtCvvAmex.Text;
+            cvvAmex = txtCvvAmex2.Text;
             EjecutaCobroBanda1();
             switch (Program.cpIntegraEMV.getRspDsResponse()) 
             {

@@ -351,7 +351,7 @@ namespace AlriMex
           EMP_SUC_NAME.Text = Program.EmpresaNombre + " (" + Program.SucursalNombre + ")";
           // GetLocaciones returns pipe-separated values. A first field of "0" hides the
           // company-change button.
-          String rsp = GetLocaciones();
+          String rsp = CambiarEmpresa.GetLocaciones();
           char[] delimiters = new char[] {'|'};
           String[] splitValues = rsp.Split(delimiters);
           if (splitValues[0] == "0")
@@ -469,6 +469,21 @@ namespace AlriMex
             Program.Points2 = Program.cpIntegraEMV.dbgGetPoints2();
             Program.PayNoPain = Program.cpIntegraEMV.dbgGetActivaCupones();
             Program.CSVAmexenBanda = "";
+        }
+
+        /// <summary>
+        /// Shows the terminal's brand, serial and whether it has a printer on the configuration tab.
+        /// </summary>
+        private void infoTerminal()
+        {
+            TxtPinPad.Text = "Marca: " + Program.cpIntegraEMV.chkPp_Trademark() + "\r\n" +
+                             "Serie: " + Program.cpIntegraEMV.chkPp_Serial() + "\r\n" +
+                             "Impresora: " + (Program.cpIntegraEMV.chkPp_Printer() == "1" ? "Sí" : "No");
+        }
+
+        private void cmdSetTime_Click(object sender, EventArgs e)
+        {
+            Program.cpIntegraEMV.dbgSetTimeOut(txtTimeOut.Text);
         }
 
         /// <summary>
@@ -615,6 +630,32 @@ namespace AlriMex
         }
 
         /// <summary>
+        /// Checks the MOTO check-in before it is sent: expiry chosen, a merchant found for the card
+        /// by NUM_TAR_Leave and a valid card number; then the operator confirms. Each refusal
+        /// tells the operator why.
+        /// </summary>
+        private bool validaMOTOcheckin()
+        {
+            if (MES_VNC.Text == "" || AÑO_VNC.Text == "")
+            {
+                MessageBox.Show("Debe seleccionar la fecha de vencimiento");
+                return false;
+            }
+            if (txtMerchant3.Text == "")
+            {
+                MessageBox.Show("Debe ingresar correctamente el número de tarjeta");
+                NUM_TAR.Focus();
+                return false;
+            }
+            if (!ValidaNumTarLN(NUM_TAR.Text))
+            {
+                NUM_TAR.Focus();
+                return false;
+            }
+            return ConfirmaOperacion("Check-in", MOTO_IMP.Text);
+        }
+
+        /// <summary>
         /// The currency is always sent as "MXN" here. The merchant is the one that NUM_TAR_Leave
         /// chose from the card number.
         /// </summary>
@@ -649,6 +690,165 @@ namespace AlriMex
         {
             imprVoucher7();
         }  
+
+        /// <summary>
+        /// MOTO sale of tab 9: BTN_COB_MOTO_Click with the tab-9 fields, sent as a MOTO sale. The
+        /// movement type comes from the four options as in BTN_COB_2_Click (prepayment 4, sale 5,
+        /// deposit 7, payment change 8), and a sale is invoiced as there.
+        /// </summary>
+        private void BTN_COB_MOTO2_Click(object sender, EventArgs e)
+        {
+            string sntipo = "";
+            string operacion = "";
+            if (PRE_PAG2.Checked)
+            {
+                sntipo = "4";
+                operacion = "Prepago";
+            }
+            else if (CLO2.Checked)
+            {
+                sntipo = "5";
+                operacion = "Venta";
+            }
+            else if (DEP_GAR2.Checked)
+            {
+                sntipo = "7";
+                operacion = "Depósito en garantía";
+            }
+            else if (CHG_FOR_PAG2.Checked)
+            {
+                sntipo = "8";
+                operacion = "Cambio de forma de pago";
+            }
+
+            if (MOTO_IMP2.Text == "" || NAME_TAR2.Text == "" || NUM_TAR2.Text == "" || COD_SEG2.Text == "" || MES_VNC2.Text == "" || AÑO_VNC2.Text == "")
+            {
+                MessageBox.Show("Ingrese la información solicitada");
+            }
+            else if (NUM_CNTR_VM.Text == "" && Program.id_apertura == 0)
+            {
+                MessageBox.Show("Debe ingresar el N° contrato");
+                NUM_CNTR_VM.Focus();
+            }
+            else if (txtMerchant4.Text == "")
+            {
+                MessageBox.Show("Debe ingresar correctamente el número de tarjeta");
+                NUM_TAR2.Focus();
+            }
+            else if (ValidaNumTarLN(NUM_TAR2.Text) && ConfirmaOperacion(operacion, MOTO_IMP2.Text))
+            {
+                if (MOTO_REF2.Text == "")
+                {
+                    MOTO_REF2.Text = ObtenerReferencia().Split('|')[0];
+                }
+                BTN_COB_MOTO2.Enabled = false;
+                BTN_VOU_MOTO2.Enabled = false;
+                TxtVoucher9.Text = "";
+                txtDisplay9.Text = "";
+                Program.cpIntegraEMV.sndVtaMOTO(Program.User, Program.Pass, Program.SucursalNombre, Program.Company, 
+                Program.Branch, Program.Country, txtMerchant4.Text, MOTO_REF2.Text, 
+                txtOperType4.Text, MOTO_IMP2.Text.Replace(",", ""), "MXN", cbxType4.Text, NAME_TAR2.Text, NUM_TAR2.Text, 
+                MES_VNC2.Text, AÑO_VNC2.Text, COD_SEG2.Text);
+                switch (Program.cpIntegraEMV.getRspDsResponse())
+                {
+                    case "approved":
+                        txtDisplay9.Text = Program.cpIntegraEMV.getRspDsResponse() + "\r\nNOperacion = " +
+                        Program.cpIntegraEMV.getRspOperationNumber() + "\r\nNAutorizacion = " +
+                        Program.cpIntegraEMV.getRspAuth() + "\r\nCDResp = " +
+                        Program.cpIntegraEMV.getRspCdResponse() + "\r\nRef = " +
+                        Program.cpIntegraEMV.getTx_Reference();
+
+                        TxtVoucher9.Text = Program.cpIntegraEMV.getRspVoucher();
+                        string sMoneda = "MXN";
+                        if (TxtVoucher9.Text.IndexOf(" USD") > 0)
+                        {
+                            sMoneda = "USD";
+                        }
+                        BTN_VOU_MOTO2_Click(sender, e);
+                        numeroTarjeta = NUM_TAR2.Text;
+                        NUM_TAR2.Text = "";
+                        MES_VNC2.SelectedIndex = -1;
+                        AÑO_VNC2.SelectedIndex = -1;
+                        nombreTarjeta = NAME_TAR2.Text;
+                        NAME_TAR2.Text = "";
+                        COD_SEG2.Text = "";
+                        cbxType4.SelectedIndex = 0;
+                        BTN_VOU_MOTO2.Enabled = true;
+
+                        if (Program.id_apertura > 0)
+                        {
+                            AddOperacionJson(MOTO_REF2.Text, MOTO_IMP2.Text, Program.cpIntegraEMV.getRspOperationNumber(), Program.cpIntegraEMV.getRspAuth(), sntipo, numeroTarjeta, nombreTarjeta, Program.cpIntegraEMV.getRspDsMerchant(), Program.cpIntegraEMV.getRspAppidlabel(), sMoneda);
+                        }
+                        else if (RegistraMovimiento(MOTO_REF2.Text, MOTO_IMP2.Text, Program.cpIntegraEMV.getRspOperationNumber(), Program.cpIntegraEMV.getRspAuth(), NUM_CNTR_VM.Text, sntipo, numeroTarjeta, nombreTarjeta, 0, Program.cpIntegraEMV.getRspDsMerchant(), Program.cpIntegraEMV.getRspAppidlabel(), "", sMoneda) == false)
+                        {
+                            if (RegistraMovimiento(MOTO_REF2.Text, MOTO_IMP2.Text, Program.cpIntegraEMV.getRspOperationNumber(), Program.cpIntegraEMV.getRspAuth(), NUM_CNTR_VM.Text, sntipo, numeroTarjeta, nombreTarjeta, 0, Program.cpIntegraEMV.getRspDsMerchant(), Program.cpIntegraEMV.getRspAppidlabel(), "", sMoneda) == false)
+                            {
+                                RegistraMovimiento(MOTO_REF2.Text, MOTO_IMP2.Text, Program.cpIntegraEMV.getRspOperationNumber(), Program.cpIntegraEMV.getRspAuth(), NUM_CNTR_VM.Text, sntipo, numeroTarjeta, nombreTarjeta, 0, Program.cpIntegraEMV.getRspDsMerchant(), Program.cpIntegraEMV.getRspAppidlabel(), "", sMoneda);
+                            }
+                        }
+                        SET_AUT_PPL(Program.cpIntegraEMV.getRspAuth());
+
+                        if (!Program.ModoPruebas && sntipo == "5" && Program.id_apertura == 0)
+                        {
+                            Program.ncontrato = NUM_CNTR_VM.Text;
+                            Program.id_lote_dev_aut = 0;
+                            Program.FacturaOK = false;
+                            while (Program.FacturaOK == false)
+                            {
+                                Program.fe_es_cierre = "N";
+                                Program.fe_importe = MOTO_IMP2.Text;
+                                Program.num_operacion = Program.cpIntegraEMV.getRspOperationNumber();
+                                Program.ValidaDepositoGarantiaEnFact = false;
+                                FacturarN fncfac = new FacturarN();
+                                fncfac.ShowDialog();
+                            }
+                            EMP_SUC_NAME.Text = Program.EmpresaNombre + " (" + Program.SucursalNombre + ")";
+                        }
+                        break;
+
+                    case "denied":
+                        txtDisplay9.Text = Program.cpIntegraEMV.getRspDsResponse() + "\r\nNOperacion = " +
+                        Program.cpIntegraEMV.getRspOperationNumber() + "\r\nCDResp = " +
+                        Program.cpIntegraEMV.getRspCdResponse() + "\r\nRef = " +
+                        Program.cpIntegraEMV.getTx_Reference() + "\r\n" +
+                        Program.cpIntegraEMV.getRspFriendlyResponse();
+                        BTN_VOU_MOTO2.Enabled = true;
+                        break;
+
+                    case "error":
+                        txtDisplay9.Text = Program.cpIntegraEMV.getRspDsResponse() + "\r\nDescError = " +
+                        Program.cpIntegraEMV.getRspDsError() + "\r\nCodError =  " +
+                        Program.cpIntegraEMV.getRspCdError() + "\r\n" +
+                        Program.cpIntegraEMV.getRspFriendlyResponse();
+                        BTN_VOU_MOTO2.Enabled = true;
+                        break;
+
+                    default:
+                        NUM_TAR2.Text = "";
+                        MES_VNC2.SelectedIndex = -1;
+                        AÑO_VNC2.SelectedIndex = -1;
+                        NAME_TAR2.Text = "";
+                        COD_SEG2.Text = "";
+                        txtDisplay9.Text = "Ocurrio un problema de conexion: " + Program.cpIntegraEMV.getRspDsError();
+                        BTN_VOU_MOTO2.Enabled = true;
+                        break;
+                }
+                XML = Program.cpIntegraEMV.getRspXML();
+            }
+            BTN_COB_MOTO2.Enabled = true;
+        }
+
+        private void BTN_VOU_MOTO2_Click(object sender, EventArgs e)
+        {
+            if (Program.cpIntegraEMV.chkPp_Printer() == "1")
+            {
+                Program.cpIntegraEMV.dbgPrintVoucher(TxtVoucher9.Text);
+            }
+            else
+            {
+                MessageBox.Show("La operación ha sido realizada con éxito, sin embargo no se ha detectado ninguna terminal para realizar la impresión, tome nota del N° de operación para realizar la reimpresión del comprobante.");
+            }
+        }
 
         /// <summary>
         /// Records a charge with the back office. It returns false on any failure so the caller can
@@ -810,6 +1010,257 @@ namespace AlriMex
             }
         }
 
+        /// <summary>
+        /// Looks up the check-in of the operation number on the check-out tab: its contract goes
+        /// into the contract box and its HTML is shown.
+        /// </summary>
+        private void BTN_WEB_SQL_Click(object sender, EventArgs e)
+        {
+            string contrato = ConsultaContratoCheckIn(NUM_OPE.Text);
+            if (contrato != "")
+            {
+                CO_NUM_CNTR.Text = contrato;
+                string html = ConsultaCheckIn(NUM_OPE.Text);
+                if (html != "")
+                {
+                    frmXML frmHtml = new frmXML();
+                    frmHtml.TxtXML.Text = html;
+                    frmHtml.ShowDialog();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Asks the back office for the card's type ("DEBIT" for a debit card). It returns an
+        /// empty string after showing a message when the service fails or answers with a status
+        /// other than 200.
+        /// </summary>
+        private string ValidaTarjetaWS(string NUM_TAR)
+        {
+            try
+            {
+                String ServiceUrl = Program.servidor + "API_PCP_TIP_TAR";
+                HttpWebRequest req = (HttpWebRequest)WebRequest.Create(ServiceUrl);
+                req.Method = "POST";
+                byte[] reqDataBytes = Encoding.UTF8.GetBytes("EMP=" + Program.Empresa.ToString() + "&NUM_TAR=" + HttpUtility.UrlEncode(NUM_TAR));
+                req.ContentType = "application/x-www-form-urlencoded";
+                req.ContentLength = reqDataBytes.Length;
+                Stream st = req.GetRequestStream();
+                st.Write(reqDataBytes, 0, reqDataBytes.Length);
+                st.Close();
+
+                StreamReader sr = new StreamReader(
+                ((HttpWebResponse)req.GetResponse()).GetResponseStream(), Encoding.UTF8);
+
+                string rsp = sr.ReadToEnd();
+
+                sr.Close();
+
+                JObject rspJson = JObject.Parse(rsp);
+                int est = int.Parse(((JValue)rspJson["estado"]).ToString());
+                string msg = ((JValue)rspJson["mensaje"]).ToString();
+
+                if (est == 200)
+                {
+                    return (((JValue)rspJson["tipo_tarjeta"]).ToString());
+                }
+                else
+                {
+                    MessageBox.Show(msg);
+                    return ("");
+                }
+            }
+            catch
+            {
+                MessageBox.Show("Ocurrió un problema al tratar de establecer la conexión con el servicio, intente mas tarde.");
+                return ("");
+            }
+        }
+
+        /// <summary>
+        /// Asks the back office whether the operation is a guarantee deposit that can be refunded
+        /// for that amount. It returns "id_movimiento|contrato" of the deposit, or an empty string
+        /// after showing the service's message.
+        /// </summary>
+        private string ValidaDevDepGar(string NUM_OPE, string P2, string IMP)
+        {
+            try
+            {
+                String ServiceUrl = Program.servidor + "API_PCP_VAL_DEV_DG";
+                HttpWebRequest req = (HttpWebRequest)WebRequest.Create(ServiceUrl);
+                req.Method = "POST";
+                byte[] reqDataBytes = Encoding.UTF8.GetBytes("EMP=" + Program.Empresa.ToString() + "&NUM_OPE=" + NUM_OPE + "&P2=" + P2 + "&IMP=" + IMP.Replace(",", ""));
+                req.ContentType = "application/x-www-form-urlencoded";
+                req.ContentLength = reqDataBytes.Length;
+                Stream st = req.GetRequestStream();
+                st.Write(reqDataBytes, 0, reqDataBytes.Length);
+                st.Close();
+
+                StreamReader sr = new StreamReader(
+                ((HttpWebResponse)req.GetResponse()).GetResponseStream(), Encoding.UTF8);
+
+                string rsp = sr.ReadToEnd();
+
+                sr.Close();
+
+                JObject rspJson = JObject.Parse(rsp);
+                int est = int.Parse(((JValue)rspJson["estado"]).ToString());
+                string msg = ((JValue)rspJson["mensaje"]).ToString();
+
+                if (est == 200)
+                {
+                    return (((JValue)rspJson["id_movimiento"]).ToString() + "|" + ((JValue)rspJson["contrato"]).ToString());
+                }
+                else
+                {
+                    MessageBox.Show(msg);
+                    return ("");
+                }
+            }
+            catch
+            {
+                MessageBox.Show("Ocurrió un problema al tratar de establecer la conexión con el servicio, intente mas tarde.");
+                return ("");
+            }
+        }
+
+        /// <summary>
+        /// Logs the current user in again with the given password. Only a user the back office
+        /// accepts and allows to cancel and refund ("cancela_devuelve_cat" = "S") passes.
+        /// </summary>
+        private bool ValidaPwdDevCAT(string PWD)
+        {
+            try
+            {
+                String ServiceUrl = Program.servidor + "API_PCP_LOG_IN";
+                HttpWebRequest req = (HttpWebRequest)WebRequest.Create(ServiceUrl);
+                req.Method = "POST";
+                byte[] reqDataBytes = Encoding.UTF8.GetBytes("USR=" + HttpUtility.UrlEncode(Program.pcpay_usuario) + "&PWD=" + HttpUtility.UrlEncode(PWD));
+                req.ContentType = "application/x-www-form-urlencoded";
+                req.ContentLength = reqDataBytes.Length;
+                Stream st = req.GetRequestStream();
+                st.Write(reqDataBytes, 0, reqDataBytes.Length);
+                st.Close();
+
+                StreamReader sr = new StreamReader(
+                ((HttpWebResponse)req.GetResponse()).GetResponseStream(), Encoding.UTF8);
+
+                string rsp = sr.ReadToEnd();
+
+                sr.Close();
+
+                JObject rspJson = JObject.Parse(rsp);
+                int est = int.Parse(((JValue)rspJson["estado"]).ToString());
+                string msg = ((JValue)rspJson["mensaje"]).ToString();
+
+                if (est != 200)
+                {
+                    MessageBox.Show(msg);
+                    return (false);
+                }
+                else if (((JValue)rspJson["cancela_devuelve_cat"]).ToString() != "S")
+                {
+                    MessageBox.Show("El usuario no tiene permitido realizar cancelaciones y devoluciones");
+                    return (false);
+                }
+                return (true);
+            }
+            catch
+            {
+                MessageBox.Show("Ocurrió un problema al tratar de establecer la conexión con el servicio, intente mas tarde.");
+                return (false);
+            }
+        }
+
+        /// <summary>
+        /// Refunds on the terminal, one by one, the deposits of an automatic-refund lot that the
+        /// back office still lists as not refunded. Each approved refund prints its voucher and is
+        /// recorded as type "6" against the deposit's movement.
+        /// </summary>
+        private void PROC_LOT_DEV(string ID_LOTE, string NUM_CNTR)
+        {
+            JArray devoluciones;
+            try
+            {
+                String ServiceUrl = Program.servidor + "API_PCP_LOT_DEV_SQL";
+                HttpWebRequest req = (HttpWebRequest)WebRequest.Create(ServiceUrl);
+                req.Method = "POST";
+                byte[] reqDataBytes = Encoding.UTF8.GetBytes("EMP=" + Program.Empresa.ToString() + "&ID_LOTE=" + ID_LOTE + "&NUM_CNTR=" + NUM_CNTR);
+                req.ContentType = "application/x-www-form-urlencoded";
+                req.ContentLength = reqDataBytes.Length;
+                Stream st = req.GetRequestStream();
+                st.Write(reqDataBytes, 0, reqDataBytes.Length);
+                st.Close();
+
+                StreamReader sr = new StreamReader(
+                ((HttpWebResponse)req.GetResponse()).GetResponseStream(), Encoding.UTF8);
+
+                string rsp = sr.ReadToEnd();
+
+                sr.Close();
+
+                JObject rspJson = JObject.Parse(rsp);
+                int est = int.Parse(((JValue)rspJson["estado"]).ToString());
+                string msg = ((JValue)rspJson["mensaje"]).ToString();
+
+                if (est != 200)
+                {
+                    MessageBox.Show(msg);
+                    return;
+                }
+                devoluciones = (JArray)rspJson["devoluciones"];
+            }
+            catch
+            {
+                MessageBox.Show("Ocurrió un problema al tratar de establecer la conexión con el servicio, intente mas tarde.");
+                return;
+            }
+
+            int devueltas = 0;
+            BAR_PROG.Maximum = devoluciones.Count;
+            BAR_PROG.Value = 0;
+            foreach (JToken dev in devoluciones)
+            {
+                TXT_DEV_AUT.Text = "Procesando devolución " + (BAR_PROG.Value + 1).ToString() + " de " + devoluciones.Count.ToString();
+                Refresh();
+                string importe = dev["importe"].ToString();
+                string num_operacion = dev["num_operacion"].ToString();
+                string num_autorizacion = dev["num_autorizacion"].ToString();
+                // Sent as ejecutaCancelacion sends it: the amount without commas.
+                Program.cpIntegraEMV.sndCancelacion(Program.User, Program.Pass, Program.SucursalNombre, Program.Company, Program.Branch, Program.Country,
+                                                        importe.Replace(",", ""), num_operacion, num_autorizacion);
+                if (Program.cpIntegraEMV.getRspDsResponse() == "approved")
+                {
+                    if (Program.cpIntegraEMV.chkPp_Printer() == "1")
+                    {
+                        Program.cpIntegraEMV.dbgPrintVoucher(Program.cpIntegraEMV.getRspVoucher());
+                    }
+                    if (!RegistraMovimiento(num_operacion + "-" + num_autorizacion, importe, Program.cpIntegraEMV.getRspOperationNumber(), Program.cpIntegraEMV.getRspAuth(), NUM_CNTR, "6", "", "", 0, Program.cpIntegraEMV.getRspDsMerchant(), "", dev["id_movimiento"].ToString(), dev["moneda"].ToString()))
+                        if (!RegistraMovimiento(num_operacion + "-" + num_autorizacion, importe, Program.cpIntegraEMV.getRspOperationNumber(), Program.cpIntegraEMV.getRspAuth(), NUM_CNTR, "6", "", "", 0, Program.cpIntegraEMV.getRspDsMerchant(), "", dev["id_movimiento"].ToString(), dev["moneda"].ToString()))
+                            RegistraMovimiento(num_operacion + "-" + num_autorizacion, importe, Program.cpIntegraEMV.getRspOperationNumber(), Program.cpIntegraEMV.getRspAuth(), NUM_CNTR, "6", "", "", 0, Program.cpIntegraEMV.getRspDsMerchant(), "", dev["id_movimiento"].ToString(), dev["moneda"].ToString());
+                    devueltas++;
+                }
+                BAR_PROG.Value++;
+            }
+            TXT_DEV_AUT.Text = "Devoluciones automáticas realizadas: " + devueltas.ToString() + " de " + devoluciones.Count.ToString();
+            MessageBox.Show("Se realizaron " + devueltas.ToString() + " de " + devoluciones.Count.ToString() + " devoluciones automáticas.");
+        }
+
+        /// <summary>
+        /// Runs the automatic refunds of the current lot again, e.g. after a refund was declined.
+        /// </summary>
+        private void BTN_DEV_AUT_Click(object sender, EventArgs e)
+        {
+            if (Program.id_lote_dev_aut > 0)
+            {
+                PROC_LOT_DEV(Program.id_lote_dev_aut.ToString(), Program.ncontrato);
+            }
+            else
+            {
+                MessageBox.Show("No hay devoluciones automáticas por procesar.");
+            }
+        }
+
         private void BTN_FAC_Click(object sender, EventArgs e)
         {
             Program.h_tipo = "C";
@@ -839,9 +1290,57 @@ namespace AlriMex
             Fac.ShowDialog();
         }
 
+        /// <summary>
+        /// Test mode: an advance invoice, whose amount and operation the operator types.
+        /// </summary>
+        private void BTN_ATC_NEW_Click(object sender, EventArgs e)
+        {
+            Program.CapturaImporte = true;
+            FacturarA frmAtc = new FacturarA();
+            frmAtc.ShowDialog();
+            EMP_SUC_NAME.Text = Program.EmpresaNombre + " (" + Program.SucursalNombre + ")";
+        }
+
+        private void BTN_CAM_EMP_Click(object sender, EventArgs e)
+        {
+            CambiarEmpresa frm_CamEmp = new CambiarEmpresa();
+            frm_CamEmp.ShowDialog();
+            // The dialog may change Program.EmpresaNombre and SucursalNombre, so the header is
+            // refreshed after it closes.
+            EMP_SUC_NAME.Text = Program.EmpresaNombre + " (" + Program.SucursalNombre + ")";
+        }
+
         private void BTN_CLN_Click(object sender, EventArgs e)
         {
             limpiardatos();
+        }
+
+        /// <summary>
+        /// Empties the entry and result boxes of the payment tabs and checks the first operation
+        /// option again. The configuration tab, merchants, operation types, card types and button
+        /// states are left as they are.
+        /// </summary>
+        private void limpiardatos()
+        {
+            foreach (Control c in new Control[] {
+                IMP, REF, CNTR, NumTdc, NomTdc, Mes, Anio, txtCvvAmex, txtDisplay, TxtVoucher,
+                NUM_OPE, IMP_2, CO_NUM_CNTR, nAutorizacionTxt, txtDisplay2, TxtVoucher2,
+                NUM_OPE_2, IMP_3, NUM_CNTR_REA, nAuthReautTxt, txtDisplay3, TxtVoucher3,
+                IMP_4, REF_2, NUM_CNTR_V, DG_NUM_TAR, DG_NUM_TAR_CNF, NumTdc2, NomTdc2, Mes2, Anio2, txtCvvAmex2, txtDisplay4, TxtVoucher4,
+                NUM_OPE_3, IMP_5, REF_3, NUM_CNTR_DG, txtDisplay5, TxtVoucher5,
+                NUM_OPE_4, txtDisplay6, TxtVoucher6, REF_4,
+                MOTO_IMP, MOTO_REF, MOTO_NUM_CNTR, NUM_TAR, NAME_TAR, COD_SEG, txtDisplay8, TxtVoucher8,
+                MOTO_IMP2, MOTO_REF2, NUM_CNTR_VM, NUM_TAR2, NAME_TAR2, COD_SEG2, txtDisplay9, TxtVoucher9,
+                CAT_REF, CAT_NUM_AUT, CAT_NUM_OPE, CAT_IMP, PWD_DEV, txtDisplayCAT, TxtVoucherCAT })
+            {
+                c.Text = "";
+            }
+            MES_VNC.SelectedIndex = -1;
+            AÑO_VNC.SelectedIndex = -1;
+            MES_VNC2.SelectedIndex = -1;
+            AÑO_VNC2.SelectedIndex = -1;
+            CLO.Checked = true;
+            CLO2.Checked = true;
         }
 
         /// <summary>
@@ -876,6 +1375,27 @@ namespace AlriMex
                 {
                     MessageBox.Show("Debe ingresar correctamente el número de tarjeta");
                     NUM_TAR.Focus();
+                }
+            }
+        }
+
+        /// <summary>
+        /// The tab-9 twin of NUM_TAR_Leave: card type and MOTO merchant from the typed number.
+        /// </summary>
+        private void NUM_TAR2_Leave(object sender, EventArgs e)
+        {
+            if (NUM_TAR2.Text != "")
+            {
+                if (NUM_TAR2.Text.Length > 13)
+                {
+                    cbxType4.SelectedIndex = NUM_TAR2.Text.StartsWith("3") ? 1 : 0;
+                    Program.cpIntegraEMV.dbgHidePopUp(Program.off_cobros_usd);
+                    txtMerchant4.Text = Program.cpIntegraEMV.dbgGetMerchantMoto(NUM_TAR2.Text, "12");
+                }
+                else
+                {
+                    MessageBox.Show("Debe ingresar correctamente el número de tarjeta");
+                    NUM_TAR2.Focus();
                 }
             }
         }

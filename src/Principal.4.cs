@@ -14,6 +14,7 @@ using System.Text.RegularExpressions;
 using System.Globalization;
 using System.Xml.Serialization;
 using System.Text;
+using System.Linq;
 using iTextSharp.text.pdf;
 using Microsoft.VisualBasic;
 
@@ -87,6 +88,43 @@ namespace AlriMex
         }
         #endregion
 
+        /// <summary>
+        /// Opens a contract opening for the total the operator types and shows its panel: the
+        /// inverse of the reset in BTN_CNC_APE_Click. Closing the total dialog opens nothing.
+        /// </summary>
+        private void BTN_INI_APE_Click(object sender, EventArgs e)
+        {
+            Program.total_apertura = 0;
+
+            PedirImporteApertura PedImp = new PedirImporteApertura();
+
+            PedImp.ShowDialog();
+
+            if (Program.total_apertura > 0)
+            {
+                string rsp = CreaIDE_Apertura(Program.total_apertura.ToString());
+
+                if (rsp != "")
+                {
+                    JObject o2 = JObject.Parse(rsp);
+                    Program.id_apertura = int.Parse(o2["id_apertura"].ToString());
+                    Program.identificador_apertura = o2["identificador_apertura"].ToString();
+
+                    IDE_APE.Text = Program.identificador_apertura;
+                    TOT_TO_COB.Text = Program.total_apertura.ToString("C", CultureInfo.CurrentCulture);
+                    TOT_COB.Text = Program.total_apertura_cobrado.ToString("C", CultureInfo.CurrentCulture);
+                    BTN_INI_APE.Enabled = false;
+                    TXT_PROC_APE.Visible = true;
+                    IDE_APE.Visible = true;
+                    TXT_TOT_TO_COB.Visible = true;
+                    TOT_TO_COB.Visible = true;
+                    TXT_TOT_COB.Visible = true;
+                    TOT_COB.Visible = true;
+                    BTN_CNC_APE.Enabled = true;
+                }
+            }
+        }
+
         #region GrabaTest
         /// <summary>
         /// An empty motive after the dialog means the user closed it without giving one, and
@@ -149,6 +187,15 @@ namespace AlriMex
         {
             Clipboard.SetDataObject(Program.identificador_apertura);
             MessageBox.Show("Se ha copiado el ID OblaBex " + Program.identificador_apertura + " al portapapeles.", "OblaBex PcPay", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+        }
+
+        /// <summary>
+        /// Puts the authorisation of an approved charge on the clipboard (portapapeles), for the
+        /// operator to paste into the rental system.
+        /// </summary>
+        private void SET_AUT_PPL(string autorizacion)
+        {
+            Clipboard.SetDataObject(autorizacion);
         }
 
         /// <summary>
@@ -411,6 +458,42 @@ namespace AlriMex
                 MessageBox.Show("Debe cancelar la apertura para poder cerrar el sistema.", "OblaBex PcPay", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 e.Cancel = true;
             }
+        }
+
+        /// <summary>
+        /// Returns "referencia|contrato" read from the newest contract PDF in today's folder of
+        /// the contracts directory, as FacturarN reads the reservation and the contract number.
+        /// With no PDF, or one of neither layout, both parts are empty. The contract is also kept
+        /// in Program.ncontrato, which the check-in paths record.
+        /// </summary>
+        private string ObtenerReferencia()
+        {
+            string referencia = "";
+            string contrato = "";
+            try
+            {
+                string directory = "\\" + DateTime.Now.Year.ToString() + "\\" + DateTime.Now.ToString("MM") + "\\" + DateTime.Now.ToString("dd") + "\\";
+                string archivo = new DirectoryInfo(Program.dcontratos + directory).GetFiles("*.pdf").OrderByDescending(o => o.LastWriteTime).FirstOrDefault().FullName;
+                string text = FacturarN.ExtractTextFromPdf(archivo);
+                bool GLOSARIO = text.Contains("GLOSARIO");
+                string etiqueta = GLOSARIO ? "CONTRATO # :" : "CONTRATO #:";
+                if (text.Contains(etiqueta))
+                {
+                    contrato = FacturarN.GetContrato(text, etiqueta).Substring(0, 8);
+                    referencia = GLOSARIO ? FacturarN.ParseaPDF(text, "RES LOCAL. #:", "CODIGO DE TARIFA:") : FacturarN.ParseaPDF(text, "RES LOCAL#:", "TARIFA:");
+                }
+                else if (text.Contains("RENTAL RECORD #:"))
+                {
+                    contrato = FacturarN.GetContrato(text, "RENTAL RECORD #:").Substring(0, 8);
+                    referencia = FacturarN.ParseaPDF(text, "LOCAL RES#:", "RATE CODE:");
+                }
+            }
+            catch (Exception ex)
+            {
+                string ExMessage = ex.Message;
+            }
+            Program.ncontrato = contrato;
+            return referencia + "|" + contrato;
         }
         #endregion
 

@@ -101,9 +101,6 @@ public partial class Principal : Form
 						FacturarN facturarN = new FacturarN();
 						facturarN.ShowDialog();
 					}
-					// The lot id is set to 0 just before it is tested, so the automatic-refund
-					// branch below cannot run as written.
-					Program.id_lote_dev_aut = 0;
 					if (Program.id_lote_dev_aut > 0)
 					{
 						MessageBox.Show("A continuación se procesarán las devoluciones automáticas de la renta.");
@@ -159,7 +156,7 @@ public partial class Principal : Form
 				if (CobrarConInalambrica(operacion, "", NUM_CNTR_DG.Text, NUM_OPE_3.Text, REF_3.Text, IMP_5.Text.Replace(",", ""), data, "0").Length > 0)
 				{
 					JObject jObject = JObject.Parse(Program.sJson);
-					txtDisplay2.Text = "Aprobado\r\nNOperacion = " + jObject["num_operacion"]!.ToString() + "\r\nNAutorizacion = " + jObject["num_autorizacion"]!.ToString() + "\r\nAidLabel = " + jObject["tipo_tarjeta"]!.ToString();
+					txtDisplay5.Text = "Aprobado\r\nNOperacion = " + jObject["num_operacion"]!.ToString() + "\r\nNAutorizacion = " + jObject["num_autorizacion"]!.ToString() + "\r\nAidLabel = " + jObject["tipo_tarjeta"]!.ToString();
 					if (!RegistraMovimiento(NUM_OPE_3.Text + "-" + REF_3.Text, IMP_5.Text, jObject["num_operacion"]!.ToString(), jObject["num_autorizacion"]!.ToString(), num_operacion, "6", "", "", 0, "", "", name, data) && !RegistraMovimiento(NUM_OPE_3.Text + "-" + REF_3.Text, IMP_5.Text, jObject["num_operacion"]!.ToString(), jObject["num_autorizacion"]!.ToString(), num_operacion, "6", "", "", 0, "", "", name, data))
 					{
 						RegistraMovimiento(NUM_OPE_3.Text + "-" + REF_3.Text, IMP_5.Text, jObject["num_operacion"]!.ToString(), jObject["num_autorizacion"]!.ToString(), num_operacion, "6", "", "", 0, "", "", name, data);
@@ -225,7 +222,7 @@ public partial class Principal : Form
 				if (CobrarConInalambrica(operacion, "", CAT_REF.Text, CAT_NUM_OPE.Text, CAT_NUM_AUT.Text, CAT_IMP.Text.Replace(",", ""), data, "0").Length > 0)
 				{
 					JObject jObject = JObject.Parse(Program.sJson);
-					txtDisplay2.Text = "Aprobado\r\nNOperacion = " + jObject["num_operacion"]!.ToString() + "\r\nNAutorizacion = " + jObject["num_autorizacion"]!.ToString() + "\r\nAidLabel = " + jObject["tipo_tarjeta"]!.ToString();
+					txtDisplayCAT.Text = "Aprobado\r\nNOperacion = " + jObject["num_operacion"]!.ToString() + "\r\nNAutorizacion = " + jObject["num_autorizacion"]!.ToString() + "\r\nAidLabel = " + jObject["tipo_tarjeta"]!.ToString();
 					// Cancellations are recorded with an empty contract, and this method never
 					// opens the invoice dialog.
 					Program.ncontrato = "";
@@ -236,6 +233,92 @@ public partial class Principal : Form
 					SET_AUT_PPL(jObject["num_autorizacion"]!.ToString());
 				}
 			}
+		}
+	}
+
+	/// <summary>
+	/// The card-terminal twin of BTN_TER_INL_CNC_Click: the same checks, then the refund is sent
+	/// as ejecutaCancelacion sends it and the answer is handled as in validaRespuesta3, with an
+	/// empty contract and no invoice.
+	/// </summary>
+	private void BTN_PROC_CAT_Click(object sender, EventArgs e)
+	{
+		if (CAT_NUM_OPE.Text == "")
+		{
+			MessageBox.Show("Debe ingresar el Nº operación");
+			return;
+		}
+		if (CAT_IMP.Text == "")
+		{
+			MessageBox.Show("Debe ingresar el importe");
+			return;
+		}
+		if (CAT_NUM_AUT.Text == "")
+		{
+			MessageBox.Show("Debe ingresar el N° autorización");
+			return;
+		}
+		if (CAT_REF.Text == "")
+		{
+			MessageBox.Show("Debe ingresar la referencia");
+			return;
+		}
+		if (PWD_DEV.Text == "")
+		{
+			MessageBox.Show("Debe ingresar la contraseña");
+			return;
+		}
+		if (!ValidaPwdDevCAT(PWD_DEV.Text) || !ConfirmaOperacion("Cancelación/Devolución", CAT_IMP.Text))
+		{
+			return;
+		}
+		Program.cpIntegraEMV.sndCancelacion(Program.User, Program.Pass, Program.SucursalNombre, Program.Company, Program.Branch, Program.Country, CAT_IMP.Text.Replace(",", ""), CAT_NUM_OPE.Text, CAT_NUM_AUT.Text);
+		switch (Program.cpIntegraEMV.getRspDsResponse())
+		{
+		case "approved":
+		{
+			txtDisplayCAT.Text = Program.cpIntegraEMV.getRspDsResponse() + "\r\nNOperacion = " + Program.cpIntegraEMV.getRspOperationNumber() + "\r\nNAutorizacion = " + Program.cpIntegraEMV.getRspAuth() + "\r\nCDResp = " + Program.cpIntegraEMV.getRspCdResponse() + "\r\nRef = " + Program.cpIntegraEMV.getTx_Reference();
+			TxtVoucherCAT.Text = Program.cpIntegraEMV.getRspVoucher();
+			string data = ((TxtVoucherCAT.Text.IndexOf(" USD") > 0) ? "USD" : "MXN");
+			BTN_VOU_CAT.Enabled = true;
+			BTN_VOU_CAT_Click(sender, e);
+			Program.ncontrato = "";
+			if (!RegistraMovimiento(CAT_REF.Text, CAT_IMP.Text, Program.cpIntegraEMV.getRspOperationNumber(), Program.cpIntegraEMV.getRspAuth(), Program.ncontrato, "6", "", "", 0, Program.cpIntegraEMV.getRspDsMerchant(), "", "", data) && !RegistraMovimiento(CAT_REF.Text, CAT_IMP.Text, Program.cpIntegraEMV.getRspOperationNumber(), Program.cpIntegraEMV.getRspAuth(), Program.ncontrato, "6", "", "", 0, Program.cpIntegraEMV.getRspDsMerchant(), "", "", data))
+			{
+				RegistraMovimiento(CAT_REF.Text, CAT_IMP.Text, Program.cpIntegraEMV.getRspOperationNumber(), Program.cpIntegraEMV.getRspAuth(), Program.ncontrato, "6", "", "", 0, Program.cpIntegraEMV.getRspDsMerchant(), "", "", data);
+			}
+			SET_AUT_PPL(Program.cpIntegraEMV.getRspAuth());
+			break;
+		}
+		case "denied":
+			txtDisplayCAT.Text = Program.cpIntegraEMV.getRspDsResponse() + "\r\nNOperacion = " + Program.cpIntegraEMV.getRspOperationNumber() + "\r\nCDResp = " + Program.cpIntegraEMV.getRspCdResponse() + "\r\nRef = " + Program.cpIntegraEMV.getTx_Reference() + "\r\n" + Program.cpIntegraEMV.getRspFriendlyResponse();
+			BTN_VOU_CAT.Enabled = false;
+			break;
+		case "error":
+			txtDisplayCAT.Text = Program.cpIntegraEMV.getRspDsResponse() + "\r\nDescError = " + Program.cpIntegraEMV.getRspDsError() + "\r\nCodError =  " + Program.cpIntegraEMV.getRspCdError() + "\r\n" + Program.cpIntegraEMV.getRspFriendlyResponse();
+			CAT_NUM_OPE.Text = "";
+			CAT_IMP.Text = "";
+			BTN_VOU_CAT.Enabled = false;
+			break;
+		default:
+			CAT_NUM_OPE.Text = "";
+			CAT_IMP.Text = "";
+			txtDisplayCAT.Text = "Ocurrio un problema de conexion: " + Program.cpIntegraEMV.getRspDsError();
+			BTN_VOU_CAT.Enabled = false;
+			break;
+		}
+		XML = Program.cpIntegraEMV.getRspXML();
+	}
+
+	private void BTN_VOU_CAT_Click(object sender, EventArgs e)
+	{
+		if (Program.cpIntegraEMV.chkPp_Printer() == "1")
+		{
+			Program.cpIntegraEMV.dbgPrintVoucher(TxtVoucherCAT.Text);
+		}
+		else
+		{
+			MessageBox.Show("La operación ha sido realizada con éxito, sin embargo no se ha detectado ninguna terminal para realizar la impresión, tome nota del N° de operación para realizar la reimpresión del comprobante.");
 		}
 	}
 

@@ -477,6 +477,54 @@ namespace AlriMex
         }
 
         /// <summary>
+        /// Shows the operation and amount in Confirmación and returns whether the operator
+        /// confirmed. The dialog only ever sets ConfirmaOK to true, so it is reset first.
+        /// </summary>
+        private bool ConfirmaOperacion(string operacion, string importe)
+        {
+            Program.OperacionConf = operacion;
+            Program.ImporteConf = importe;
+            Program.ConfirmaOK = false;
+            Confirmación frmConf = new Confirmación();
+            frmConf.ShowDialog();
+            return Program.ConfirmaOK;
+        }
+
+        /// <summary>
+        /// Luhn check of a card number of 13 to 19 digits. A number the reader masks (not all
+        /// digits) is not checked here. On failure the operator is told why.
+        /// </summary>
+        private bool ValidaNumTarLN(string numero)
+        {
+            if (!Regex.IsMatch(numero, "^[0-9]+$"))
+            {
+                return true;
+            }
+            if (numero.Length < 13 || numero.Length > 19)
+            {
+                MessageBox.Show("El número de tarjeta debe tener de 13 a 19 dígitos");
+                return false;
+            }
+            // From the right, every second digit is doubled, and 9 is taken from a double above 9.
+            int suma = 0;
+            for (int i = 0; i < numero.Length; i++)
+            {
+                int digito = numero[numero.Length - 1 - i] - '0';
+                if (i % 2 == 1)
+                {
+                    digito = digito * 2 > 9 ? digito * 2 - 9 : digito * 2;
+                }
+                suma += digito;
+            }
+            if (suma % 10 != 0)
+            {
+                MessageBox.Show("El número de tarjeta no es válido, verifique e intente de nuevo");
+                return false;
+            }
+            return true;
+        }
+
+        /// <summary>
         /// This is a direct sale over the stripe data, as opposed to the check-in hold that BTN_COB
         /// sends. It uses the saved CVV field.
         /// </summary>
@@ -665,6 +713,22 @@ namespace AlriMex
             BTN_COB.Enabled = false;
             BTN_VOU.Enabled = false;
             BTN_COB_INL_CI.Enabled = false;
+        }
+
+        /// <summary>
+        /// While a card read runs, the reader's prompt is shown in the display of the tab it was
+        /// started from: tab 4 (sale) or tab 1 (check-in).
+        /// </summary>
+        private void tmrDisplay_Tick(object sender, EventArgs e)
+        {
+            if (SEP.SelectedTab == tabPage4)
+            {
+                txtDisplay4.Text = Program.cpIntegraEMV.dbgGetDisplay();
+            }
+            else
+            {
+                txtDisplay.Text = Program.cpIntegraEMV.dbgGetDisplay();
+            }
         }
 
         private void EjecutaCheckInBanda()

@@ -26,12 +26,10 @@ namespace AlriMex
 
         /// <summary>
         /// Starts a read only when validaBanda passes for the current tab. The read button is
-        /// disabled first and stays disabled if validation fails.
+        /// disabled only once validation has passed.
         /// </summary>
         private void LeeTarjeta()
         {
-            CmdLeer.Enabled = false;
-
             if (validaBanda(Program.tabSelected))
             {
                 // Starts polling the reader display every 200 ms so its prompts show while the
@@ -319,7 +317,7 @@ namespace AlriMex
                             }
                             else
                             {
-                                MessageBox.Show("No se pudo obtener la firma desde el dispositivo" + Program.objFirmaTouch.Error);
+                                MessageBox.Show("No se pudo obtener la firma desde el dispositivo" + strFirma);
                             }
                         }
                         else

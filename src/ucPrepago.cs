@@ -105,8 +105,7 @@ namespace AlriMex
                tabSelected == "PelneRel")
             {
                 // These operations go ahead only if the reader becomes active. If it does not,
-                // nothing is sent and the gateway error is shown, but the response switch below
-                // still runs on whatever the last response holds.
+                // nothing is sent and only the gateway error is shown.
                 if (Program.PPOperacion.dbgActivaLector())
                 {
                     // The tracks are read after the reader is active and are passed to the send
@@ -147,6 +146,7 @@ namespace AlriMex
                 {
                     this.TxtParametros.Text = " DescError = " + Program.PPOperacion.getRspDsError() + " CodError =  " + Program.PPOperacion.getRspCdError();
                     CmdEnviar.Enabled = true;
+                    return;
                 }
                 // Se Validan los servicios que no leen la tarjeta.
             }
@@ -156,7 +156,7 @@ namespace AlriMex
                 // reads the previous state of PPOperacion.
                 switch (tabSelected)
                 {
-                    case "Recarga con Id":
+                    case "Recarga IdPersonal":
                         Program.PPOperacion.sndPrePagoRecargaIdPersonal
                              (Program.User, Program.Pass, Program.Company, Program.Branch,
                              "MX", "", txtOptional2.Text, "", "", txtOptional5.Text,

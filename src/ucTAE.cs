@@ -209,7 +209,7 @@ namespace AlriMex
                             " NOperacion = " + Program.Servicios.getRspOperationNumber() +
                             " NAutorizacion = " + Program.Servicios.getRspAuth() +
                             " CDResp = " + Program.Servicios.getRspCdResponse() +
-                            " Ref = " + Program.cpIntegraEMV.getTx_Reference() +
+                            " Ref = " + Program.Servicios.getTx_Reference() +
                             " Arqc = " + Program.cpIntegraEMV.getRspArqc() +
                             " Aid = " + Program.cpIntegraEMV.getRspAppid() +
                             " AidLabel = " + Program.cpIntegraEMV.getRspAppidlabel();
@@ -256,7 +256,7 @@ namespace AlriMex
                         TANomTdc.Text = "";
                         TAMes.Text = "";
                         TAAnio.Text = "";
-                        TxtParametros.Text = "Ocurrio un problema de conexion" + Program.cpIntegraEMV.getRspDsError();
+                        TxtParametros.Text = "Ocurrio un problema de conexion" + Program.Servicios.getRspDsError();
 
                         LecturaNoCorrecta();
                         

@@ -1,0 +1,55 @@
+using System.Linq;
+using System.Windows.Forms;
+using AlriMex;
+using Xunit;
+
+namespace AlriMex.Tests
+{
+    [Collection("programa")]
+    public class LoginTests
+    {
+        public LoginTests(Entorno e) { }
+
+        [Fact]
+        public void J1_WrongPasswordShowsBackOfficeMessage_RightOneOpensMainWindow_ThenOfflineFromSavedData()
+        {
+            Ui.Run(() =>
+            {
+                using (var d = new Dialogos())
+                {
+                    var login = new frmLogin();
+                    login.Show();
+                    Ui.Escribe(login, "txtUser", "cajero");
+                    Ui.Escribe(login, "txtPass", "equivocada");
+                    Ui.Clic(login, "btnAceptar");
+                    Assert.False(login.IsDisposed);
+                    Assert.Single(d.Mensajes);
+                    Assert.DoesNotContain("conexión", d.Mensajes[0]);
+
+                    Ui.Campo<CheckBox>(login, "GUA_ACS").Checked = true;
+                    Ui.Escribe(login, "txtPass", "cajero123");
+                    Ui.Clic(login, "btnAceptar");
+                    Assert.True(login.IsDisposed);
+                    Assert.Equal(1, Program.Empresa);
+                    Assert.Equal("S", Program.cancela_devuelve);
+
+                    var p = new Principal();
+                    p.Show();
+                    Assert.False(Program.Cerrar);
+                    Assert.Contains(Program.SucursalNombre, Ui.Texto(p, "EMP_SUC_NAME"));
+                    p.Dispose();
+
+                    // remembered credentials, then a login from the saved data without the back office
+                    var otra = new frmLogin();
+                    otra.Show();
+                    Assert.Equal("cajero", Ui.Texto(otra, "txtUser"));
+                    Program.Empresa = 0;
+                    Ui.Campo<CheckBox>(otra, "OFFLINE").Checked = true;
+                    Ui.Clic(otra, "btnAceptar");
+                    Assert.True(otra.IsDisposed);
+                    Assert.Equal(1, Program.Empresa);
+                }
+            });
+        }
+    }
+}
