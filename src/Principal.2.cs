@@ -577,6 +577,8 @@ namespace AlriMex
                     Program.ncontrato = NUM_CNTR_V.Text;
                     Program.id_lote_dev_aut = 0;
                     Program.FacturaOK = false;
+                    // The reader's display must not overwrite the approved result while the invoice is open.
+                    tmrDisplay.Enabled = false;
                     while (Program.FacturaOK == false)
                     {
                         Program.fe_es_cierre = "N";
