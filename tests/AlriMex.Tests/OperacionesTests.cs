@@ -1,0 +1,355 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
+using AlriMex;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace AlriMex.Tests
+{
+    /// <summary>The operations on an earlier transaction (tabs 2, 3, 5, 6, 7) and the wireless terminals (tab 11).</summary>
+    [Collection("programa")]
+    public class OperacionesTests
+    {
+        private const string Debito = "4152310000000019";
+        private readonly Entorno e;
+
+        public OperacionesTests(Entorno e) { this.e = e; }
+
+        [Fact]
+        public void J3_CheckOutRecordsType3_ForcesRentalInvoiceFromContractPdf_ThenRefundsTheContractDeposit()
+        {
+            Ui.Run(() =>
+            {
+                using (var d = new Dialogos())
+                {
+                    var p = Ui.Entrar(d);
+                    string contrato = Contrato(e);
+                    string[] ci = CheckIn(e, p, d, "1500.00");
+                    string[] dep = Deposito(e, p, d, contrato, "500.00");
+
+                    Tab(p, "tabPage2");
+                    Ui.Escribe(p, "IMP_2", "1500.00");
+                    Ui.Escribe(p, "NUM_OPE", ci[0]);
+                    Ui.Escribe(p, "CO_NUM_CNTR", contrato);
+                    d.Cuando<Confirmación>(Confirma);
+                    Factura(d, true);
+                    Ui.Clic(p, "BTN_PROC");
+
+                    Assert.StartsWith("approved", Ui.Texto(p, "txtDisplay2"));
+                    var co = Movimientos(e).Single(m => S(m, "TIP_MOV") == "3" && S(m, "REF") == ci[0]);
+                    Assert.Equal(contrato, S(co, "NUM_CNTR"));
+                    Assert.Contains("OPERACION: " + S(co, "NUM_OPE"), File.ReadAllText(e.Impresora));
+                    var fac = Estado(e)["facturas"].Single(f => S(f, "servicio") == "API_PCP_FAC_N_CD_V3" && S(f, "NUM_CNTR") == contrato);
+                    Assert.Equal("S", S(fac, "ES_CLO_TXT"));
+                    Assert.Equal("PEGJ800101AB1", S(fac, "RFC"));
+                    Assert.NotEqual("", S(fac, "cfdi_folio"));
+                    Assert.NotEqual("0", S(fac, "Lote_devolucion"));
+                    // the deposit of the contract is refunded on the terminal and recorded as type 6 naming it
+                    var deposito = Movimientos(e).Single(m => S(m, "TIP_MOV") == "7" && S(m, "NUM_OPE") == dep[0]);
+                    var dev = Movimientos(e).Single(m => S(m, "TIP_MOV") == "6" && S(m, "DEP_GAR_TXT") == S(deposito, "id_movimiento"));
+                    Assert.Equal(dep[0] + "-" + dep[1], S(dev, "REF"));
+                    Assert.Equal("500.00", S(dev, "IMP_TXT"));
+                    Assert.Contains("Se realizaron 1 de 1 devoluciones automáticas.", d.Mensajes);
+                    p.Dispose();
+                }
+            });
+        }
+
+        [Fact]
+        public void J4_ReauthorisationRecordsType2_AfterRefusingABadContract()
+        {
+            Ui.Run(() =>
+            {
+                using (var d = new Dialogos())
+                {
+                    var p = Ui.Entrar(d);
+                    string contrato = Contrato(e);
+                    string[] ci = CheckIn(e, p, d, "1200.00");
+                    Tab(p, "tabPage3");
+                    Ui.Escribe(p, "IMP_3", "300.00");
+                    Ui.Escribe(p, "NUM_OPE_2", ci[0]);
+                    Ui.Escribe(p, "NUM_CNTR_REA", "X1234");
+                    int confirmaciones = d.Ventanas.Count(v => v == "Confirmación");
+                    Ui.Clic(p, "BTN_PROC_2");
+                    Assert.Contains("El Nº de contrato: X1234 es incorrecto", d.Mensajes);
+                    Assert.Equal(confirmaciones, d.Ventanas.Count(v => v == "Confirmación"));
+
+                    Ui.Escribe(p, "NUM_CNTR_REA", contrato);
+                    d.Cuando<Confirmación>(Confirma);
+                    Ui.Clic(p, "BTN_PROC_2");
+
+                    string[] rea = Resultado(Ui.Texto(p, "txtDisplay3"));
+                    Assert.StartsWith("approved", Ui.Texto(p, "txtDisplay3"));
+                    var mov = Movimientos(e).Single(m => S(m, "TIP_MOV") == "2" && S(m, "REF") == ci[0]);
+                    Assert.Equal(rea[0], S(mov, "NUM_OPE"));
+                    Assert.Equal(rea[1], S(mov, "NUM_AUT"));
+                    Assert.Equal(contrato, S(mov, "NUM_CNTR"));
+                    Assert.Equal("300.00", S(mov, "IMP_TXT"));
+                    Assert.Contains("OPERACION: " + rea[0], File.ReadAllText(e.Impresora));
+                    p.Dispose();
+                }
+            });
+        }
+
+        [Fact]
+        public void J6_DepositRefundRecordsType6AndClosingInvoice_RefusedForAnOperationThatIsNoDeposit()
+        {
+            Ui.Run(() =>
+            {
+                using (var d = new Dialogos())
+                {
+                    var p = Ui.Entrar(d);
+                    string contrato = Contrato(e);
+                    string[] ci = CheckIn(e, p, d, "900.00");
+                    string[] dep = Deposito(e, p, d, contrato, "500.00");
+                    Tab(p, "tabPage5");
+                    Ui.Escribe(p, "NUM_CNTR_DG", contrato);
+                    Ui.Escribe(p, "IMP_5", "500.00");
+                    Ui.Escribe(p, "NUM_OPE_3", ci[0]);
+                    Ui.Escribe(p, "REF_3", ci[1]);
+                    int confirmaciones = d.Ventanas.Count(v => v == "Confirmación");
+                    Ui.Clic(p, "BTN_PROC_3");
+                    Assert.Contains(d.Mensajes, m => m.Contains("No se encontró un depósito en garantía con el número de operación " + ci[0]));
+                    Assert.Equal(confirmaciones, d.Ventanas.Count(v => v == "Confirmación"));
+                    Assert.Equal("", Ui.Texto(p, "txtDisplay5"));
+
+                    Ui.Escribe(p, "NUM_OPE_3", dep[0]);
+                    Ui.Escribe(p, "REF_3", dep[1]);
+                    d.Cuando<Confirmación>(Confirma);
+                    Factura(d, true);
+                    Ui.Clic(p, "BTN_PROC_3");
+
+                    Assert.StartsWith("approved", Ui.Texto(p, "txtDisplay5"));
+                    var deposito = Movimientos(e).Single(m => S(m, "TIP_MOV") == "7" && S(m, "NUM_OPE") == dep[0]);
+                    var dev = Movimientos(e).Single(m => S(m, "TIP_MOV") == "6" && S(m, "REF") == dep[0] + "-" + dep[1]);
+                    Assert.Equal(S(deposito, "id_movimiento"), S(dev, "DEP_GAR_TXT"));
+                    Assert.Equal(S(dev, "id_movimiento"), S(deposito, "devuelto_por"));
+                    Assert.Equal(contrato, S(dev, "NUM_CNTR"));
+                    var fac = Estado(e)["facturas"].Single(f => S(f, "servicio") == "API_PCP_FAC_N_CD_V3" && S(f, "NUM_CNTR") == contrato);
+                    Assert.Equal("S", S(fac, "ES_CLO_TXT"));
+                    Assert.NotEqual("", S(fac, "cfdi_folio"));
+                    p.Dispose();
+                }
+            });
+        }
+
+        [Fact]
+        public void J7_ReprintShowsAndPrintsTheStoredVoucher_UnknownOperationDenied()
+        {
+            Ui.Run(() =>
+            {
+                using (var d = new Dialogos())
+                {
+                    var p = Ui.Entrar(d);
+                    string[] ci = CheckIn(e, p, d, "750.00");
+                    Tab(p, "tabPage6");
+                    Ui.Clic(p, "BTN_PROC_4");
+                    Assert.Contains("Debe ingresar el Nº operación", d.Mensajes);
+
+                    int impresas = Regex.Matches(File.ReadAllText(e.Impresora), "OPERACION: " + ci[0]).Count;
+                    Ui.Escribe(p, "NUM_OPE_4", ci[0]);
+                    Ui.Clic(p, "BTN_PROC_4");
+                    Assert.Equal(new[] { ci[0], ci[1] }, Resultado(Ui.Texto(p, "txtDisplay6")));
+                    Assert.Contains("OPERACION: " + ci[0], Ui.Texto(p, "TxtVoucher6"));
+                    Assert.True(Regex.Matches(File.ReadAllText(e.Impresora), "OPERACION: " + ci[0]).Count > impresas);
+                    Assert.True(Ui.Campo<Button>(p, "BTN_VOU_6").Enabled);
+
+                    Ui.Escribe(p, "NUM_OPE_4", "1");
+                    Ui.Clic(p, "BTN_PROC_4");
+                    Assert.StartsWith("denied", Ui.Texto(p, "txtDisplay6"));
+                    Assert.False(Ui.Campo<Button>(p, "BTN_VOU_6").Enabled);
+                    p.Dispose();
+                }
+            });
+        }
+
+        [Fact]
+        public void J8_QueryFillsTheGridWithTheDaysOperationsOfAReference_NoneGivesAMessage()
+        {
+            Ui.Run(() =>
+            {
+                using (var d = new Dialogos())
+                {
+                    var p = Ui.Entrar(d);
+                    string referencia = "J8-" + Guid.NewGuid().ToString("N").Substring(0, 6);
+                    string[] ci = CheckIn(e, p, d, "750.00", referencia);
+                    Tab(p, "tabPage7");
+                    Ui.Escribe(p, "REF_4", referencia);
+                    Ui.Clic(p, "BTN_PROC_5");
+                    var tabla = (DataTable)Ui.Campo<DataGridView>(p, "CONSULTA").DataSource;
+                    DataRow fila = Assert.Single(tabla.Rows.Cast<DataRow>());
+                    Assert.Equal(ci[0], fila["Nº operación"]);
+                    Assert.Equal(ci[1], fila["Autorización"]);
+                    Assert.Equal(referencia, fila["Referencia"]);
+                    Assert.Equal("750.00", fila["Importe"]);
+                    Assert.Equal("approved", fila["Respuesta"]);
+
+                    Ui.Escribe(p, "REF_4", "SIN-" + referencia);
+                    Ui.Clic(p, "BTN_PROC_5");
+                    Assert.Empty(tabla.Rows);
+                    Assert.Contains("No se ha encontrado ningún registro con los datos especificados", d.Mensajes);
+                    p.Dispose();
+                }
+            });
+        }
+
+        [Fact]
+        public void J12_WirelessTerminalsAddedAndRemoved_DepositRefundAndCheckOutThroughThem()
+        {
+            string archivo = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "OS_inalambricas.txt");
+            File.Delete(archivo);
+            Ui.Run(() =>
+            {
+                using (var d = new Dialogos())
+                {
+                    var p = Ui.Entrar(d);
+                    Tab(p, "tabPage11");
+                    foreach (string serie in new[] { "TI0001", "TI0002", "TI9999" })
+                    {
+                        d.Cuando<IngresarTerminal>(t => { Ui.Escribe(t, "NUM_SER_TER", serie); Ui.Clic(t, "BTN_ACE"); });
+                        Ui.Clic(p, "BTN_TI_ADD");
+                    }
+                    Ui.Campo<ListBox>(p, "LST_TER_INL").SelectedItem = "TI9999";
+                    Ui.Clic(p, "BTN_TI_BAJ");
+                    Assert.Equal("TI0001|TI0002", File.ReadAllText(archivo).Trim());
+
+                    // a deposit of one contract refunded through TI0002 on tab 5
+                    string contrato = Contrato(e), otro = Contrato(e);
+                    string[] ci = CheckIn(e, p, d, "1500.00");
+                    string[] dep = Deposito(e, p, d, contrato, "500.00");
+                    string[] depOtro = Deposito(e, p, d, otro, "400.00");
+                    Tab(p, "tabPage5");
+                    Ui.Escribe(p, "NUM_CNTR_DG", otro);
+                    Ui.Escribe(p, "IMP_5", "400.00");
+                    Ui.Escribe(p, "NUM_OPE_3", depOtro[0]);
+                    Ui.Escribe(p, "REF_3", depOtro[1]);
+                    Inalambrica(d, 1);
+                    Factura(d, false);
+                    Ui.Clic(p, "BTN_TER_INL_DEV");
+                    var solicitud = Estado(e)["solicitudes"].Last();
+                    Assert.Equal(new[] { "TI0002", "6", depOtro[0] }, new[] { S(solicitud, "SER_TER"), S(solicitud, "TIP_MOV"), S(solicitud, "NUM_OPE_ORI") });
+                    Assert.StartsWith("Aprobado\r\nNOperacion = " + S(solicitud["resultado"], "num_operacion"), Ui.Texto(p, "txtDisplay5"));
+                    Assert.Equal("", Ui.Texto(p, "txtDisplay2"));
+                    var devOtro = Movimientos(e).Single(m => S(m, "TIP_MOV") == "6" && S(m, "NUM_OPE") == S(solicitud["resultado"], "num_operacion"));
+                    Assert.Equal(Id(e, depOtro[0]), S(devOtro, "DEP_GAR_TXT"));
+                    Assert.Equal(otro, S(devOtro, "NUM_CNTR"));
+
+                    // the check-out through TI0001 on tab 2, then the automatic refund of the contract's deposit
+                    Tab(p, "tabPage2");
+                    Ui.Escribe(p, "IMP_2", "1500.00");
+                    Ui.Escribe(p, "NUM_OPE", ci[0]);
+                    Ui.Escribe(p, "CO_NUM_CNTR", contrato);
+                    Ui.Escribe(p, "nAutorizacionTxt", ci[1]);
+                    Inalambrica(d, 0);
+                    Factura(d, false);
+                    Ui.Clic(p, "BTN_TER_INL_CO");
+                    solicitud = Estado(e)["solicitudes"].Last();
+                    Assert.Equal(new[] { "TI0001", "3" }, new[] { S(solicitud, "SER_TER"), S(solicitud, "TIP_MOV") });
+                    Assert.Contains(Movimientos(e), m => S(m, "TIP_MOV") == "3" && S(m, "REF") == ci[0] && S(m, "NUM_CNTR") == contrato);
+                    Assert.Contains(Movimientos(e), m => S(m, "TIP_MOV") == "6" && S(m, "DEP_GAR_TXT") == Id(e, dep[0]) && S(m, "REF") == dep[0] + "-" + dep[1]);
+                    Assert.Contains("Se realizaron 1 de 1 devoluciones automáticas.", d.Mensajes);
+                    p.Dispose();
+                }
+            });
+        }
+
+        // ---------------------------------------------------------------- helpers
+
+        /// <summary>A new contract number with its closed contract PDF in today's folder of a new contracts directory.</summary>
+        private static string Contrato(Entorno e)
+        {
+            if (Program.dcontratos == null || !Program.dcontratos.StartsWith(e.Carpeta))
+                Program.dcontratos = Path.Combine(e.Carpeta, "contratos-" + Guid.NewGuid().ToString("N"));
+            string contrato = "F" + new Random(Guid.NewGuid().GetHashCode()).Next(1000000, 9999999);
+            ContratoPdf.Crear(Path.Combine(ContratoPdf.Hoy(Program.dcontratos), contrato + ".pdf"), contrato);
+            return contrato;
+        }
+
+        /// <summary>A check-in on tab 1 with a card read; returns operation and authorisation.</summary>
+        private static string[] CheckIn(Entorno e, Principal p, Dialogos d, string importe, string referencia = "")
+        {
+            Tab(p, "tabPage1");
+            e.Tarjeta("4111111111111111|JUAN PEREZ|12|30");
+            Ui.Escribe(p, "IMP", importe);
+            Ui.Escribe(p, "REF", referencia);
+            d.Cuando<Confirmación>(Confirma);
+            Ui.Clic(p, "BTN_LEE");
+            Ui.Clic(p, "BTN_COB");
+            Assert.StartsWith("approved", Ui.Texto(p, "txtDisplay"));
+            return Resultado(Ui.Texto(p, "txtDisplay"));
+        }
+
+        /// <summary>A guarantee deposit (type 7) on tab 4 with a debit card; returns operation and authorisation.</summary>
+        private static string[] Deposito(Entorno e, Principal p, Dialogos d, string contrato, string importe)
+        {
+            Tab(p, "tabPage4");
+            e.Tarjeta(Debito + "|JUAN PEREZ|12|30");
+            Ui.Campo<RadioButton>(p, "DEP_GAR").Checked = true;
+            Ui.Escribe(p, "IMP_4", importe);
+            Ui.Escribe(p, "NUM_CNTR_V", contrato);
+            Ui.Escribe(p, "DG_NUM_TAR", Debito);
+            Ui.Escribe(p, "DG_NUM_TAR_CNF", Debito);
+            d.Cuando<Confirmación>(Confirma);
+            Ui.Clic(p, "BTN_LEE_2");
+            Ui.Clic(p, "BTN_COB_2");
+            Assert.StartsWith("approved", Ui.Texto(p, "txtDisplay4"));
+            return Resultado(Ui.Texto(p, "txtDisplay4"));
+        }
+
+        /// <summary>Confirms the operation, picks the serial at that index and leaves the wait dialog to poll.</summary>
+        private static void Inalambrica(Dialogos d, int indice)
+        {
+            d.Cuando<Confirmación>(Confirma)
+             .Cuando<SeleccionaInalambrica>(s => { Ui.Campo<ComboBox>(s, "TER_INL").SelectedIndex = indice; Ui.Clic(s, "BTN_SEL"); })
+             .Cuando<EsperarTerminal>(f => { });
+        }
+
+        /// <summary>
+        /// Answers the forced rental invoice: with the customer's fiscal data, or without an invoice.
+        /// Should it fail, the omission dialog ends the loop so that the test fails instead of hanging.
+        /// </summary>
+        private static void Factura(Dialogos d, bool fiscal)
+        {
+            d.Cuando<FacturarN>(f =>
+            {
+                if (fiscal)
+                {
+                    Ui.Escribe(f, "RFC", "PEGJ800101AB1");
+                    Ui.Escribe(f, "NAME", "JUAN PEREZ GOMEZ");
+                    Ui.Escribe(f, "EML", "juan.perez@correo.example");
+                    Ui.Escribe(f, "CPS", "77500");
+                    foreach (string combo in new[] { "REG", "FOR_PAG", "USO_CFDI" })
+                        Ui.Campo<ComboBox>(f, combo).SelectedIndex = 0;
+                }
+                else
+                {
+                    Ui.Campo<RadioButton>(f, "REQ_FAC_NO").Checked = true;
+                }
+                Ui.Clic(f, "BTN_GEN_FAC");
+                if (f.Visible) f.Close();
+            });
+            d.Cuando<InformaFactura>(i => { Program.FacturaOK = true; i.Close(); });
+        }
+
+        private static void Confirma(Confirmación c) => Ui.Clic(c, "BTN_CNF");
+
+        private static void Tab(Principal p, string pagina) => Ui.Campo<TabControl>(p, "SEP").SelectedTab = Ui.Campo<TabPage>(p, pagina);
+
+        /// <summary>Operation and authorisation numbers of an approved display.</summary>
+        private static string[] Resultado(string display) =>
+            new[] { Regex.Match(display, @"NOperacion = (\S+)").Groups[1].Value, Regex.Match(display, @"NAutorizacion = (\S+)").Groups[1].Value };
+
+        private static JObject Estado(Entorno e) => JObject.Parse(File.ReadAllText(Path.Combine(e.Carpeta, "datos.estado.json")));
+
+        private static List<JToken> Movimientos(Entorno e) => Estado(e)["movimientos"].ToList();
+
+        private static string Id(Entorno e, string operacion) => S(Movimientos(e).Single(m => S(m, "TIP_MOV") == "7" && S(m, "NUM_OPE") == operacion), "id_movimiento");
+
+        private static string S(JToken t, string k) => t[k]?.ToString() ?? "";
+    }
+}
