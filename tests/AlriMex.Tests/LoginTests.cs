@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using AlriMex;
@@ -19,6 +21,9 @@ namespace AlriMex.Tests
                 {
                     var login = new frmLogin();
                     login.Show();
+                    Ui.Campo<ComboBox>(login, "cbAmbiente").SelectedIndex = 0;
+                    Assert.Equal("https://qa3.mitec.com.mx", Program.Url);
+                    Ui.Campo<ComboBox>(login, "cbAmbiente").SelectedIndex = 3;
                     Ui.Escribe(login, "txtUser", "cajero");
                     Ui.Escribe(login, "txtPass", "equivocada");
                     Ui.Clic(login, "btnAceptar");
@@ -32,6 +37,8 @@ namespace AlriMex.Tests
                     Assert.True(login.IsDisposed);
                     Assert.Equal(1, Program.Empresa);
                     Assert.Equal("S", Program.cancela_devuelve);
+                    Assert.StartsWith(CambiarEmpresa.GetLocaciones(), File.ReadAllText(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "OS_locaciones.txt")));
+                    Assert.NotEqual("", CambiarEmpresa.GetLocaciones());
 
                     var p = new Principal();
                     p.Show();
