@@ -254,6 +254,24 @@ namespace AlriMex
         }
 
         /// <summary>
+        /// The user controls of «Servicios» choose their operation from Program.tabSelected, which
+        /// follows the selected inner page.
+        /// </summary>
+        private void tabServicios_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            Program.tabSelected = this.tabServicios.SelectedTab.Text;
+        }
+
+        /// <summary>
+        /// The airtime categories come from Program.resProductos, which Principal_Load fills; an
+        /// airtime page loads them when it is first shown.
+        /// </summary>
+        private void ucTAE_CargaCategorias(object sender, EventArgs e)
+        {
+            ((ucTAE)sender).ObtenerCategorias();
+        }
+
+        /// <summary>
         /// Builds the form state. setValues must run before any call to the service, because it
         /// copies the credentials and URL from the DLL into Program.
         /// </summary>

@@ -387,6 +387,78 @@ namespace AlriMex
             this.groupBox30.SuspendLayout();
             this.groupBox29.SuspendLayout();
             this.groupBox31.SuspendLayout();
+            this.tabPageServicios = new System.Windows.Forms.TabPage();
+            this.tabServicios = new System.Windows.Forms.TabControl();
+            this.tpTiempoAire = new System.Windows.Forms.TabPage();
+            this.tpTAEEfectivo = new System.Windows.Forms.TabPage();
+            this.tpVentaBanda = new System.Windows.Forms.TabPage();
+            this.tpCheckinBanda = new System.Windows.Forms.TabPage();
+            this.tpConsumo = new System.Windows.Forms.TabPage();
+            this.tpVentaMoto = new System.Windows.Forms.TabPage();
+            this.tpCheckinMoto = new System.Windows.Forms.TabPage();
+            this.tpReautorizacion = new System.Windows.Forms.TabPage();
+            this.tpCheckOut = new System.Windows.Forms.TabPage();
+            this.tpCancelacionDevolucion = new System.Windows.Forms.TabPage();
+            this.tpDevolucion = new System.Windows.Forms.TabPage();
+            this.tpReimpresion = new System.Windows.Forms.TabPage();
+            this.tpConsulta = new System.Windows.Forms.TabPage();
+            this.tpActivacion = new System.Windows.Forms.TabPage();
+            this.tpCobro = new System.Windows.Forms.TabPage();
+            this.tpRecarga = new System.Windows.Forms.TabPage();
+            this.tpCancelacion = new System.Windows.Forms.TabPage();
+            this.tpRecargaIdPersonal = new System.Windows.Forms.TabPage();
+            this.tpCancelacionManual = new System.Windows.Forms.TabPage();
+            this.tpCobroManual = new System.Windows.Forms.TabPage();
+            this.ucTAE1 = new AlriMex.ucTAE();
+            this.ucTAE2 = new AlriMex.ucTAE();
+            this.cuVentaBanda1 = new AlriMex.cuVentaBanda();
+            this.cuVentaBanda2 = new AlriMex.cuVentaBanda();
+            this.cuVentaBanda3 = new AlriMex.cuVentaBanda();
+            this.cuVentaMoto1 = new AlriMex.cuVentaMoto();
+            this.cuVentaMoto2 = new AlriMex.cuVentaMoto();
+            this.ucReOut1 = new AlriMex.ucReOut();
+            this.ucReOut2 = new AlriMex.ucReOut();
+            this.ucReOut3 = new AlriMex.ucReOut();
+            this.ucReOut4 = new AlriMex.ucReOut();
+            this.ucReOut5 = new AlriMex.ucReOut();
+            this.ucReOut6 = new AlriMex.ucReOut();
+            Program.tabSelected = "Activación";
+            this.ucPrepago1 = new AlriMex.ucPrepago();
+            Program.tabSelected = "Cobro";
+            this.ucPrepago2 = new AlriMex.ucPrepago();
+            Program.tabSelected = "Recarga";
+            this.ucPrepago3 = new AlriMex.ucPrepago();
+            Program.tabSelected = "Cancelación";
+            this.ucPrepago4 = new AlriMex.ucPrepago();
+            Program.tabSelected = "Recarga IdPersonal";
+            this.ucPrepago5 = new AlriMex.ucPrepago();
+            Program.tabSelected = "Cancelación Manual";
+            this.ucPrepago6 = new AlriMex.ucPrepago();
+            Program.tabSelected = "Cobro Manual";
+            this.ucPrepago7 = new AlriMex.ucPrepago();
+            Program.tabSelected = "Tiempo Aire";
+            this.tabPageServicios.SuspendLayout();
+            this.tabServicios.SuspendLayout();
+            this.tpTiempoAire.SuspendLayout();
+            this.tpTAEEfectivo.SuspendLayout();
+            this.tpVentaBanda.SuspendLayout();
+            this.tpCheckinBanda.SuspendLayout();
+            this.tpConsumo.SuspendLayout();
+            this.tpVentaMoto.SuspendLayout();
+            this.tpCheckinMoto.SuspendLayout();
+            this.tpReautorizacion.SuspendLayout();
+            this.tpCheckOut.SuspendLayout();
+            this.tpCancelacionDevolucion.SuspendLayout();
+            this.tpDevolucion.SuspendLayout();
+            this.tpReimpresion.SuspendLayout();
+            this.tpConsulta.SuspendLayout();
+            this.tpActivacion.SuspendLayout();
+            this.tpCobro.SuspendLayout();
+            this.tpRecarga.SuspendLayout();
+            this.tpCancelacion.SuspendLayout();
+            this.tpRecargaIdPersonal.SuspendLayout();
+            this.tpCancelacionManual.SuspendLayout();
+            this.tpCobroManual.SuspendLayout();
             this.SuspendLayout();
             // 
             // pictureBox1
@@ -590,6 +662,7 @@ namespace AlriMex
             this.SEP.Controls.Add(this.tabPage9);
             this.SEP.Controls.Add(this.tabPage10);
             this.SEP.Controls.Add(this.tabPage11);
+            this.SEP.Controls.Add(this.tabPageServicios);
             this.SEP.Location = new System.Drawing.Point(12, 108);
             this.SEP.Name = "SEP";
             this.SEP.SelectedIndex = 0;
@@ -3786,6 +3859,465 @@ namespace AlriMex
             this.tmrDisplay.Interval = 200;
             this.tmrDisplay.Tick += new System.EventHandler(this.tmrDisplay_Tick);
             // 
+            // tabPageServicios
+            // 
+            this.tabPageServicios.Controls.Add(this.tabServicios);
+            this.tabPageServicios.Location = new System.Drawing.Point(4, 22);
+            this.tabPageServicios.Name = "tabPageServicios";
+            this.tabPageServicios.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPageServicios.Size = new System.Drawing.Size(968, 574);
+            this.tabPageServicios.TabIndex = 11;
+            this.tabPageServicios.Text = "Servicios";
+            this.tabPageServicios.UseVisualStyleBackColor = true;
+            // 
+            // tabServicios
+            // 
+            this.tabServicios.Controls.Add(this.tpTiempoAire);
+            this.tabServicios.Controls.Add(this.tpTAEEfectivo);
+            this.tabServicios.Controls.Add(this.tpVentaBanda);
+            this.tabServicios.Controls.Add(this.tpCheckinBanda);
+            this.tabServicios.Controls.Add(this.tpConsumo);
+            this.tabServicios.Controls.Add(this.tpVentaMoto);
+            this.tabServicios.Controls.Add(this.tpCheckinMoto);
+            this.tabServicios.Controls.Add(this.tpReautorizacion);
+            this.tabServicios.Controls.Add(this.tpCheckOut);
+            this.tabServicios.Controls.Add(this.tpCancelacionDevolucion);
+            this.tabServicios.Controls.Add(this.tpDevolucion);
+            this.tabServicios.Controls.Add(this.tpReimpresion);
+            this.tabServicios.Controls.Add(this.tpConsulta);
+            this.tabServicios.Controls.Add(this.tpActivacion);
+            this.tabServicios.Controls.Add(this.tpCobro);
+            this.tabServicios.Controls.Add(this.tpRecarga);
+            this.tabServicios.Controls.Add(this.tpCancelacion);
+            this.tabServicios.Controls.Add(this.tpRecargaIdPersonal);
+            this.tabServicios.Controls.Add(this.tpCancelacionManual);
+            this.tabServicios.Controls.Add(this.tpCobroManual);
+            this.tabServicios.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tabServicios.ItemSize = new System.Drawing.Size(136, 18);
+            this.tabServicios.Multiline = true;
+            this.tabServicios.Name = "tabServicios";
+            this.tabServicios.SelectedIndex = 0;
+            this.tabServicios.SizeMode = System.Windows.Forms.TabSizeMode.Fixed;
+            this.tabServicios.TabIndex = 0;
+            this.tabServicios.SelectedIndexChanged += new System.EventHandler(this.tabServicios_SelectedIndexChanged);
+            // 
+            // tpTiempoAire
+            // 
+            this.tpTiempoAire.AutoScroll = true;
+            this.tpTiempoAire.Controls.Add(this.ucTAE1);
+            this.tpTiempoAire.Name = "tpTiempoAire";
+            this.tpTiempoAire.TabIndex = 0;
+            this.tpTiempoAire.Text = "Tiempo Aire";
+            this.tpTiempoAire.UseVisualStyleBackColor = true;
+            // 
+            // ucTAE1
+            // 
+            this.ucTAE1.cbxType.SelectedIndex = 0;
+            this.ucTAE1.label6.Visible = true;
+            this.ucTAE1.label7.Visible = true;
+            this.ucTAE1.cbxCategoria.Visible = true;
+            this.ucTAE1.cbxProducto.Visible = true;
+            this.ucTAE1.Location = new System.Drawing.Point(3, 3);
+            this.ucTAE1.Name = "ucTAE1";
+            this.ucTAE1.TabIndex = 0;
+            this.ucTAE1.Load += new System.EventHandler(this.ucTAE_CargaCategorias);
+            // 
+            // tpTAEEfectivo
+            // 
+            this.tpTAEEfectivo.AutoScroll = true;
+            this.tpTAEEfectivo.Controls.Add(this.ucTAE2);
+            this.tpTAEEfectivo.Name = "tpTAEEfectivo";
+            this.tpTAEEfectivo.TabIndex = 1;
+            this.tpTAEEfectivo.Text = "TAE Efectivo";
+            this.tpTAEEfectivo.UseVisualStyleBackColor = true;
+            // 
+            // ucTAE2
+            // 
+            this.ucTAE2.CmdEnviar.Enabled = true;
+            this.ucTAE2.CmdLeer.Visible = false;
+            this.ucTAE2.CmdCancel.Visible = false;
+            this.ucTAE2.panel3.Visible = false;
+            this.ucTAE2.lblType.Visible = false;
+            this.ucTAE2.cbxType.Visible = false;
+            this.ucTAE2.label6.Visible = true;
+            this.ucTAE2.label7.Visible = true;
+            this.ucTAE2.cbxCategoria.Visible = true;
+            this.ucTAE2.cbxProducto.Visible = true;
+            this.ucTAE2.Location = new System.Drawing.Point(3, 3);
+            this.ucTAE2.Name = "ucTAE2";
+            this.ucTAE2.TabIndex = 0;
+            this.ucTAE2.Load += new System.EventHandler(this.ucTAE_CargaCategorias);
+            // 
+            // tpVentaBanda
+            // 
+            this.tpVentaBanda.AutoScroll = true;
+            this.tpVentaBanda.Controls.Add(this.cuVentaBanda1);
+            this.tpVentaBanda.Name = "tpVentaBanda";
+            this.tpVentaBanda.TabIndex = 2;
+            this.tpVentaBanda.Text = "Venta Banda";
+            this.tpVentaBanda.UseVisualStyleBackColor = true;
+            // 
+            // cuVentaBanda1
+            // 
+            this.cuVentaBanda1.Location = new System.Drawing.Point(3, 3);
+            this.cuVentaBanda1.Name = "cuVentaBanda1";
+            this.cuVentaBanda1.TabIndex = 0;
+            // 
+            // tpCheckinBanda
+            // 
+            this.tpCheckinBanda.AutoScroll = true;
+            this.tpCheckinBanda.Controls.Add(this.cuVentaBanda2);
+            this.tpCheckinBanda.Name = "tpCheckinBanda";
+            this.tpCheckinBanda.TabIndex = 3;
+            this.tpCheckinBanda.Text = "Checkin Banda";
+            this.tpCheckinBanda.UseVisualStyleBackColor = true;
+            // 
+            // cuVentaBanda2
+            // 
+            this.cuVentaBanda2.lblOptional.Visible = true;
+            this.cuVentaBanda2.txtOptional.Visible = true;
+            this.cuVentaBanda2.Location = new System.Drawing.Point(3, 3);
+            this.cuVentaBanda2.Name = "cuVentaBanda2";
+            this.cuVentaBanda2.TabIndex = 0;
+            // 
+            // tpConsumo
+            // 
+            this.tpConsumo.AutoScroll = true;
+            this.tpConsumo.Controls.Add(this.cuVentaBanda3);
+            this.tpConsumo.Name = "tpConsumo";
+            this.tpConsumo.TabIndex = 4;
+            this.tpConsumo.Text = "Consumo";
+            this.tpConsumo.UseVisualStyleBackColor = true;
+            // 
+            // cuVentaBanda3
+            // 
+            this.cuVentaBanda3.lblOptional.Visible = true;
+            this.cuVentaBanda3.txtOptional.Visible = true;
+            this.cuVentaBanda3.lblTx_Waiter.Visible = true;
+            this.cuVentaBanda3.txtWaiter.Visible = true;
+            this.cuVentaBanda3.lblTx_Shifts.Visible = true;
+            this.cuVentaBanda3.txtShifts.Visible = true;
+            this.cuVentaBanda3.lblMesa.Visible = true;
+            this.cuVentaBanda3.txtMesa.Visible = true;
+            this.cuVentaBanda3.Location = new System.Drawing.Point(3, 3);
+            this.cuVentaBanda3.Name = "cuVentaBanda3";
+            this.cuVentaBanda3.TabIndex = 0;
+            // 
+            // tpVentaMoto
+            // 
+            this.tpVentaMoto.AutoScroll = true;
+            this.tpVentaMoto.Controls.Add(this.cuVentaMoto1);
+            this.tpVentaMoto.Name = "tpVentaMoto";
+            this.tpVentaMoto.TabIndex = 5;
+            this.tpVentaMoto.Text = "Venta Moto";
+            this.tpVentaMoto.UseVisualStyleBackColor = true;
+            // 
+            // cuVentaMoto1
+            // 
+            this.cuVentaMoto1.pnl3ds.Visible = true;
+            this.cuVentaMoto1.Location = new System.Drawing.Point(3, 3);
+            this.cuVentaMoto1.Name = "cuVentaMoto1";
+            this.cuVentaMoto1.TabIndex = 0;
+            // 
+            // tpCheckinMoto
+            // 
+            this.tpCheckinMoto.AutoScroll = true;
+            this.tpCheckinMoto.Controls.Add(this.cuVentaMoto2);
+            this.tpCheckinMoto.Name = "tpCheckinMoto";
+            this.tpCheckinMoto.TabIndex = 6;
+            this.tpCheckinMoto.Text = "Checkin Moto";
+            this.tpCheckinMoto.UseVisualStyleBackColor = true;
+            // 
+            // cuVentaMoto2
+            // 
+            this.cuVentaMoto2.lblRoom.Visible = true;
+            this.cuVentaMoto2.txtRoom.Visible = true;
+            this.cuVentaMoto2.Location = new System.Drawing.Point(3, 3);
+            this.cuVentaMoto2.Name = "cuVentaMoto2";
+            this.cuVentaMoto2.TabIndex = 0;
+            // 
+            // tpReautorizacion
+            // 
+            this.tpReautorizacion.AutoScroll = true;
+            this.tpReautorizacion.Controls.Add(this.ucReOut1);
+            this.tpReautorizacion.Name = "tpReautorizacion";
+            this.tpReautorizacion.TabIndex = 7;
+            this.tpReautorizacion.Text = "Reautorización";
+            this.tpReautorizacion.UseVisualStyleBackColor = true;
+            // 
+            // ucReOut1
+            // 
+            this.ucReOut1.Location = new System.Drawing.Point(3, 3);
+            this.ucReOut1.Name = "ucReOut1";
+            this.ucReOut1.TabIndex = 0;
+            // 
+            // tpCheckOut
+            // 
+            this.tpCheckOut.AutoScroll = true;
+            this.tpCheckOut.Controls.Add(this.ucReOut2);
+            this.tpCheckOut.Name = "tpCheckOut";
+            this.tpCheckOut.TabIndex = 8;
+            this.tpCheckOut.Text = "Check Out";
+            this.tpCheckOut.UseVisualStyleBackColor = true;
+            // 
+            // ucReOut2
+            // 
+            this.ucReOut2.Location = new System.Drawing.Point(3, 3);
+            this.ucReOut2.Name = "ucReOut2";
+            this.ucReOut2.TabIndex = 0;
+            // 
+            // tpCancelacionDevolucion
+            // 
+            this.tpCancelacionDevolucion.AutoScroll = true;
+            this.tpCancelacionDevolucion.Controls.Add(this.ucReOut3);
+            this.tpCancelacionDevolucion.Name = "tpCancelacionDevolucion";
+            this.tpCancelacionDevolucion.TabIndex = 9;
+            this.tpCancelacionDevolucion.Text = "Cancelación/Devolución";
+            this.tpCancelacionDevolucion.UseVisualStyleBackColor = true;
+            // 
+            // ucReOut3
+            // 
+            this.ucReOut3.lblOptional3.Visible = true;
+            this.ucReOut3.txtOptional3.Visible = true;
+            this.ucReOut3.Location = new System.Drawing.Point(3, 3);
+            this.ucReOut3.Name = "ucReOut3";
+            this.ucReOut3.TabIndex = 0;
+            // 
+            // tpDevolucion
+            // 
+            this.tpDevolucion.AutoScroll = true;
+            this.tpDevolucion.Controls.Add(this.ucReOut4);
+            this.tpDevolucion.Name = "tpDevolucion";
+            this.tpDevolucion.TabIndex = 10;
+            this.tpDevolucion.Text = "Devolución";
+            this.tpDevolucion.UseVisualStyleBackColor = true;
+            // 
+            // ucReOut4
+            // 
+            this.ucReOut4.lblOptional3.Visible = true;
+            this.ucReOut4.txtOptional3.Visible = true;
+            this.ucReOut4.Location = new System.Drawing.Point(3, 3);
+            this.ucReOut4.Name = "ucReOut4";
+            this.ucReOut4.TabIndex = 0;
+            // 
+            // tpReimpresion
+            // 
+            this.tpReimpresion.AutoScroll = true;
+            this.tpReimpresion.Controls.Add(this.ucReOut5);
+            this.tpReimpresion.Name = "tpReimpresion";
+            this.tpReimpresion.TabIndex = 11;
+            this.tpReimpresion.Text = "Reimpresión";
+            this.tpReimpresion.UseVisualStyleBackColor = true;
+            // 
+            // ucReOut5
+            // 
+            this.ucReOut5.lblOptional1.Visible = false;
+            this.ucReOut5.txtOptional1.Visible = false;
+            this.ucReOut5.Location = new System.Drawing.Point(3, 3);
+            this.ucReOut5.Name = "ucReOut5";
+            this.ucReOut5.TabIndex = 0;
+            // 
+            // tpConsulta
+            // 
+            this.tpConsulta.AutoScroll = true;
+            this.tpConsulta.Controls.Add(this.ucReOut6);
+            this.tpConsulta.Name = "tpConsulta";
+            this.tpConsulta.TabIndex = 12;
+            this.tpConsulta.Text = "Consulta";
+            this.tpConsulta.UseVisualStyleBackColor = true;
+            // 
+            // ucReOut6
+            // 
+            this.ucReOut6.lblOptional1.Visible = false;
+            this.ucReOut6.txtOptional1.Visible = false;
+            this.ucReOut6.lblOptional2.Text = "Fecha";
+            this.ucReOut6.mcConsulta.Visible = true;
+            this.ucReOut6.lblOptional3.Visible = true;
+            this.ucReOut6.txtOptional3.Visible = true;
+            this.ucReOut6.Location = new System.Drawing.Point(3, 3);
+            this.ucReOut6.Name = "ucReOut6";
+            this.ucReOut6.TabIndex = 0;
+            // 
+            // tpActivacion
+            // 
+            this.tpActivacion.AutoScroll = true;
+            this.tpActivacion.Controls.Add(this.ucPrepago1);
+            this.tpActivacion.Name = "tpActivacion";
+            this.tpActivacion.TabIndex = 13;
+            this.tpActivacion.Text = "Activación";
+            this.tpActivacion.UseVisualStyleBackColor = true;
+            // 
+            // ucPrepago1
+            // 
+            this.ucPrepago1.lblOptional1.Text = "Tx_Reference";
+            this.ucPrepago1.lblOptional2.Text = "Tx_Amount";
+            this.ucPrepago1.lblOptional2.Visible = true;
+            this.ucPrepago1.txtOptional2.Visible = true;
+            this.ucPrepago1.lblOptional3.Text = "Optional3";
+            this.ucPrepago1.lblOptional3.Visible = true;
+            this.ucPrepago1.txtOptional3.Visible = true;
+            this.ucPrepago1.inicia();
+            this.ucPrepago1.Location = new System.Drawing.Point(3, 3);
+            this.ucPrepago1.Name = "ucPrepago1";
+            this.ucPrepago1.TabIndex = 0;
+            // 
+            // tpCobro
+            // 
+            this.tpCobro.AutoScroll = true;
+            this.tpCobro.Controls.Add(this.ucPrepago2);
+            this.tpCobro.Name = "tpCobro";
+            this.tpCobro.TabIndex = 14;
+            this.tpCobro.Text = "Cobro";
+            this.tpCobro.UseVisualStyleBackColor = true;
+            // 
+            // ucPrepago2
+            // 
+            this.ucPrepago2.lblOptional1.Text = "Tx_Reference";
+            this.ucPrepago2.lblOptional2.Text = "Tx_Amount";
+            this.ucPrepago2.lblOptional2.Visible = true;
+            this.ucPrepago2.txtOptional2.Visible = true;
+            this.ucPrepago2.lblOptional3.Text = "Optional3";
+            this.ucPrepago2.lblOptional3.Visible = true;
+            this.ucPrepago2.txtOptional3.Visible = true;
+            this.ucPrepago2.inicia();
+            this.ucPrepago2.Location = new System.Drawing.Point(3, 3);
+            this.ucPrepago2.Name = "ucPrepago2";
+            this.ucPrepago2.TabIndex = 0;
+            // 
+            // tpRecarga
+            // 
+            this.tpRecarga.AutoScroll = true;
+            this.tpRecarga.Controls.Add(this.ucPrepago3);
+            this.tpRecarga.Name = "tpRecarga";
+            this.tpRecarga.TabIndex = 15;
+            this.tpRecarga.Text = "Recarga";
+            this.tpRecarga.UseVisualStyleBackColor = true;
+            // 
+            // ucPrepago3
+            // 
+            this.ucPrepago3.lblOptional1.Text = "Tx_Reference";
+            this.ucPrepago3.lblOptional2.Text = "Tx_Amount";
+            this.ucPrepago3.lblOptional2.Visible = true;
+            this.ucPrepago3.txtOptional2.Visible = true;
+            this.ucPrepago3.lblOptional3.Text = "Optional3";
+            this.ucPrepago3.lblOptional3.Visible = true;
+            this.ucPrepago3.txtOptional3.Visible = true;
+            this.ucPrepago3.inicia();
+            this.ucPrepago3.Location = new System.Drawing.Point(3, 3);
+            this.ucPrepago3.Name = "ucPrepago3";
+            this.ucPrepago3.TabIndex = 0;
+            // 
+            // tpCancelacion
+            // 
+            this.tpCancelacion.AutoScroll = true;
+            this.tpCancelacion.Controls.Add(this.ucPrepago4);
+            this.tpCancelacion.Name = "tpCancelacion";
+            this.tpCancelacion.TabIndex = 16;
+            this.tpCancelacion.Text = "Cancelación";
+            this.tpCancelacion.UseVisualStyleBackColor = true;
+            // 
+            // ucPrepago4
+            // 
+            this.ucPrepago4.lblOptional1.Text = "Tx_Amount";
+            this.ucPrepago4.lblOptional2.Text = "Tx_OperationNumber";
+            this.ucPrepago4.lblOptional2.Visible = true;
+            this.ucPrepago4.txtOptional2.Visible = true;
+            this.ucPrepago4.lblOptional3.Text = "Optional3";
+            this.ucPrepago4.lblOptional3.Visible = true;
+            this.ucPrepago4.txtOptional3.Visible = true;
+            this.ucPrepago4.inicia();
+            this.ucPrepago4.Location = new System.Drawing.Point(3, 3);
+            this.ucPrepago4.Name = "ucPrepago4";
+            this.ucPrepago4.TabIndex = 0;
+            // 
+            // tpRecargaIdPersonal
+            // 
+            this.tpRecargaIdPersonal.AutoScroll = true;
+            this.tpRecargaIdPersonal.Controls.Add(this.ucPrepago5);
+            this.tpRecargaIdPersonal.Name = "tpRecargaIdPersonal";
+            this.tpRecargaIdPersonal.TabIndex = 17;
+            this.tpRecargaIdPersonal.Text = "Recarga IdPersonal";
+            this.tpRecargaIdPersonal.UseVisualStyleBackColor = true;
+            // 
+            // ucPrepago5
+            // 
+            this.ucPrepago5.lblOptional1.Visible = false;
+            this.ucPrepago5.txtOptional1.Visible = false;
+            this.ucPrepago5.lblOptional2.Text = "Optional2";
+            this.ucPrepago5.lblOptional2.Visible = true;
+            this.ucPrepago5.txtOptional2.Visible = true;
+            this.ucPrepago5.lblOptional5.Text = "IdPersonal";
+            this.ucPrepago5.lblOptional5.Visible = true;
+            this.ucPrepago5.txtOptional5.Visible = true;
+            this.ucPrepago5.lblOptional6.Text = "Tx_Amount";
+            this.ucPrepago5.lblOptional6.Visible = true;
+            this.ucPrepago5.txtOptional6.Visible = true;
+            this.ucPrepago5.lblOptional7.Text = "Optional7";
+            this.ucPrepago5.lblOptional7.Visible = true;
+            this.ucPrepago5.txtOptional7.Visible = true;
+            this.ucPrepago5.inicia();
+            this.ucPrepago5.Location = new System.Drawing.Point(3, 3);
+            this.ucPrepago5.Name = "ucPrepago5";
+            this.ucPrepago5.TabIndex = 0;
+            // 
+            // tpCancelacionManual
+            // 
+            this.tpCancelacionManual.AutoScroll = true;
+            this.tpCancelacionManual.Controls.Add(this.ucPrepago6);
+            this.tpCancelacionManual.Name = "tpCancelacionManual";
+            this.tpCancelacionManual.TabIndex = 18;
+            this.tpCancelacionManual.Text = "Cancelación Manual";
+            this.tpCancelacionManual.UseVisualStyleBackColor = true;
+            // 
+            // ucPrepago6
+            // 
+            this.ucPrepago6.lblOptional1.Text = "Tx_OperationNumber";
+            this.ucPrepago6.lblOptional2.Text = "Tx_Amount";
+            this.ucPrepago6.lblOptional2.Visible = true;
+            this.ucPrepago6.txtOptional2.Visible = true;
+            this.ucPrepago6.lblOptional5.Text = "Optional5";
+            this.ucPrepago6.lblOptional5.Visible = true;
+            this.ucPrepago6.txtOptional5.Visible = true;
+            this.ucPrepago6.lblOptional6.Text = "Optional6";
+            this.ucPrepago6.lblOptional6.Visible = true;
+            this.ucPrepago6.txtOptional6.Visible = true;
+            this.ucPrepago6.lblOptional7.Text = "Optional7";
+            this.ucPrepago6.lblOptional7.Visible = true;
+            this.ucPrepago6.txtOptional7.Visible = true;
+            this.ucPrepago6.inicia();
+            this.ucPrepago6.Location = new System.Drawing.Point(3, 3);
+            this.ucPrepago6.Name = "ucPrepago6";
+            this.ucPrepago6.TabIndex = 0;
+            // 
+            // tpCobroManual
+            // 
+            this.tpCobroManual.AutoScroll = true;
+            this.tpCobroManual.Controls.Add(this.ucPrepago7);
+            this.tpCobroManual.Name = "tpCobroManual";
+            this.tpCobroManual.TabIndex = 19;
+            this.tpCobroManual.Text = "Cobro Manual";
+            this.tpCobroManual.UseVisualStyleBackColor = true;
+            // 
+            // ucPrepago7
+            // 
+            this.ucPrepago7.lblOptional1.Text = "Cc_Number";
+            this.ucPrepago7.lblOptional2.Text = "Tx_Amount";
+            this.ucPrepago7.lblOptional2.Visible = true;
+            this.ucPrepago7.txtOptional2.Visible = true;
+            this.ucPrepago7.lblOptional3.Text = "Tx_Reference";
+            this.ucPrepago7.lblOptional3.Visible = true;
+            this.ucPrepago7.txtOptional3.Visible = true;
+            this.ucPrepago7.lblOptional4.Text = "Optional4";
+            this.ucPrepago7.lblOptional4.Visible = true;
+            this.ucPrepago7.txtOptional4.Visible = true;
+            this.ucPrepago7.lblOptional5.Text = "Optional5";
+            this.ucPrepago7.lblOptional5.Visible = true;
+            this.ucPrepago7.txtOptional5.Visible = true;
+            this.ucPrepago7.inicia();
+            this.ucPrepago7.Location = new System.Drawing.Point(3, 3);
+            this.ucPrepago7.Name = "ucPrepago7";
+            this.ucPrepago7.TabIndex = 0;
+            // 
             // Principal
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
@@ -3919,12 +4451,77 @@ namespace AlriMex
             this.groupBox29.PerformLayout();
             this.groupBox31.ResumeLayout(false);
             this.groupBox31.PerformLayout();
+            this.tpTiempoAire.ResumeLayout(false);
+            this.tpTAEEfectivo.ResumeLayout(false);
+            this.tpVentaBanda.ResumeLayout(false);
+            this.tpCheckinBanda.ResumeLayout(false);
+            this.tpConsumo.ResumeLayout(false);
+            this.tpVentaMoto.ResumeLayout(false);
+            this.tpCheckinMoto.ResumeLayout(false);
+            this.tpReautorizacion.ResumeLayout(false);
+            this.tpCheckOut.ResumeLayout(false);
+            this.tpCancelacionDevolucion.ResumeLayout(false);
+            this.tpDevolucion.ResumeLayout(false);
+            this.tpReimpresion.ResumeLayout(false);
+            this.tpConsulta.ResumeLayout(false);
+            this.tpActivacion.ResumeLayout(false);
+            this.tpCobro.ResumeLayout(false);
+            this.tpRecarga.ResumeLayout(false);
+            this.tpCancelacion.ResumeLayout(false);
+            this.tpRecargaIdPersonal.ResumeLayout(false);
+            this.tpCancelacionManual.ResumeLayout(false);
+            this.tpCobroManual.ResumeLayout(false);
+            this.tabServicios.ResumeLayout(false);
+            this.tabPageServicios.ResumeLayout(false);
             this.ResumeLayout(false);
             this.PerformLayout();
 
         }
 
         #endregion
+
+        private System.Windows.Forms.TabPage tabPageServicios;
+        private System.Windows.Forms.TabControl tabServicios;
+        private System.Windows.Forms.TabPage tpTiempoAire;
+        private System.Windows.Forms.TabPage tpTAEEfectivo;
+        private System.Windows.Forms.TabPage tpVentaBanda;
+        private System.Windows.Forms.TabPage tpCheckinBanda;
+        private System.Windows.Forms.TabPage tpConsumo;
+        private System.Windows.Forms.TabPage tpVentaMoto;
+        private System.Windows.Forms.TabPage tpCheckinMoto;
+        private System.Windows.Forms.TabPage tpReautorizacion;
+        private System.Windows.Forms.TabPage tpCheckOut;
+        private System.Windows.Forms.TabPage tpCancelacionDevolucion;
+        private System.Windows.Forms.TabPage tpDevolucion;
+        private System.Windows.Forms.TabPage tpReimpresion;
+        private System.Windows.Forms.TabPage tpConsulta;
+        private System.Windows.Forms.TabPage tpActivacion;
+        private System.Windows.Forms.TabPage tpCobro;
+        private System.Windows.Forms.TabPage tpRecarga;
+        private System.Windows.Forms.TabPage tpCancelacion;
+        private System.Windows.Forms.TabPage tpRecargaIdPersonal;
+        private System.Windows.Forms.TabPage tpCancelacionManual;
+        private System.Windows.Forms.TabPage tpCobroManual;
+        private AlriMex.ucTAE ucTAE1;
+        private AlriMex.ucTAE ucTAE2;
+        private AlriMex.cuVentaBanda cuVentaBanda1;
+        private AlriMex.cuVentaBanda cuVentaBanda2;
+        private AlriMex.cuVentaBanda cuVentaBanda3;
+        private AlriMex.cuVentaMoto cuVentaMoto1;
+        private AlriMex.cuVentaMoto cuVentaMoto2;
+        private AlriMex.ucReOut ucReOut1;
+        private AlriMex.ucReOut ucReOut2;
+        private AlriMex.ucReOut ucReOut3;
+        private AlriMex.ucReOut ucReOut4;
+        private AlriMex.ucReOut ucReOut5;
+        private AlriMex.ucReOut ucReOut6;
+        private AlriMex.ucPrepago ucPrepago1;
+        private AlriMex.ucPrepago ucPrepago2;
+        private AlriMex.ucPrepago ucPrepago3;
+        private AlriMex.ucPrepago ucPrepago4;
+        private AlriMex.ucPrepago ucPrepago5;
+        private AlriMex.ucPrepago ucPrepago6;
+        private AlriMex.ucPrepago ucPrepago7;
 
         private System.Windows.Forms.GroupBox CAJ_DEV_AUT;
     }
