@@ -55,6 +55,14 @@ namespace AlriMex.Tests
                     Ui.Clic(otra, "btnAceptar");
                     Assert.True(otra.IsDisposed);
                     Assert.Equal(1, Program.Empresa);
+
+                    // a user without the cancellation flags gets neither the deposit-refund nor the cancellation tab
+                    var aux = Ui.Entrar(d, "auxiliar", "auxiliar123");
+                    var sep = Ui.Campo<TabControl>(aux, "SEP");
+                    Assert.Contains(Ui.Campo<TabPage>(aux, "tabPage4"), sep.TabPages.Cast<TabPage>());
+                    Assert.DoesNotContain(Ui.Campo<TabPage>(aux, "tabPage5"), sep.TabPages.Cast<TabPage>());
+                    Assert.DoesNotContain(Ui.Campo<TabPage>(aux, "tabPage10"), sep.TabPages.Cast<TabPage>());
+                    aux.Dispose();
                 }
             });
         }
