@@ -254,6 +254,12 @@ namespace AlriMex.Tests
                             foreach (string c in new[] { "NAME", "EML", "CPS", "REG" }) leido[c] = Ui.Texto(f, c);
                             Ui.Campo<ComboBox>(f, "FOR_PAG").SelectedIndex = 0;
                             Ui.Campo<ComboBox>(f, "USO_CFDI").SelectedIndex = 0;
+                            // INE complement, ordinary process, committee "2": the state is shown, required and sent
+                            Ui.Campo<CheckBox>(f, "CPL_INE").Checked = true;
+                            Ui.Campo<ComboBox>(f, "TIP_PROC").SelectedIndex = 0;
+                            Ui.Campo<ComboBox>(f, "TIP_COMI").SelectedIndex = 1;
+                            Ui.Campo<ComboBox>(f, "ENT").SelectedIndex = 13;
+                            Ui.Escribe(f, "ID_CTB_ENT", "CTB-01");
                             Ui.Clic(f, "BTN_GEN_FAC");
                             Carpeta(d, descargas);
                             Ui.Clic(f, "BTN_DWL_AMB");
@@ -267,6 +273,7 @@ namespace AlriMex.Tests
                         Assert.StartsWith("612", leido["REG"]);
                         JObject fac = Estado("facturas").Single(x => S(x, "servicio") == "API_PCP_FAC_N_CD_V3" && S(x, "IDE_APE") == id);
                         Assert.Equal(new[] { contrato, "PEGJ800101AB1", "N", "800.00" }, new[] { S(fac, "NUM_CNTR"), S(fac, "RFC"), S(fac, "ES_CLO_TXT"), S(fac, "IMP_TXT") });
+                        Assert.Equal(new[] { "S", "2", "DIF" }, new[] { S(fac, "CPL_INE"), S(fac, "TIP_COMI_ID"), S(fac, "CLV_EDO") });
                         JObject ape = Apertura(id);
                         Assert.Equal(new[] { "facturada", contrato }, new[] { S(ape, "estado"), S(ape, "NUM_CNTR") });
                         JObject m = Estado("movimientos").Single(x => S(x, "NUM_OPE") == op);
