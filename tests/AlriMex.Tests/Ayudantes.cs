@@ -9,9 +9,11 @@ using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 using AlriMex;
+using Newtonsoft.Json.Linq;
 using Xunit;
 
 namespace AlriMex.Tests
@@ -104,6 +106,56 @@ namespace AlriMex.Tests
             p.Show();
             return p;
         }
+
+        /// <summary>Selects a page of the main window's tabs.</summary>
+        public static void Pestana(Principal p, string pagina) => Campo<TabControl>(p, "SEP").SelectedTab = Campo<TabPage>(p, pagina);
+
+        /// <summary>Confirms the next «Confirmación» dialog.</summary>
+        public static Dialogos Confirma(Dialogos d) => d.Cuando<Confirmación>(f => Clic(f, "BTN_CNF"));
+
+        /// <summary>The operator leaves the box: its Leave event, as focus moving on raises it.</summary>
+        public static void Sale(Control c) =>
+            typeof(Control).GetMethod("OnLeave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { EventArgs.Empty });
+
+        /// <summary>Answers the next folder dialog (Mono's CommonDialog form, whose owner is the FolderBrowserDialog).</summary>
+        public static void Carpeta(Dialogos d, string ruta) => d.Cuando<Form>(f =>
+        {
+            ((FolderBrowserDialog)f.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f)).SelectedPath = ruta;
+            Dialogos.Todos(f).OfType<Button>().First(b => b.Text == "OK").PerformClick();
+        });
+
+        /// <summary>The operation number of an approved display.</summary>
+        public static string Numero(string display) => Regex.Match(display, @"NOperacion = (\S+)").Groups[1].Value;
+
+        /// <summary>Operation and authorisation numbers of an approved display.</summary>
+        public static string[] Resultado(string display) =>
+            new[] { Numero(display), Regex.Match(display, @"NAutorizacion = (\S+)").Groups[1].Value };
+    }
+
+    /// <summary>Test data, and what the back-office replacement recorded in its state file.</summary>
+    public static class Datos
+    {
+        /// <summary>A contract number not used before: "F" and 7 digits.</summary>
+        public static string Contrato() => "F" + new Random(Guid.NewGuid().GetHashCode()).Next(1000000, 9999999);
+
+        /// <summary>A new, empty contracts directory as Program.dcontratos; returns its folder of today.</summary>
+        public static string ContratosHoy(Entorno e)
+        {
+            Program.dcontratos = Path.Combine(e.Carpeta, "contratos-" + Guid.NewGuid().ToString("N"));
+            return ContratoPdf.Hoy(Program.dcontratos);
+        }
+
+        /// <summary>A list of the server's state file (empty while there is none).</summary>
+        public static IEnumerable<JObject> Estado(Entorno e, string lista)
+        {
+            string f = Path.Combine(e.Carpeta, "datos.estado.json");
+            return File.Exists(f) ? (JObject.Parse(File.ReadAllText(f))[lista] as JArray ?? new JArray()).OfType<JObject>() : new JObject[0];
+        }
+
+        public static IEnumerable<JObject> Movimientos(Entorno e) => Estado(e, "movimientos");
+
+        /// <summary>A field of a JSON object as text ("" when missing).</summary>
+        public static string S(JToken t, string k) => t[k]?.ToString() ?? "";
     }
 
     /// <summary>

@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using AlriMex;
 using Newtonsoft.Json.Linq;
 using Xunit;
+using static AlriMex.Tests.Datos;
 
 namespace AlriMex.Tests
 {
@@ -35,10 +36,10 @@ namespace AlriMex.Tests
                 using (var d = new Dialogos())
                 {
                     var p = Ui.Entrar(d);
-                    ContratoPdf.Crear(Path.Combine(Contratos(), contrato + ".pdf"), contrato, "RESVM01");
-                    Tab(p, "tabPage9");
+                    ContratoPdf.Crear(Path.Combine(ContratosHoy(e), contrato + ".pdf"), contrato, "RESVM01");
+                    Ui.Pestana(p, "tabPage9");
                     Ui.Escribe(p, "NUM_TAR2", Amex);
-                    Sale(Ui.Campo<Control>(p, "NUM_TAR2"));
+                    Ui.Sale(Ui.Campo<Control>(p, "NUM_TAR2"));
                     Assert.Equal(1, Ui.Campo<ComboBox>(p, "cbxType4").SelectedIndex);
                     Assert.Equal("31200", Ui.Texto(p, "txtMerchant4"));
 
@@ -48,7 +49,7 @@ namespace AlriMex.Tests
                     {
                         Ui.Campo<RadioButton>(p, opcion).Checked = true;
                         Moto(p, "6" + tipo + "0.00");
-                        Confirma(d);
+                        Ui.Confirma(d);
                         if (tipo == "5") SinFactura(d);
                         Ui.Clic(p, "BTN_COB_MOTO2");
                         Assert.StartsWith("approved", Ui.Texto(p, "txtDisplay9"));
@@ -60,13 +61,13 @@ namespace AlriMex.Tests
                     Assert.Equal(2, Impresos(ops["5"]));
                     foreach (var par in ops)
                     {
-                        JObject m = Estado("movimientos").Single(x => S(x, "NUM_OPE") == par.Value);
+                        JObject m = Estado(e, "movimientos").Single(x => S(x, "NUM_OPE") == par.Value);
                         Assert.Equal(new[] { par.Key, contrato, "6" + par.Key + "0.00", "RESVM01", "11200" },
                             new[] { S(m, "TIP_MOV"), S(m, "NUM_CNTR"), S(m, "IMP_TXT"), S(m, "REF"), S(m, "AFI") });
                     }
-                    JObject fac = Estado("facturas").Single(x => S(x, "NUM_OPE") == ops["5"]);
+                    JObject fac = Estado(e, "facturas").Single(x => S(x, "NUM_OPE") == ops["5"]);
                     Assert.Equal(new[] { contrato, "N", "650.00" }, new[] { S(fac, "NUM_CNTR"), S(fac, "ES_CLO_TXT"), S(fac, "IMP_TXT") });
-                    Assert.DoesNotContain(Estado("facturas"), x => ops.Where(o => o.Key != "5").Any(o => S(x, "NUM_OPE") == o.Value));
+                    Assert.DoesNotContain(Estado(e, "facturas"), x => ops.Where(o => o.Key != "5").Any(o => S(x, "NUM_OPE") == o.Value));
                     p.Dispose();
                 }
             });
@@ -82,32 +83,32 @@ namespace AlriMex.Tests
                 {
                     var p = Ui.Entrar(d);
                     string[] ci = CheckIn(p, d, "900.00");
-                    Tab(p, "tabPage10");
+                    Ui.Pestana(p, "tabPage10");
                     Cancelacion(p, ci, "300.00", "cajero123");
-                    Confirma(d);
+                    Ui.Confirma(d);
                     Ui.Clic(p, "BTN_PROC_CAT");
                     Assert.StartsWith("approved", Ui.Texto(p, "txtDisplayCAT"));
-                    string dev = Resultado(Ui.Texto(p, "txtDisplayCAT"));
+                    string dev = Ui.Numero(Ui.Texto(p, "txtDisplayCAT"));
                     Assert.Contains("OPERACION: " + dev, Ui.Texto(p, "TxtVoucherCAT"));
                     Assert.Equal(1, Impresos(dev));
                     Ui.Clic(p, "BTN_VOU_CAT");
                     Assert.Equal(2, Impresos(dev));
-                    JObject m = Estado("movimientos").Single(x => S(x, "NUM_OPE") == dev);
+                    JObject m = Estado(e, "movimientos").Single(x => S(x, "NUM_OPE") == dev);
                     Assert.Equal(new[] { "6", "", "DEV-" + ci[0], "300.00" }, new[] { S(m, "TIP_MOV"), S(m, "NUM_CNTR"), S(m, "REF"), S(m, "IMP_TXT") });
 
                     // by wireless terminal: the back office's terminal approves on the second poll
                     Ui.Escribe(p, "CAT_IMP", "200.00");
-                    Confirma(d);
+                    Ui.Confirma(d);
                     d.Cuando<EsperarTerminal>(f => { });
                     Ui.Clic(p, "BTN_TER_INL_CNC");
-                    JObject sol = Estado("solicitudes").Last();
+                    JObject sol = Estado(e, "solicitudes").Last();
                     Assert.Equal(new[] { "TI0001", "6", ci[0], ci[1], "200.00" },
                         new[] { S(sol, "SER_TER"), S(sol, "TIP_MOV"), S(sol, "NUM_OPE_ORI"), S(sol, "NUM_AUT_ORI"), S(sol, "IMP") });
                     string ope = S(sol["resultado"], "num_operacion");
                     // issue 9 item 5: the result lands on tab 10's own display, not on the check-out tab's
                     Assert.StartsWith("Aprobado\r\nNOperacion = " + ope, Ui.Texto(p, "txtDisplayCAT"));
                     Assert.Equal("", Ui.Texto(p, "txtDisplay2"));
-                    m = Estado("movimientos").Single(x => S(x, "NUM_OPE") == ope);
+                    m = Estado(e, "movimientos").Single(x => S(x, "NUM_OPE") == ope);
                     Assert.Equal(new[] { "6", "" }, new[] { S(m, "TIP_MOV"), S(m, "NUM_CNTR") });
                     p.Dispose();
                 }
@@ -122,17 +123,17 @@ namespace AlriMex.Tests
                 using (var d = new Dialogos())
                 {
                     var p = Ui.Entrar(d);
-                    Tab(p, "tabPage10");
+                    Ui.Pestana(p, "tabPage10");
                     Cancelacion(p, new[] { "123456", "654321" }, "100.00", "equivocada");
                     string antes = Program.cpIntegraEMV.getRspOperationNumber();
-                    int movimientos = Estado("movimientos").Count(), solicitudes = Estado("solicitudes").Count();
+                    int movimientos = Estado(e, "movimientos").Count(), solicitudes = Estado(e, "solicitudes").Count();
                     Ui.Clic(p, "BTN_PROC_CAT");
                     Ui.Clic(p, "BTN_TER_INL_CNC");
                     Assert.Equal(2, d.Mensajes.Count(x => x == "Usuario o contraseña incorrectos."));
                     Assert.DoesNotContain("Confirmación", d.Ventanas);
                     Assert.Equal(antes, Program.cpIntegraEMV.getRspOperationNumber());
-                    Assert.Equal(movimientos, Estado("movimientos").Count());
-                    Assert.Equal(solicitudes, Estado("solicitudes").Count());
+                    Assert.Equal(movimientos, Estado(e, "movimientos").Count());
+                    Assert.Equal(solicitudes, Estado(e, "solicitudes").Count());
                     Assert.Equal("", Ui.Texto(p, "txtDisplayCAT"));
                     p.Dispose();
                 }
@@ -150,7 +151,7 @@ namespace AlriMex.Tests
                     var p = Ui.Entrar(d);
                     try
                     {
-                        Contratos();
+                        ContratosHoy(e);
                         string id = Apertura(p, d, "1000.00");
                         Assert.Equal(Program.identificador_apertura, id);
                         Assert.Equal(new[] { "abierta", "1000.00" }, new[] { S(Apertura(id), "estado"), S(Apertura(id), "TOT_TXT") });
@@ -165,7 +166,7 @@ namespace AlriMex.Tests
 
                         string[] uno = CheckIn(p, d, "600.00");
                         Assert.Equal("abierta", S(Apertura(id), "estado"));
-                        Assert.DoesNotContain(Estado("movimientos"), x => S(x, "NUM_OPE") == uno[0]);
+                        Assert.DoesNotContain(Estado(e, "movimientos"), x => S(x, "NUM_OPE") == uno[0]);
                         Assert.Contains("600", Ui.Texto(p, "TOT_COB"));
 
                         d.InputBox("X1234567").InputBox(contrato);
@@ -173,7 +174,7 @@ namespace AlriMex.Tests
                         Assert.Contains("El Nº de contrato: X1234567 es incorrecto", d.Mensajes);
                         JObject ape = Apertura(id);
                         Assert.Equal(new[] { "finalizada", contrato }, new[] { S(ape, "estado"), S(ape, "NUM_CNTR") });
-                        var movs = Estado("movimientos").Where(x => S(x, "APE_ID") == S(ape, "id_apertura")).ToList();
+                        var movs = Estado(e, "movimientos").Where(x => S(x, "APE_ID") == S(ape, "id_apertura")).ToList();
                         Assert.Equal(new[] { uno[0], dos[0] }, movs.Select(x => S(x, "NUM_OPE")));
                         Assert.All(movs, x => Assert.Equal("1|" + contrato, S(x, "TIP_MOV") + "|" + S(x, "NUM_CNTR")));
                         Assert.Equal(0, Program.id_apertura);
@@ -215,7 +216,7 @@ namespace AlriMex.Tests
                         JObject ape = Apertura(id);
                         Assert.Equal(new[] { "cancelada", "4" }, new[] { S(ape, "estado"), S(ape, "MTV_CNC") });
                         Assert.Contains("123456789", S(ape, "ARR_OPE"));
-                        Assert.DoesNotContain(Estado("movimientos"), x => S(x, "APE_ID") == S(ape, "id_apertura"));
+                        Assert.DoesNotContain(Estado(e, "movimientos"), x => S(x, "APE_ID") == S(ape, "id_apertura"));
                         Assert.Equal(0, Program.id_apertura);
                         Assert.True(Ui.Campo<Button>(p, "BTN_INI_APE").Enabled);
                         p.Dispose();
@@ -238,13 +239,13 @@ namespace AlriMex.Tests
                     var p = Ui.Entrar(d);
                     try
                     {
-                        string hoy = Contratos();
+                        string hoy = ContratosHoy(e);
                         string id = Apertura(p, d, "800.00");
                         ContratoPdf.Crear(Path.Combine(hoy, contrato + ".pdf"), contrato, "RESAP01", lineas: new[] { "GLOSARIO", "ID OblaBex: " + id });
                         // a prepayment reaches the total: the contract prompt, then the opening's invoice
                         Ui.Campo<RadioButton>(p, "PRE_PAG2").Checked = true;
                         Moto(p, "800.00");
-                        Confirma(d);
+                        Ui.Confirma(d);
                         d.InputBox(contrato);
                         d.Cuando<FacturarN>(f => f.BeginInvoke((Action)(() =>
                         {
@@ -261,7 +262,7 @@ namespace AlriMex.Tests
                             Ui.Campo<ComboBox>(f, "ENT").SelectedIndex = 13;
                             Ui.Escribe(f, "ID_CTB_ENT", "CTB-01");
                             Ui.Clic(f, "BTN_GEN_FAC");
-                            Carpeta(d, descargas);
+                            Ui.Carpeta(d, descargas);
                             Ui.Clic(f, "BTN_DWL_AMB");
                             f.Close();
                         })));
@@ -271,12 +272,12 @@ namespace AlriMex.Tests
                         Assert.Equal(new[] { contrato, id, "RESAP01", "800.00", "JUAN PEREZ GOMEZ", "juan.perez@correo.example", "77500" },
                             new[] { "NUM_CNTR", "IDE_PDF", "RESE", "TOT_CON", "NAME", "EML", "CPS" }.Select(c => leido[c]));
                         Assert.StartsWith("612", leido["REG"]);
-                        JObject fac = Estado("facturas").Single(x => S(x, "servicio") == "API_PCP_FAC_N_CD_V3" && S(x, "IDE_APE") == id);
+                        JObject fac = Estado(e, "facturas").Single(x => S(x, "servicio") == "API_PCP_FAC_N_CD_V3" && S(x, "IDE_APE") == id);
                         Assert.Equal(new[] { contrato, "PEGJ800101AB1", "N", "800.00" }, new[] { S(fac, "NUM_CNTR"), S(fac, "RFC"), S(fac, "ES_CLO_TXT"), S(fac, "IMP_TXT") });
                         Assert.Equal(new[] { "S", "2", "DIF" }, new[] { S(fac, "CPL_INE"), S(fac, "TIP_COMI_ID"), S(fac, "CLV_EDO") });
                         JObject ape = Apertura(id);
                         Assert.Equal(new[] { "facturada", contrato }, new[] { S(ape, "estado"), S(ape, "NUM_CNTR") });
-                        JObject m = Estado("movimientos").Single(x => S(x, "NUM_OPE") == op);
+                        JObject m = Estado(e, "movimientos").Single(x => S(x, "NUM_OPE") == op);
                         Assert.Equal(new[] { "4", contrato, S(ape, "id_apertura") }, new[] { S(m, "TIP_MOV"), S(m, "NUM_CNTR"), S(m, "APE_ID") });
                         Descargados(descargas, "FR-" + S(fac, "cfdi_folio"), contrato);
                         Assert.Contains("Archivos descargados correctamente.", d.Mensajes);
@@ -299,12 +300,12 @@ namespace AlriMex.Tests
                 using (var d = new Dialogos())
                 {
                     var p = Ui.Entrar(d);
-                    ContratoPdf.Crear(Path.Combine(Contratos(), contrato + ".pdf"), contrato);
-                    int omisiones = Estado("omisiones").Count();
-                    Tab(p, "tabPage9");
+                    ContratoPdf.Crear(Path.Combine(ContratosHoy(e), contrato + ".pdf"), contrato);
+                    int omisiones = Estado(e, "omisiones").Count();
+                    Ui.Pestana(p, "tabPage9");
                     Ui.Escribe(p, "NUM_CNTR_VM", contrato);
                     Moto(p, "450.00");
-                    Confirma(d);
+                    Ui.Confirma(d);
                     d.Cuando<FacturarN>(f => f.BeginInvoke((Action)f.Close))
                      .Cuando<InformaFactura>(i => { omitibleAlAbrir = Ui.Campo<Button>(i, "BTN_OMT_FAC").Enabled; Ui.Clic(i, "BTN_FAC"); })
                      .Cuando<FacturarN>(f => f.BeginInvoke((Action)f.Close))
@@ -325,10 +326,10 @@ namespace AlriMex.Tests
                     Assert.Equal(2, d.Ventanas.Count(v => v == "FacturarN"));
                     Assert.Equal(2, d.Ventanas.Count(v => v == "InformaFactura"));
                     Assert.Contains("Debe seleccionar el motivo de omisión de facturación", d.Mensajes);
-                    Assert.Equal(omisiones + 1, Estado("omisiones").Count());
-                    Assert.Equal(new[] { "2", "1", "10" }, new[] { "MTV", "EMP_ID", "SUC_ID" }.Select(c => S(Estado("omisiones").Last(), c)));
-                    Assert.DoesNotContain(Estado("facturas"), x => S(x, "NUM_OPE") == op);
-                    Assert.Equal("5", S(Estado("movimientos").Single(x => S(x, "NUM_OPE") == op), "TIP_MOV"));
+                    Assert.Equal(omisiones + 1, Estado(e, "omisiones").Count());
+                    Assert.Equal(new[] { "2", "1", "10" }, new[] { "MTV", "EMP_ID", "SUC_ID" }.Select(c => S(Estado(e, "omisiones").Last(), c)));
+                    Assert.DoesNotContain(Estado(e, "facturas"), x => S(x, "NUM_OPE") == op);
+                    Assert.Equal("5", S(Estado(e, "movimientos").Single(x => S(x, "NUM_OPE") == op), "TIP_MOV"));
                     p.Dispose();
                 }
             });
@@ -371,9 +372,9 @@ namespace AlriMex.Tests
                             Ui.Campo<ComboBox>(f, "USO_CFDI").SelectedIndex = 2;
                             Ui.Campo<ComboBox>(f, "FOR_PAG").SelectedIndex = 1;
                             Ui.Clic(f, "BTN_GEN_FAC");
-                            Carpeta(d, descargas);
+                            Ui.Carpeta(d, descargas);
                             Ui.Clic(f, "BTN_DWL_PDF");
-                            Carpeta(d, descargas);
+                            Ui.Carpeta(d, descargas);
                             Ui.Clic(f, "BTN_DWL_XML");
                             f.Close();
                         })));
@@ -393,7 +394,7 @@ namespace AlriMex.Tests
                             leido["EML"] = Ui.Texto(f, "EML");
                             Ui.Campo<ComboBox>(f, "FOR_PAG").SelectedIndex = 1;
                             Ui.Clic(f, "BTN_GEN_FAC");
-                            Carpeta(d, descargas);
+                            Ui.Carpeta(d, descargas);
                             Ui.Clic(f, "BTN_DWL_AMB");
                             f.Close();
                         })));
@@ -403,11 +404,11 @@ namespace AlriMex.Tests
                             new[] { "DEP_GAR", "NAME", "TOT_ATC", "EML" }.Select(c => leido[c]));
                         Assert.Contains("El RFC ingresado es incorrecto", d.Mensajes);
                         Assert.Contains("No se encontró un cliente con el RFC XAXX010101000.", d.Mensajes);
-                        JObject dg = Estado("facturas").Single(x => S(x, "servicio") == "API_PCP_FAC_DG_ALT" && S(x, "NUM_AUT") == "246810" && S(x, "NUM_CNTR") == contrato);
+                        JObject dg = Estado(e, "facturas").Single(x => S(x, "servicio") == "API_PCP_FAC_DG_ALT" && S(x, "NUM_AUT") == "246810" && S(x, "NUM_CNTR") == contrato);
                         Assert.Equal(new[] { "2", "20", "502", "VTU010101AB2", "950.00", "G03", "28" },
                             new[] { "EMP", "SUC", "CLT", "RFC", "IMP", "USO_CFDI_CLV", "FOR_PAG_CLV" }.Select(c => S(dg, c)));
                         Descargados(descargas, "FDG-" + S(dg, "cfdi_folio"), contrato);
-                        JObject atc = Estado("facturas").Single(x => S(x, "servicio") == "API_PCP_ALT_ATC_OPE_PP" && S(x, "NUM_OPE") == "ANT-" + contrato);
+                        JObject atc = Estado(e, "facturas").Single(x => S(x, "servicio") == "API_PCP_ALT_ATC_OPE_PP" && S(x, "NUM_OPE") == "ANT-" + contrato);
                         Assert.Equal(new[] { "2", contrato, "1250.00", "S", "04" }, new[] { "EMP", "REF", "IMP_TXT", "REQ_FAC", "FOR_PAG_CLV" }.Select(c => S(atc, c)));
                         Descargados(descargas, "FA-" + S(atc, "cfdi_folio"), contrato);
                         p.Dispose();
@@ -426,9 +427,9 @@ namespace AlriMex.Tests
                 using (var d = new Dialogos())
                 {
                     var p = Ui.Entrar(d);
-                    ContratoPdf.Crear(Path.Combine(Contratos(), contrato + ".pdf"), contrato);
+                    ContratoPdf.Crear(Path.Combine(ContratosHoy(e), contrato + ".pdf"), contrato);
                     string[] ci = CheckIn(p, d, "750.00");
-                    Tab(p, "tabPage2");
+                    Ui.Pestana(p, "tabPage2");
                     string html = null;
                     d.Cuando<frmXML>(f => { html = f.TxtXML.Text; f.Close(); });
                     Ui.Escribe(p, "NUM_OPE", ci[0]);
@@ -454,10 +455,10 @@ namespace AlriMex.Tests
         /// <summary>A check-in on tab 1 with a card read; returns operation and authorisation.</summary>
         private string[] CheckIn(Principal p, Dialogos d, string importe)
         {
-            Tab(p, "tabPage1");
+            Ui.Pestana(p, "tabPage1");
             e.Tarjeta(Visa + "|JUAN PEREZ|12|30");
             Ui.Escribe(p, "IMP", importe);
-            Confirma(d);
+            Ui.Confirma(d);
             Ui.Clic(p, "BTN_LEE");
             Ui.Clic(p, "BTN_COB");
             Assert.Equal("approved", Program.cpIntegraEMV.getRspDsResponse());
@@ -467,12 +468,12 @@ namespace AlriMex.Tests
         /// <summary>Types a MOTO sale of tab 9 with a Visa card (leaving the number box picks type and merchant).</summary>
         private static void Moto(Principal p, string importe)
         {
-            Tab(p, "tabPage9");
+            Ui.Pestana(p, "tabPage9");
             Ui.Escribe(p, "MOTO_IMP2", importe);
             Ui.Escribe(p, "NAME_TAR2", "JUAN PEREZ");
             Ui.Escribe(p, "COD_SEG2", "321");
             Ui.Escribe(p, "NUM_TAR2", Visa);
-            Sale(Ui.Campo<Control>(p, "NUM_TAR2"));
+            Ui.Sale(Ui.Campo<Control>(p, "NUM_TAR2"));
             Ui.Campo<ComboBox>(p, "MES_VNC2").SelectedItem = "12";
             Ui.Campo<ComboBox>(p, "AÑO_VNC2").SelectedItem = "30";
         }
@@ -517,13 +518,6 @@ namespace AlriMex.Tests
             d.Cuando<InformaFactura>(i => { Program.FacturaOK = true; i.Close(); });
         }
 
-        /// <summary>Answers the next folder dialog (Mono's CommonDialog form, whose owner is the FolderBrowserDialog).</summary>
-        private static void Carpeta(Dialogos d, string ruta) => d.Cuando<Form>(f =>
-        {
-            ((FolderBrowserDialog)f.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f)).SelectedPath = ruta;
-            Dialogos.Todos(f).OfType<Button>().First(b => b.Text == "OK").PerformClick();
-        });
-
         /// <summary>The invoice's PDF and XML were saved as serie-folio in the folder (the contract in both).</summary>
         private static void Descargados(string carpeta, string nombre, string contrato)
         {
@@ -534,43 +528,14 @@ namespace AlriMex.Tests
             Assert.Contains("Contrato=\"" + contrato + "\"", File.ReadAllText(xml));
         }
 
-        /// <summary>A contract number not used before: "F" and 7 digits.</summary>
-        private static string Contrato() => "F" + new Random(Guid.NewGuid().GetHashCode()).Next(1000000, 9999999);
-
-        /// <summary>A new, empty contracts directory as Program.dcontratos; returns its folder of today.</summary>
-        private string Contratos()
-        {
-            Program.dcontratos = Path.Combine(e.Carpeta, "contratos-" + Guid.NewGuid().ToString("N"));
-            return ContratoPdf.Hoy(Program.dcontratos);
-        }
-
-        private static void Tab(Principal p, string pagina) => Ui.Campo<TabControl>(p, "SEP").SelectedTab = Ui.Campo<TabPage>(p, pagina);
-
-        private static void Confirma(Dialogos d) => d.Cuando<Confirmación>(f => Ui.Clic(f, "BTN_CNF"));
-
-        /// <summary>The operator leaves the box: its Leave event, as focus moving on raises it.</summary>
-        private static void Sale(Control c) =>
-            typeof(Control).GetMethod("OnLeave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { EventArgs.Empty });
-
         /// <summary>The operator clicks a label (no PerformClick there): its Click event.</summary>
         private static void Pulsa(Control c) =>
             typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { EventArgs.Empty });
-
-        /// <summary>The operation number of an approved display.</summary>
-        private static string Resultado(string display) => Regex.Match(display, @"NOperacion = (\S+)").Groups[1].Value;
 
         /// <summary>How many prints (each with the merchant's and the customer's copy) name the operation.</summary>
         private int Impresos(string operacion) => File.Exists(e.Impresora)
             ? File.ReadAllText(e.Impresora).Split(new[] { "==== " }, StringSplitOptions.None).Count(b => Regex.IsMatch(b, "OPERACION: " + operacion + "\r?\n")) : 0;
 
-        private IEnumerable<JObject> Estado(string lista)
-        {
-            string f = Path.Combine(e.Carpeta, "datos.estado.json");
-            return File.Exists(f) ? (JObject.Parse(File.ReadAllText(f))[lista] as JArray ?? new JArray()).OfType<JObject>() : new JObject[0];
-        }
-
-        private JObject Apertura(string identificador) => Estado("aperturas").Single(a => S(a, "identificador_apertura") == identificador);
-
-        private static string S(JToken t, string k) => t[k]?.ToString() ?? "";
+        private JObject Apertura(string identificador) => Estado(e, "aperturas").Single(a => S(a, "identificador_apertura") == identificador);
     }
 }

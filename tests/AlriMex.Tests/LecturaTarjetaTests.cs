@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using AlriMex;
 using Newtonsoft.Json.Linq;
 using Xunit;
+using static AlriMex.Tests.Datos;
 
 namespace AlriMex.Tests
 {
@@ -19,7 +20,6 @@ namespace AlriMex.Tests
     public class LecturaTarjetaTests
     {
         private const string Visa = "4111111111111111", Debito = "4152310000001231", Amex = "371449635398431";
-        private static readonly Random azar = new Random();
         private readonly Entorno e;
 
         public LecturaTarjetaTests(Entorno e) { this.e = e; }
@@ -34,10 +34,10 @@ namespace AlriMex.Tests
                 using (var d = new Dialogos())
                 {
                     var p = Ui.Entrar(d);
-                    ContratoPdf.Crear(Path.Combine(ContratosHoy(), contrato + ".pdf"), contrato, reserva);
-                    Pestana(p, "tabPage1");
+                    ContratoPdf.Crear(Path.Combine(ContratosHoy(e), contrato + ".pdf"), contrato, reserva);
+                    Ui.Pestana(p, "tabPage1");
                     Ui.Escribe(p, "IMP", "1500.00");
-                    Confirma(d);
+                    Ui.Confirma(d);
                     Ui.Clic(p, "BTN_LEE");
                     Assert.Equal("******1111", Ui.Texto(p, "NumTdc"));
                     Assert.True(Ui.Campo<Button>(p, "BTN_COB").Enabled);
@@ -47,14 +47,14 @@ namespace AlriMex.Tests
                     Assert.True(Ui.Campo<Button>(p, "BTN_LEE").Enabled);
                     Assert.Equal("OPERACION CANCELADA", Program.cpIntegraEMV.dbgGetDisplay());
 
-                    Confirma(d);
+                    Ui.Confirma(d);
                     Ui.Clic(p, "BTN_LEE");
                     Ui.Clic(p, "BTN_COB");
                     string op = Program.cpIntegraEMV.getRspOperationNumber();
                     Assert.StartsWith("approved", Ui.Texto(p, "txtDisplay"));
                     Assert.Contains("OPERACION: " + op, Ui.Texto(p, "TxtVoucher"));
                     Assert.Contains("OPERACION: " + op, File.ReadAllText(e.Impresora));
-                    JObject m = Movimientos().Single(x => (string)x["NUM_OPE"] == op);
+                    JObject m = Movimientos(e).Single(x => (string)x["NUM_OPE"] == op);
                     Assert.Equal("1", (string)m["TIP_MOV"]);
                     Assert.Equal("1500.00", (string)m["IMP_TXT"]);
                     Assert.Equal(reserva, (string)m["REF"]);
@@ -74,8 +74,8 @@ namespace AlriMex.Tests
                 using (var d = new Dialogos())
                 {
                     var p = Ui.Entrar(d);
-                    ContratoPdf.Crear(Path.Combine(ContratosHoy(), contrato + ".pdf"), contrato);
-                    Pestana(p, "tabPage4");
+                    ContratoPdf.Crear(Path.Combine(ContratosHoy(e), contrato + ".pdf"), contrato);
+                    Ui.Pestana(p, "tabPage4");
                     Ui.Escribe(p, "NUM_CNTR_V", contrato);
                     var ops = new Dictionary<string, string>();
                     foreach (var (opcion, tipo) in new[] { ("CLO", "5"), ("PRE_PAG", "4"), ("DEP_GAR", "7"), ("CHG_FOR_PAG", "8") })
@@ -86,7 +86,7 @@ namespace AlriMex.Tests
                         Ui.Escribe(p, "DG_NUM_TAR_CNF", Debito);
                         Ui.Escribe(p, "txtCvvAmex2", "123");
                         e.Tarjeta((tipo == "7" ? Debito : Visa) + "|JUAN PEREZ|12|30");
-                        Confirma(d);
+                        Ui.Confirma(d);
                         if (tipo == "5")
                         {
                             d.Cuando<FacturarN>(f =>
@@ -109,17 +109,17 @@ namespace AlriMex.Tests
                     Assert.Contains(d.Mensajes, m => m.Contains("¿El N° de tarjeta es correcto?"));
                     foreach (var par in ops)
                     {
-                        JObject m = Movimientos().Single(x => (string)x["NUM_OPE"] == par.Value);
+                        JObject m = Movimientos(e).Single(x => (string)x["NUM_OPE"] == par.Value);
                         Assert.Equal(par.Key, (string)m["TIP_MOV"]);
                         Assert.Equal(contrato, (string)m["NUM_CNTR"]);
                         Assert.Equal("8" + par.Key + "0.00", (string)m["IMP_TXT"]);
                         Assert.Equal("RES778899", (string)m["REF"]);
                     }
-                    JObject fac = Estado("facturas").Single(x => (string)x["NUM_OPE"] == ops["5"]);
+                    JObject fac = Estado(e, "facturas").Single(x => (string)x["NUM_OPE"] == ops["5"]);
                     Assert.Equal(contrato, (string)fac["NUM_CNTR"]);
                     Assert.Equal("N", (string)fac["ES_CLO_TXT"]);
                     Assert.Equal("850.00", (string)fac["IMP_TXT"]);
-                    Assert.DoesNotContain(Estado("facturas"), x => ops.Where(o => o.Key != "5").Any(o => (string)x["NUM_OPE"] == o.Value));
+                    Assert.DoesNotContain(Estado(e, "facturas"), x => ops.Where(o => o.Key != "5").Any(o => (string)x["NUM_OPE"] == o.Value));
                     // issue 9 item 4: the CVV of tab 4 is the one saved and sent (tab 1's box is empty)
                     Assert.Equal("", Ui.Texto(p, "txtCvvAmex"));
                     Assert.Equal("123", Ui.Campo<string>(p, "cvvAmex"));
@@ -138,14 +138,14 @@ namespace AlriMex.Tests
                 using (var d = new Dialogos())
                 {
                     var p = Ui.Entrar(d);
-                    ContratoPdf.Crear(Path.Combine(ContratosHoy(), contrato + ".pdf"), contrato, "RESMOTO1", espanol: true);
-                    Pestana(p, "tabPage8");
+                    ContratoPdf.Crear(Path.Combine(ContratosHoy(e), contrato + ".pdf"), contrato, "RESMOTO1", espanol: true);
+                    Ui.Pestana(p, "tabPage8");
                     Ui.Escribe(p, "NUM_TAR", Amex);
-                    Sale(Ui.Campo<Control>(p, "NUM_TAR"));
+                    Ui.Sale(Ui.Campo<Control>(p, "NUM_TAR"));
                     Assert.Equal(1, Ui.Campo<ComboBox>(p, "cbxType3").SelectedIndex);
                     Assert.Equal("31200", Ui.Texto(p, "txtMerchant3"));
                     Ui.Escribe(p, "NUM_TAR", Visa);
-                    Sale(Ui.Campo<Control>(p, "NUM_TAR"));
+                    Ui.Sale(Ui.Campo<Control>(p, "NUM_TAR"));
                     Assert.Equal(0, Ui.Campo<ComboBox>(p, "cbxType3").SelectedIndex);
                     Assert.Equal("11200", Ui.Texto(p, "txtMerchant3"));
 
@@ -154,14 +154,14 @@ namespace AlriMex.Tests
                     Ui.Escribe(p, "COD_SEG", "321");
                     Ui.Campo<ComboBox>(p, "MES_VNC").SelectedItem = "12";
                     Ui.Campo<ComboBox>(p, "AÑO_VNC").SelectedItem = "30";
-                    Confirma(d);
+                    Ui.Confirma(d);
                     Ui.Clic(p, "BTN_COB_MOTO");
                     Assert.StartsWith("approved", Ui.Texto(p, "txtDisplay8"));
                     string op = Program.cpIntegraEMV.getRspOperationNumber();
                     Assert.Contains("OPERACION: " + op, Ui.Texto(p, "TxtVoucher8"));
                     Assert.Contains("OPERACION: " + op, File.ReadAllText(e.Impresora));
                     Assert.Equal("", Ui.Texto(p, "NUM_TAR"));
-                    JObject m = Movimientos().Single(x => (string)x["NUM_OPE"] == op);
+                    JObject m = Movimientos(e).Single(x => (string)x["NUM_OPE"] == op);
                     Assert.Equal("1", (string)m["TIP_MOV"]);
                     Assert.Equal("2300.00", (string)m["IMP_TXT"]);
                     Assert.Equal("RESMOTO1", (string)m["REF"]);
@@ -183,7 +183,7 @@ namespace AlriMex.Tests
                 using (var d = new Dialogos())
                 {
                     var p = Ui.Entrar(d);
-                    Pestana(p, "tabPage11");
+                    Ui.Pestana(p, "tabPage11");
                     Assert.NotEqual("", Ui.Texto(p, "txtUsuario"));
                     Assert.Equal(Program.cpIntegraEMV.dbgGetUser(), Ui.Texto(p, "txtUsuario"));
                     Assert.Equal(Program.cpIntegraEMV.dbgGetId_Company(), Ui.Texto(p, "txtCompany"));
@@ -195,12 +195,7 @@ namespace AlriMex.Tests
                     Ui.Clic(p, "cmdSetTime");
                     Assert.Equal("45", Program.cpIntegraEMV.GetType().GetField("timeOut", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Program.cpIntegraEMV));
 
-                    // the folder dialog is Mono's CommonDialog form; its owner is the FolderBrowserDialog
-                    d.Cuando<Form>(f =>
-                    {
-                        ((FolderBrowserDialog)f.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f)).SelectedPath = carpeta;
-                        Dialogos.Todos(f).OfType<Button>().First(b => b.Text == "OK").PerformClick();
-                    });
+                    Ui.Carpeta(d, carpeta);
                     Ui.Clic(p, "BTN_SEL_PAT");
                     Assert.Equal(carpeta, Ui.Texto(p, "PAT_CARS"));
                     Assert.Equal(carpeta, Program.dcontratos);
@@ -228,11 +223,11 @@ namespace AlriMex.Tests
                 using (var d = new Dialogos())
                 {
                     var p = Ui.Entrar(d);
-                    ContratosHoy();
-                    Pestana(p, "tabPage1");
+                    ContratosHoy(e);
+                    Ui.Pestana(p, "tabPage1");
                     Ui.Escribe(p, "IMP", "700.00");
                     Ui.Escribe(p, "REF", "RES-J16");
-                    Confirma(d);
+                    Ui.Confirma(d);
                     Ui.Clic(p, "BTN_LEE");
                     Ui.Clic(p, "BTN_COB");
                     Assert.Equal("approved", Program.cpIntegraEMV.getRspDsResponse());
@@ -264,7 +259,7 @@ namespace AlriMex.Tests
                 using (var d = new Dialogos())
                 {
                     var p = Ui.Entrar(d);
-                    Pestana(p, "tabPage4");
+                    Ui.Pestana(p, "tabPage4");
                     Ui.Campo<RadioButton>(p, "DEP_GAR").Checked = true;
                     Ui.Escribe(p, "IMP_4", "3000.00");
                     Ui.Escribe(p, "NUM_CNTR_V", Contrato());
@@ -295,7 +290,7 @@ namespace AlriMex.Tests
                     // issue 9 item 3: a failed read shows the description as DescError and the code as CodError
                     Ui.Campo<RadioButton>(p, "CLO").Checked = true;
                     e.Tarjeta(null);
-                    Confirma(d);
+                    Ui.Confirma(d);
                     Ui.Clic(p, "BTN_LEE_2");
                     Assert.StartsWith("DescError = No se presentó ninguna tarjeta", Ui.Texto(p, "txtDisplay4"));
                     Assert.EndsWith("CodError =  PP01", Ui.Texto(p, "txtDisplay4"));
@@ -313,25 +308,25 @@ namespace AlriMex.Tests
                 using (var d = new Dialogos())
                 {
                     var p = Ui.Entrar(d);
-                    Pestana(p, "tabPage8");
+                    Ui.Pestana(p, "tabPage8");
                     Ui.Escribe(p, "MOTO_IMP", "100.00");
                     Ui.Escribe(p, "NAME_TAR", "JUAN PEREZ");
                     Ui.Escribe(p, "COD_SEG", "321");
                     Ui.Campo<ComboBox>(p, "MES_VNC").SelectedItem = "12";
                     Ui.Campo<ComboBox>(p, "AÑO_VNC").SelectedItem = "30";
                     string antes = Program.cpIntegraEMV.getRspOperationNumber();
-                    int movimientos = Movimientos().Count();
+                    int movimientos = Movimientos(e).Count();
                     foreach (var (numero, mensaje) in new[] { ("4111111111111112", "no es válido"), (Visa + "1111", "de 13 a 19 dígitos") })
                     {
                         Ui.Escribe(p, "NUM_TAR", numero);
-                        Sale(Ui.Campo<Control>(p, "NUM_TAR"));
+                        Ui.Sale(Ui.Campo<Control>(p, "NUM_TAR"));
                         int n = d.Mensajes.Count;
                         Ui.Clic(p, "BTN_COB_MOTO");
                         Assert.Contains(mensaje, string.Join(" / ", d.Mensajes.Skip(n)));
                     }
                     Assert.DoesNotContain("Confirmación", d.Ventanas);
                     Assert.Equal(antes, Program.cpIntegraEMV.getRspOperationNumber());
-                    Assert.Equal(movimientos, Movimientos().Count());
+                    Assert.Equal(movimientos, Movimientos(e).Count());
                     Assert.Equal("", Ui.Texto(p, "txtDisplay8"));
 
                     int m = d.Mensajes.Count;
@@ -352,7 +347,7 @@ namespace AlriMex.Tests
                 using (var d = new Dialogos())
                 {
                     var p = Ui.Entrar(d);
-                    string hoy = ContratosHoy();
+                    string hoy = ContratosHoy(e);
                     Program.ncontrato = "F0000000";
                     Assert.Equal("|", Ui.Llama(p, "ObtenerReferencia"));
                     Assert.Equal("", Program.ncontrato);
@@ -383,24 +378,24 @@ namespace AlriMex.Tests
                 using (var d = new Dialogos())
                 {
                     var p = Ui.Entrar(d);
-                    ContratosHoy();
+                    ContratosHoy(e);
                     string antes = Program.cpIntegraEMV.getRspOperationNumber();
-                    int movimientos = Movimientos().Count();
+                    int movimientos = Movimientos(e).Count();
                     long impreso = File.Exists(e.Impresora) ? new FileInfo(e.Impresora).Length : 0;
 
-                    Pestana(p, "tabPage1");
+                    Ui.Pestana(p, "tabPage1");
                     Ui.Escribe(p, "IMP", "900.00");
                     Ui.Clic(p, "BTN_LEE");
                     Assert.Equal("", Ui.Texto(p, "NumTdc"));
                     Assert.False(Ui.Campo<Button>(p, "BTN_COB").Enabled);
                     Assert.True(Ui.Campo<Button>(p, "BTN_LEE").Enabled);
 
-                    Pestana(p, "tabPage8");
+                    Ui.Pestana(p, "tabPage8");
                     Ui.Escribe(p, "MOTO_IMP", "900.00");
                     Ui.Escribe(p, "NAME_TAR", "JUAN PEREZ");
                     Ui.Escribe(p, "COD_SEG", "321");
                     Ui.Escribe(p, "NUM_TAR", Visa);
-                    Sale(Ui.Campo<Control>(p, "NUM_TAR"));
+                    Ui.Sale(Ui.Campo<Control>(p, "NUM_TAR"));
                     Ui.Campo<ComboBox>(p, "MES_VNC").SelectedItem = "12";
                     Ui.Campo<ComboBox>(p, "AÑO_VNC").SelectedItem = "30";
                     Ui.Clic(p, "BTN_COB_MOTO");
@@ -409,41 +404,11 @@ namespace AlriMex.Tests
                     Assert.Equal(antes, Program.cpIntegraEMV.getRspOperationNumber());
                     Assert.Equal("", Ui.Texto(p, "txtDisplay8"));
                     Assert.Equal(Visa, Ui.Texto(p, "NUM_TAR"));
-                    Assert.Equal(movimientos, Movimientos().Count());
+                    Assert.Equal(movimientos, Movimientos(e).Count());
                     Assert.Equal(impreso, File.Exists(e.Impresora) ? new FileInfo(e.Impresora).Length : 0);
                     p.Dispose();
                 }
             });
         }
-
-        /// <summary>A contract number not used before in this run: "F" and 7 digits.</summary>
-        private static string Contrato()
-        {
-            lock (azar) return "F" + azar.Next(1000000, 9999999);
-        }
-
-        /// <summary>A new, empty contracts directory as Program.dcontratos; returns its folder of today.</summary>
-        private static string ContratosHoy()
-        {
-            Program.dcontratos = Path.Combine(Path.GetTempPath(), "contratos-" + Guid.NewGuid().ToString("N"));
-            return ContratoPdf.Hoy(Program.dcontratos);
-        }
-
-        private static void Pestana(Principal p, string pagina) =>
-            Ui.Campo<TabControl>(p, "SEP").SelectedTab = Ui.Campo<TabPage>(p, pagina);
-
-        private static void Confirma(Dialogos d) => d.Cuando<Confirmación>(f => Ui.Clic(f, "BTN_CNF"));
-
-        /// <summary>The operator leaves the box: its Leave event, as focus moving on raises it.</summary>
-        private static void Sale(Control c) =>
-            typeof(Control).GetMethod("OnLeave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { EventArgs.Empty });
-
-        private IEnumerable<JObject> Estado(string lista)
-        {
-            string f = Path.Combine(e.Carpeta, "datos.estado.json");
-            return File.Exists(f) ? (JObject.Parse(File.ReadAllText(f))[lista] as JArray ?? new JArray()).OfType<JObject>() : new JObject[0];
-        }
-
-        private IEnumerable<JObject> Movimientos() => Estado("movimientos");
     }
 }

@@ -1,13 +1,12 @@
 using System;
-using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using AlriMex;
-using Newtonsoft.Json.Linq;
 using Xunit;
+using static AlriMex.Tests.Datos;
 
 namespace AlriMex.Tests
 {
@@ -32,11 +31,11 @@ namespace AlriMex.Tests
                     string[] ci = CheckIn(e, p, d, "1500.00");
                     string[] dep = Deposito(e, p, d, contrato, "500.00");
 
-                    Tab(p, "tabPage2");
+                    Ui.Pestana(p, "tabPage2");
                     Ui.Escribe(p, "IMP_2", "1500.00");
                     Ui.Escribe(p, "NUM_OPE", ci[0]);
                     Ui.Escribe(p, "CO_NUM_CNTR", contrato);
-                    d.Cuando<Confirmación>(Confirma);
+                    Ui.Confirma(d);
                     Factura(d, true);
                     Ui.Clic(p, "BTN_PROC");
 
@@ -44,7 +43,7 @@ namespace AlriMex.Tests
                     var co = Movimientos(e).Single(m => S(m, "TIP_MOV") == "3" && S(m, "REF") == ci[0]);
                     Assert.Equal(contrato, S(co, "NUM_CNTR"));
                     Assert.Contains("OPERACION: " + S(co, "NUM_OPE"), File.ReadAllText(e.Impresora));
-                    var fac = Estado(e)["facturas"].Single(f => S(f, "servicio") == "API_PCP_FAC_N_CD_V3" && S(f, "NUM_CNTR") == contrato);
+                    var fac = Estado(e, "facturas").Single(f => S(f, "servicio") == "API_PCP_FAC_N_CD_V3" && S(f, "NUM_CNTR") == contrato);
                     Assert.Equal("S", S(fac, "ES_CLO_TXT"));
                     Assert.Equal("PEGJ800101AB1", S(fac, "RFC"));
                     Assert.NotEqual("", S(fac, "cfdi_folio"));
@@ -70,7 +69,7 @@ namespace AlriMex.Tests
                     var p = Ui.Entrar(d);
                     string contrato = Contrato(e);
                     string[] ci = CheckIn(e, p, d, "1200.00");
-                    Tab(p, "tabPage3");
+                    Ui.Pestana(p, "tabPage3");
                     Ui.Escribe(p, "IMP_3", "300.00");
                     Ui.Escribe(p, "NUM_OPE_2", ci[0]);
                     Ui.Escribe(p, "NUM_CNTR_REA", "X1234");
@@ -80,10 +79,10 @@ namespace AlriMex.Tests
                     Assert.Equal(confirmaciones, d.Ventanas.Count(v => v == "Confirmación"));
 
                     Ui.Escribe(p, "NUM_CNTR_REA", contrato);
-                    d.Cuando<Confirmación>(Confirma);
+                    Ui.Confirma(d);
                     Ui.Clic(p, "BTN_PROC_2");
 
-                    string[] rea = Resultado(Ui.Texto(p, "txtDisplay3"));
+                    string[] rea = Ui.Resultado(Ui.Texto(p, "txtDisplay3"));
                     Assert.StartsWith("approved", Ui.Texto(p, "txtDisplay3"));
                     var mov = Movimientos(e).Single(m => S(m, "TIP_MOV") == "2" && S(m, "REF") == ci[0]);
                     Assert.Equal(rea[0], S(mov, "NUM_OPE"));
@@ -107,7 +106,7 @@ namespace AlriMex.Tests
                     string contrato = Contrato(e);
                     string[] ci = CheckIn(e, p, d, "900.00");
                     string[] dep = Deposito(e, p, d, contrato, "500.00");
-                    Tab(p, "tabPage5");
+                    Ui.Pestana(p, "tabPage5");
                     Ui.Escribe(p, "NUM_CNTR_DG", contrato);
                     Ui.Escribe(p, "IMP_5", "500.00");
                     Ui.Escribe(p, "NUM_OPE_3", ci[0]);
@@ -120,7 +119,7 @@ namespace AlriMex.Tests
 
                     Ui.Escribe(p, "NUM_OPE_3", dep[0]);
                     Ui.Escribe(p, "REF_3", dep[1]);
-                    d.Cuando<Confirmación>(Confirma);
+                    Ui.Confirma(d);
                     Factura(d, true);
                     Ui.Clic(p, "BTN_PROC_3");
 
@@ -130,7 +129,7 @@ namespace AlriMex.Tests
                     Assert.Equal(S(deposito, "id_movimiento"), S(dev, "DEP_GAR_TXT"));
                     Assert.Equal(S(dev, "id_movimiento"), S(deposito, "devuelto_por"));
                     Assert.Equal(contrato, S(dev, "NUM_CNTR"));
-                    var fac = Estado(e)["facturas"].Single(f => S(f, "servicio") == "API_PCP_FAC_N_CD_V3" && S(f, "NUM_CNTR") == contrato);
+                    var fac = Estado(e, "facturas").Single(f => S(f, "servicio") == "API_PCP_FAC_N_CD_V3" && S(f, "NUM_CNTR") == contrato);
                     Assert.Equal("S", S(fac, "ES_CLO_TXT"));
                     Assert.NotEqual("", S(fac, "cfdi_folio"));
                     p.Dispose();
@@ -147,14 +146,14 @@ namespace AlriMex.Tests
                 {
                     var p = Ui.Entrar(d);
                     string[] ci = CheckIn(e, p, d, "750.00");
-                    Tab(p, "tabPage6");
+                    Ui.Pestana(p, "tabPage6");
                     Ui.Clic(p, "BTN_PROC_4");
                     Assert.Contains("Debe ingresar el Nº operación", d.Mensajes);
 
                     int impresas = Regex.Matches(File.ReadAllText(e.Impresora), "OPERACION: " + ci[0]).Count;
                     Ui.Escribe(p, "NUM_OPE_4", ci[0]);
                     Ui.Clic(p, "BTN_PROC_4");
-                    Assert.Equal(new[] { ci[0], ci[1] }, Resultado(Ui.Texto(p, "txtDisplay6")));
+                    Assert.Equal(new[] { ci[0], ci[1] }, Ui.Resultado(Ui.Texto(p, "txtDisplay6")));
                     Assert.Contains("OPERACION: " + ci[0], Ui.Texto(p, "TxtVoucher6"));
                     Assert.True(Regex.Matches(File.ReadAllText(e.Impresora), "OPERACION: " + ci[0]).Count > impresas);
                     Assert.True(Ui.Campo<Button>(p, "BTN_VOU_6").Enabled);
@@ -178,7 +177,7 @@ namespace AlriMex.Tests
                     var p = Ui.Entrar(d);
                     string referencia = "J8-" + Guid.NewGuid().ToString("N").Substring(0, 6);
                     string[] ci = CheckIn(e, p, d, "750.00", referencia);
-                    Tab(p, "tabPage7");
+                    Ui.Pestana(p, "tabPage7");
                     Ui.Escribe(p, "REF_4", referencia);
                     Ui.Clic(p, "BTN_PROC_5");
                     var tabla = (DataTable)Ui.Campo<DataGridView>(p, "CONSULTA").DataSource;
@@ -208,7 +207,7 @@ namespace AlriMex.Tests
                 using (var d = new Dialogos())
                 {
                     var p = Ui.Entrar(d);
-                    Tab(p, "tabPage11");
+                    Ui.Pestana(p, "tabPage11");
                     foreach (string serie in new[] { "TI0001", "TI0002", "TI9999" })
                     {
                         d.Cuando<IngresarTerminal>(t => { Ui.Escribe(t, "NUM_SER_TER", serie); Ui.Clic(t, "BTN_ACE"); });
@@ -223,7 +222,7 @@ namespace AlriMex.Tests
                     string[] ci = CheckIn(e, p, d, "1500.00");
                     string[] dep = Deposito(e, p, d, contrato, "500.00");
                     string[] depOtro = Deposito(e, p, d, otro, "400.00");
-                    Tab(p, "tabPage5");
+                    Ui.Pestana(p, "tabPage5");
                     Ui.Escribe(p, "NUM_CNTR_DG", otro);
                     Ui.Escribe(p, "IMP_5", "400.00");
                     Ui.Escribe(p, "NUM_OPE_3", depOtro[0]);
@@ -231,7 +230,7 @@ namespace AlriMex.Tests
                     Inalambrica(d, 1);
                     Factura(d, false);
                     Ui.Clic(p, "BTN_TER_INL_DEV");
-                    var solicitud = Estado(e)["solicitudes"].Last();
+                    var solicitud = Estado(e, "solicitudes").Last();
                     Assert.Equal(new[] { "TI0002", "6", depOtro[0] }, new[] { S(solicitud, "SER_TER"), S(solicitud, "TIP_MOV"), S(solicitud, "NUM_OPE_ORI") });
                     Assert.StartsWith("Aprobado\r\nNOperacion = " + S(solicitud["resultado"], "num_operacion"), Ui.Texto(p, "txtDisplay5"));
                     Assert.Equal("", Ui.Texto(p, "txtDisplay2"));
@@ -240,7 +239,7 @@ namespace AlriMex.Tests
                     Assert.Equal(otro, S(devOtro, "NUM_CNTR"));
 
                     // the check-out through TI0001 on tab 2, then the automatic refund of the contract's deposit
-                    Tab(p, "tabPage2");
+                    Ui.Pestana(p, "tabPage2");
                     Ui.Escribe(p, "IMP_2", "1500.00");
                     Ui.Escribe(p, "NUM_OPE", ci[0]);
                     Ui.Escribe(p, "CO_NUM_CNTR", contrato);
@@ -248,7 +247,7 @@ namespace AlriMex.Tests
                     Inalambrica(d, 0);
                     Factura(d, false);
                     Ui.Clic(p, "BTN_TER_INL_CO");
-                    solicitud = Estado(e)["solicitudes"].Last();
+                    solicitud = Estado(e, "solicitudes").Last();
                     Assert.Equal(new[] { "TI0001", "3" }, new[] { S(solicitud, "SER_TER"), S(solicitud, "TIP_MOV") });
                     Assert.Contains(Movimientos(e), m => S(m, "TIP_MOV") == "3" && S(m, "REF") == ci[0] && S(m, "NUM_CNTR") == contrato);
                     Assert.Contains(Movimientos(e), m => S(m, "TIP_MOV") == "6" && S(m, "DEP_GAR_TXT") == Id(e, dep[0]) && S(m, "REF") == dep[0] + "-" + dep[1]);
@@ -265,7 +264,7 @@ namespace AlriMex.Tests
         {
             if (Program.dcontratos == null || !Program.dcontratos.StartsWith(e.Carpeta))
                 Program.dcontratos = Path.Combine(e.Carpeta, "contratos-" + Guid.NewGuid().ToString("N"));
-            string contrato = "F" + new Random(Guid.NewGuid().GetHashCode()).Next(1000000, 9999999);
+            string contrato = Datos.Contrato();
             ContratoPdf.Crear(Path.Combine(ContratoPdf.Hoy(Program.dcontratos), contrato + ".pdf"), contrato);
             return contrato;
         }
@@ -273,38 +272,38 @@ namespace AlriMex.Tests
         /// <summary>A check-in on tab 1 with a card read; returns operation and authorisation.</summary>
         private static string[] CheckIn(Entorno e, Principal p, Dialogos d, string importe, string referencia = "")
         {
-            Tab(p, "tabPage1");
+            Ui.Pestana(p, "tabPage1");
             e.Tarjeta("4111111111111111|JUAN PEREZ|12|30");
             Ui.Escribe(p, "IMP", importe);
             Ui.Escribe(p, "REF", referencia);
-            d.Cuando<Confirmación>(Confirma);
+            Ui.Confirma(d);
             Ui.Clic(p, "BTN_LEE");
             Ui.Clic(p, "BTN_COB");
             Assert.StartsWith("approved", Ui.Texto(p, "txtDisplay"));
-            return Resultado(Ui.Texto(p, "txtDisplay"));
+            return Ui.Resultado(Ui.Texto(p, "txtDisplay"));
         }
 
         /// <summary>A guarantee deposit (type 7) on tab 4 with a debit card; returns operation and authorisation.</summary>
         private static string[] Deposito(Entorno e, Principal p, Dialogos d, string contrato, string importe)
         {
-            Tab(p, "tabPage4");
+            Ui.Pestana(p, "tabPage4");
             e.Tarjeta(Debito + "|JUAN PEREZ|12|30");
             Ui.Campo<RadioButton>(p, "DEP_GAR").Checked = true;
             Ui.Escribe(p, "IMP_4", importe);
             Ui.Escribe(p, "NUM_CNTR_V", contrato);
             Ui.Escribe(p, "DG_NUM_TAR", Debito);
             Ui.Escribe(p, "DG_NUM_TAR_CNF", Debito);
-            d.Cuando<Confirmación>(Confirma);
+            Ui.Confirma(d);
             Ui.Clic(p, "BTN_LEE_2");
             Ui.Clic(p, "BTN_COB_2");
             Assert.StartsWith("approved", Ui.Texto(p, "txtDisplay4"));
-            return Resultado(Ui.Texto(p, "txtDisplay4"));
+            return Ui.Resultado(Ui.Texto(p, "txtDisplay4"));
         }
 
         /// <summary>Confirms the operation, picks the serial at that index and leaves the wait dialog to poll.</summary>
         private static void Inalambrica(Dialogos d, int indice)
         {
-            d.Cuando<Confirmación>(Confirma)
+            Ui.Confirma(d)
              .Cuando<SeleccionaInalambrica>(s => { Ui.Campo<ComboBox>(s, "TER_INL").SelectedIndex = indice; Ui.Clic(s, "BTN_SEL"); })
              .Cuando<EsperarTerminal>(f => { });
         }
@@ -336,20 +335,6 @@ namespace AlriMex.Tests
             d.Cuando<InformaFactura>(i => { Program.FacturaOK = true; i.Close(); });
         }
 
-        private static void Confirma(Confirmación c) => Ui.Clic(c, "BTN_CNF");
-
-        private static void Tab(Principal p, string pagina) => Ui.Campo<TabControl>(p, "SEP").SelectedTab = Ui.Campo<TabPage>(p, pagina);
-
-        /// <summary>Operation and authorisation numbers of an approved display.</summary>
-        private static string[] Resultado(string display) =>
-            new[] { Regex.Match(display, @"NOperacion = (\S+)").Groups[1].Value, Regex.Match(display, @"NAutorizacion = (\S+)").Groups[1].Value };
-
-        private static JObject Estado(Entorno e) => JObject.Parse(File.ReadAllText(Path.Combine(e.Carpeta, "datos.estado.json")));
-
-        private static List<JToken> Movimientos(Entorno e) => Estado(e)["movimientos"].ToList();
-
         private static string Id(Entorno e, string operacion) => S(Movimientos(e).Single(m => S(m, "TIP_MOV") == "7" && S(m, "NUM_OPE") == operacion), "id_movimiento");
-
-        private static string S(JToken t, string k) => t[k]?.ToString() ?? "";
     }
 }

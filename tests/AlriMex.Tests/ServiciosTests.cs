@@ -3,7 +3,6 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 using AlriMex;
@@ -48,7 +47,7 @@ namespace AlriMex.Tests
                     string xml = null;
                     d.Cuando<frmXML>(f => { xml = f.TxtXML.Text; f.Close(); });
                     tae.CmdXML.PerformClick();
-                    Assert.Contains("<foliocpagos>" + Numero(r) + "</foliocpagos>", xml);
+                    Assert.Contains("<foliocpagos>" + Ui.Numero(r) + "</foliocpagos>", xml);
 
                     e.Tarjeta(null);
                     var efectivo = Pagina<ucTAE>(p, "TAE Efectivo");
@@ -85,7 +84,7 @@ namespace AlriMex.Tests
                     Assert.Contains("Ref = PP-ACT", r);
                     string impreso = File.ReadAllText(e.Impresora);
                     Assert.Contains("ACTIVACION PREPAGO", impreso);
-                    Assert.Contains("OPERACION: " + Numero(r), impreso);
+                    Assert.Contains("OPERACION: " + Ui.Numero(r), impreso);
 
                     // no card: the reader's error stays on screen and nothing is answered or printed
                     e.Tarjeta(null);
@@ -126,7 +125,7 @@ namespace AlriMex.Tests
 
                     string r = Banda(venta, "VB-20", "350.00");
                     Assert.Contains("VENTA", Ui.Texto(venta, "TxtVoucher"));
-                    Assert.Contains("OPERACION: " + Numero(r), File.ReadAllText(e.Impresora));
+                    Assert.Contains("OPERACION: " + Ui.Numero(r), File.ReadAllText(e.Impresora));
                     Assert.Contains("Firma guardada correctamente", d.Mensajes);
                     Assert.True(Ui.Campo<Button>(venta, "btnMail").Visible);
                     Ui.Escribe(venta, "txtMail", "cliente@correo.example");
@@ -177,7 +176,7 @@ namespace AlriMex.Tests
                     r = Ui.Texto(checkin, "TxtParametros");
                     Assert.StartsWith("approved", r);
                     string impreso = File.ReadAllText(e.Impresora);
-                    Assert.Contains("OPERACION: " + Numero(r), impreso);
+                    Assert.Contains("OPERACION: " + Ui.Numero(r), impreso);
                     Assert.Contains("AFILIACION: 11200", impreso);
                     Assert.Equal("", Ui.Texto(checkin, "txtNumber"));
                     p.Dispose();
@@ -200,7 +199,7 @@ namespace AlriMex.Tests
                     Ui.Escribe(moto, "txtRef", referencia);
                     Moto(moto, "4111111111111111", "1000.00");
                     Ui.Clic(moto, "CmdEnviar");
-                    string[] ci = { Numero(Ui.Texto(moto, "TxtParametros")), Regex.Match(Ui.Texto(moto, "TxtParametros"), @"NAutorizacion = (\S+)").Groups[1].Value };
+                    string[] ci = Ui.Resultado(Ui.Texto(moto, "TxtParametros"));
 
                     var reaut = Pagina<ucReOut>(p, "Reautorización");
                     Assert.True(Tecla(reaut.txtOptional1, "10.5", '.'));
@@ -239,7 +238,7 @@ namespace AlriMex.Tests
         /// <summary>Opens «Servicios» and the inner page with that caption, as the operator does; its control.</summary>
         private static T Pagina<T>(Principal p, string titulo) where T : Control
         {
-            Ui.Campo<TabControl>(p, "SEP").SelectedTab = Ui.Campo<TabPage>(p, "tabPageServicios");
+            Ui.Pestana(p, "tabPageServicios");
             var inner = Ui.Campo<TabControl>(p, "tabServicios");
             inner.SelectedTab = inner.TabPages.Cast<TabPage>().Single(t => t.Text == titulo);
             Assert.Equal(titulo, Program.tabSelected);
@@ -254,8 +253,6 @@ namespace AlriMex.Tests
             typeof(Control).GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(caja, new object[] { k });
             return k.Handled;
         }
-
-        private static string Numero(string display) => Regex.Match(display, @"NOperacion = (\S+)").Groups[1].Value;
 
         /// <summary>Reads the card on a card-present page and charges it; the approved display.</summary>
         private static string Banda(cuVentaBanda c, string referencia, string importe)
@@ -276,7 +273,7 @@ namespace AlriMex.Tests
         {
             Ui.Escribe(c, "txtAmount", importe);
             Ui.Escribe(c, "txtNumber", numero);
-            typeof(Control).GetMethod("OnLeave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Ui.Campo<TextBox>(c, "txtNumber"), new object[] { EventArgs.Empty });
+            Ui.Sale(Ui.Campo<TextBox>(c, "txtNumber"));
             Ui.Escribe(c, "txtExpMon", "12");
             Ui.Escribe(c, "txtExpYear", "30");
             Ui.Escribe(c, "txtCvv", "123");
@@ -289,7 +286,7 @@ namespace AlriMex.Tests
             c.txtOptional2.Text = operacion;
             c.CmdEnviar.PerformClick();
             Assert.StartsWith(esperado, c.txtParametros.Text);
-            return Numero(c.txtParametros.Text);
+            return Ui.Numero(c.txtParametros.Text);
         }
     }
 }
