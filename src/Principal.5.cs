@@ -183,31 +183,43 @@ public partial class Principal : Form
 		}
 	}
 
-	private void BTN_TER_INL_CNC_Click(object sender, EventArgs e)
+	/// <summary>
+	/// The fields both cancellation buttons of tab 10 need; an empty one is named to the operator.
+	/// </summary>
+	private bool ValidaCamposCAT()
 	{
 		if (CAT_NUM_OPE.Text == "")
 		{
 			MessageBox.Show("Debe ingresar el Nº operación");
-			return;
+			return false;
 		}
 		if (CAT_IMP.Text == "")
 		{
 			MessageBox.Show("Debe ingresar el importe");
-			return;
+			return false;
 		}
 		if (CAT_NUM_AUT.Text == "")
 		{
 			MessageBox.Show("Debe ingresar el N° autorización");
-			return;
+			return false;
 		}
 		if (CAT_REF.Text == "")
 		{
 			MessageBox.Show("Debe ingresar la referencia");
-			return;
+			return false;
 		}
 		if (PWD_DEV.Text == "")
 		{
 			MessageBox.Show("Debe ingresar la contraseña");
+			return false;
+		}
+		return true;
+	}
+
+	private void BTN_TER_INL_CNC_Click(object sender, EventArgs e)
+	{
+		if (!ValidaCamposCAT())
+		{
 			return;
 		}
 		// The charge runs only after the password check passes. Empty fields above return without
@@ -243,29 +255,8 @@ public partial class Principal : Form
 	/// </summary>
 	private void BTN_PROC_CAT_Click(object sender, EventArgs e)
 	{
-		if (CAT_NUM_OPE.Text == "")
+		if (!ValidaCamposCAT())
 		{
-			MessageBox.Show("Debe ingresar el Nº operación");
-			return;
-		}
-		if (CAT_IMP.Text == "")
-		{
-			MessageBox.Show("Debe ingresar el importe");
-			return;
-		}
-		if (CAT_NUM_AUT.Text == "")
-		{
-			MessageBox.Show("Debe ingresar el N° autorización");
-			return;
-		}
-		if (CAT_REF.Text == "")
-		{
-			MessageBox.Show("Debe ingresar la referencia");
-			return;
-		}
-		if (PWD_DEV.Text == "")
-		{
-			MessageBox.Show("Debe ingresar la contraseña");
 			return;
 		}
 		if (!ValidaPwdDevCAT(PWD_DEV.Text) || !ConfirmaOperacion("Cancelación/Devolución", CAT_IMP.Text))
