@@ -856,8 +856,8 @@ namespace AlriMex
         }
 
         /// <summary>
-        /// Charges movement type 1 inside the session, using part of the session identifier as the
-        /// terminal reference.
+        /// Charges movement type 1, using part of the opening's identifier (or, outside an opening,
+        /// the contract shown) as the terminal reference.
         /// </summary>
         private void BTN_COB_INL_CI_Click(object sender, EventArgs e)
         {
@@ -881,10 +881,10 @@ namespace AlriMex
                 string tipo_mov = "1";
                 string moneda_cobro = "MXN";
 
-                // Takes 5 characters starting 8 from the end of the session identifier, so a
-                // 20-character identifier yields characters 12 to 16. The identifier must be at
-                // least 8 characters long, otherwise Substring throws.
-                string identificador=Program.identificador_apertura.Substring(Program.identificador_apertura.Length - 8, 5);            
+                // While an opening is open, takes 5 characters starting 8 from the end of its
+                // identifier, so a 20-character identifier yields characters 12 to 16; otherwise
+                // the contract shown.
+                string identificador = Program.id_apertura > 0 ? Program.identificador_apertura.Substring(Program.identificador_apertura.Length - 8, 5) : CNTR.Text;
 
                 string json = CobrarConInalambrica(tipo_mov, REF.Text, identificador, "", "", IMP.Text.Replace(",", ""), moneda_cobro, "0");
 
