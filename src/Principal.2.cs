@@ -781,6 +781,7 @@ namespace AlriMex
                         {
                             Program.fe_es_cierre = "S";
                             Program.fe_importe = "0";
+                            Program.num_operacion = Program.cpIntegraEMV.getRspOperationNumber();
                             Program.ValidaDepositoGarantiaEnFact = false;
                             FacturarN fncfac = new FacturarN();
                             fncfac.ShowDialog();

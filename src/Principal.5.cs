@@ -172,6 +172,7 @@ public partial class Principal : Form
 						{
 							Program.fe_es_cierre = "S";
 							Program.fe_importe = "0";
+							Program.num_operacion = jObject["num_operacion"]!.ToString();
 							Program.ValidaDepositoGarantiaEnFact = false;
 							FacturarN facturarN = new FacturarN();
 							facturarN.ShowDialog();
