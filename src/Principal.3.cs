@@ -346,8 +346,8 @@ namespace AlriMex
               SEP.TabPages.Remove(tabPage5);
           }
 
-          // Without "S", tab 10 is removed and the batch, bulk-sale and token check-in buttons are
-          // hidden.
+          // Without "S", tab 10 and the cancelling pages of «Servicios» are removed and the batch,
+          // bulk-sale and token check-in buttons are hidden.
           if (Program.cancela_devuelve_cat == "S")
           {
               BTN_VOU_CAT.Enabled = false;
@@ -355,6 +355,8 @@ namespace AlriMex
           else
           {
               SEP.TabPages.Remove(tabPage10);
+              tabServicios.TabPages.Remove(tpCancelacionDevolucion);
+              tabServicios.TabPages.Remove(tpDevolucion);
               BTN_PROC_LOT_COB.Visible = false;
               BTN_VTA_MAS.Visible = false;
               BTN_VTA_MAS_TKN.Visible = false;

@@ -2156,7 +2156,7 @@ namespace AlriMex
             this.label13.Name = "label13";
             this.label13.Size = new System.Drawing.Size(70, 13);
             this.label13.TabIndex = 4;
-            this.label13.Text = "Referencia:";
+            this.label13.Text = "N° autorización:";
             // 
             // REF_3
             // 

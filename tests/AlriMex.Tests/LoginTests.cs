@@ -56,12 +56,17 @@ namespace AlriMex.Tests
                     Assert.True(otra.IsDisposed);
                     Assert.Equal(1, Program.Empresa);
 
-                    // a user without the cancellation flags gets neither the deposit-refund nor the cancellation tab
+                    // a user without the cancellation flags gets neither the deposit-refund nor the cancellation tab,
+                    // nor the cancelling pages of «Servicios»
                     var aux = Ui.Entrar(d, "auxiliar", "auxiliar123");
                     var sep = Ui.Campo<TabControl>(aux, "SEP");
                     Assert.Contains(Ui.Campo<TabPage>(aux, "tabPage4"), sep.TabPages.Cast<TabPage>());
                     Assert.DoesNotContain(Ui.Campo<TabPage>(aux, "tabPage5"), sep.TabPages.Cast<TabPage>());
                     Assert.DoesNotContain(Ui.Campo<TabPage>(aux, "tabPage10"), sep.TabPages.Cast<TabPage>());
+                    var servicios = Ui.Campo<TabControl>(aux, "tabServicios").TabPages.Cast<TabPage>().Select(t => t.Text).ToList();
+                    Assert.Contains("Reautorización", servicios);
+                    Assert.DoesNotContain("Cancelación/Devolución", servicios);
+                    Assert.DoesNotContain("Devolución", servicios);
                     aux.Dispose();
                 }
             });
