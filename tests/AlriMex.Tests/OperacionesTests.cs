@@ -131,6 +131,7 @@ namespace AlriMex.Tests
                     Assert.Equal(contrato, S(dev, "NUM_CNTR"));
                     var fac = Estado(e, "facturas").Single(f => S(f, "servicio") == "API_PCP_FAC_N_CD_V3" && S(f, "NUM_CNTR") == contrato);
                     Assert.Equal("S", S(fac, "ES_CLO_TXT"));
+                    Assert.Equal(S(dev, "NUM_OPE"), S(fac, "NUM_OPE"));
                     Assert.NotEqual("", S(fac, "cfdi_folio"));
                     p.Dispose();
                 }
@@ -217,8 +218,20 @@ namespace AlriMex.Tests
                     Ui.Clic(p, "BTN_TI_BAJ");
                     Assert.Equal("TI0001|TI0002", File.ReadAllText(archivo).Trim());
 
-                    // a deposit of one contract refunded through TI0002 on tab 5
-                    string contrato = Contrato(e), otro = Contrato(e);
+                    // a check-in through TI0001 on tab 1 outside an opening: the contract of the newest PDF goes as REF_CARS
+                    string contrato = Contrato(e);
+                    Ui.Pestana(p, "tabPage1");
+                    Ui.Escribe(p, "IMP", "800.00");
+                    Ui.Escribe(p, "REF", "");
+                    Inalambrica(d, 0);
+                    Ui.Clic(p, "BTN_COB_INL_CI");
+                    var solicitud = Estado(e, "solicitudes").Last();
+                    Assert.Equal(new[] { "TI0001", "1", contrato }, new[] { S(solicitud, "SER_TER"), S(solicitud, "TIP_MOV"), S(solicitud, "REF_CARS") });
+                    Assert.StartsWith("Aprobado\r\nNOperacion = " + S(solicitud["resultado"], "num_operacion"), Ui.Texto(p, "txtDisplay"));
+                    Assert.Contains(Movimientos(e), m => S(m, "TIP_MOV") == "1" && S(m, "NUM_OPE") == S(solicitud["resultado"], "num_operacion") && S(m, "NUM_CNTR") == contrato);
+
+                    // a deposit of another contract refunded through TI0002 on tab 5, its closing invoice under the refund's number
+                    string otro = Contrato(e);
                     string[] ci = CheckIn(e, p, d, "1500.00");
                     string[] dep = Deposito(e, p, d, contrato, "500.00");
                     string[] depOtro = Deposito(e, p, d, otro, "400.00");
@@ -230,13 +243,14 @@ namespace AlriMex.Tests
                     Inalambrica(d, 1);
                     Factura(d, false);
                     Ui.Clic(p, "BTN_TER_INL_DEV");
-                    var solicitud = Estado(e, "solicitudes").Last();
+                    solicitud = Estado(e, "solicitudes").Last();
                     Assert.Equal(new[] { "TI0002", "6", depOtro[0] }, new[] { S(solicitud, "SER_TER"), S(solicitud, "TIP_MOV"), S(solicitud, "NUM_OPE_ORI") });
                     Assert.StartsWith("Aprobado\r\nNOperacion = " + S(solicitud["resultado"], "num_operacion"), Ui.Texto(p, "txtDisplay5"));
                     Assert.Equal("", Ui.Texto(p, "txtDisplay2"));
                     var devOtro = Movimientos(e).Single(m => S(m, "TIP_MOV") == "6" && S(m, "NUM_OPE") == S(solicitud["resultado"], "num_operacion"));
                     Assert.Equal(Id(e, depOtro[0]), S(devOtro, "DEP_GAR_TXT"));
                     Assert.Equal(otro, S(devOtro, "NUM_CNTR"));
+                    Assert.Equal(S(devOtro, "NUM_OPE"), S(Estado(e, "facturas").Last(f => S(f, "NUM_CNTR") == otro), "NUM_OPE"));
 
                     // the check-out through TI0001 on tab 2, then the automatic refund of the contract's deposit
                     Ui.Pestana(p, "tabPage2");
