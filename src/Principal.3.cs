@@ -263,15 +263,6 @@ namespace AlriMex
         }
 
         /// <summary>
-        /// The airtime categories come from Program.resProductos, which Principal_Load fills; an
-        /// airtime page loads them when it is first shown.
-        /// </summary>
-        private void ucTAE_CargaCategorias(object sender, EventArgs e)
-        {
-            ((ucTAE)sender).ObtenerCategorias();
-        }
-
-        /// <summary>
         /// Builds the form state. setValues must run before any call to the service, because it
         /// copies the credentials and URL from the DLL into Program.
         /// </summary>

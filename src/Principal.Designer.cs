@@ -3913,14 +3913,9 @@ namespace AlriMex
             // ucTAE1
             // 
             this.ucTAE1.cbxType.SelectedIndex = 0;
-            this.ucTAE1.label6.Visible = true;
-            this.ucTAE1.label7.Visible = true;
-            this.ucTAE1.cbxCategoria.Visible = true;
-            this.ucTAE1.cbxProducto.Visible = true;
             this.ucTAE1.Location = new System.Drawing.Point(3, 3);
             this.ucTAE1.Name = "ucTAE1";
             this.ucTAE1.TabIndex = 0;
-            this.ucTAE1.Load += new System.EventHandler(this.ucTAE_CargaCategorias);
             // 
             // tpTAEEfectivo
             // 
@@ -3939,14 +3934,9 @@ namespace AlriMex
             this.ucTAE2.panel3.Visible = false;
             this.ucTAE2.lblType.Visible = false;
             this.ucTAE2.cbxType.Visible = false;
-            this.ucTAE2.label6.Visible = true;
-            this.ucTAE2.label7.Visible = true;
-            this.ucTAE2.cbxCategoria.Visible = true;
-            this.ucTAE2.cbxProducto.Visible = true;
             this.ucTAE2.Location = new System.Drawing.Point(3, 3);
             this.ucTAE2.Name = "ucTAE2";
             this.ucTAE2.TabIndex = 0;
-            this.ucTAE2.Load += new System.EventHandler(this.ucTAE_CargaCategorias);
             // 
             // tpVentaBanda
             // 

@@ -9,6 +9,7 @@
 // fifth field "NIP" marks a PIN-verified card. No file or no first line = no card presented.
 // The printer: dbgPrintVoucher/dbgPrintTicket append to the file named by CPINTEGRA_IMPRESORA;
 // when it is not set, "impresora.txt" in the folder of the card file.
+// The airtime product picked on the terminal's menu: see ProductoElegido.
 
 using System;
 using System.Collections.Generic;
@@ -426,10 +427,19 @@ namespace cpIntegracionEMV
             return raiz.ToString(SaveOptions.DisableFormatting);
         }
 
-        /// <summary>A product: [category id, category, product id, product, supplier id, supplier, price]; index 0 = the first.</summary>
-        public static string[] Producto(int indice)
+        /// <summary>
+        /// The product picked on the terminal's menu, as [category id, category, product id, product, supplier id,
+        /// supplier, price]: its id is the first line of the file named by CPINTEGRA_PRODUCTO ("producto.txt" in the
+        /// folder of the card file when it is not set). No file or an empty line = the first product; an id that is
+        /// not in the catalogue = none.
+        /// </summary>
+        public static string[] ProductoElegido()
         {
-            return catalogo[indice];
+            string ruta = Environment.GetEnvironmentVariable("CPINTEGRA_PRODUCTO");
+            if (string.IsNullOrEmpty(ruta))
+                ruta = Path.Combine(Path.GetDirectoryName(Path.GetFullPath(ArchivoTarjeta())), "producto.txt");
+            string id = File.Exists(ruta) ? (File.ReadLines(ruta).FirstOrDefault() ?? "").Trim() : "";
+            return id == "" ? catalogo[0] : catalogo.FirstOrDefault(p => p[2] == id);
         }
 
         public static string[] Producto(string idProveedor, string idCategoria, string idProducto)

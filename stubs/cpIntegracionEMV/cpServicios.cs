@@ -20,8 +20,8 @@ namespace cpIntegracionEMV
         public void dbgSetReader() { }
         public void dbgSetUrl(string url) { this.url = url ?? ""; }
 
-        /// <summary>The screen never says which product was picked: the current one is the first of the catalogue.</summary>
-        public void dbgGetProductos() { producto = Terminal.Producto(0); }
+        /// <summary>The terminal's product menu: the current product is the one picked there (Terminal.ProductoElegido).</summary>
+        public void dbgGetProductos() { producto = Terminal.ProductoElegido(); }
         public string dbgGetIdCategoria() { return producto == null ? "" : producto[0]; }
         public string dbgGetIdProducto() { return producto == null ? "" : producto[2]; }
         public string dbgGetIdProveedor() { return producto == null ? "" : producto[4]; }

@@ -20,18 +20,18 @@ namespace AlriMex.Tests
         public ServiciosTests(Entorno e) { this.e = e; }
 
         [Fact]
-        public void J18_AirtimeByCardApprovedWithThePhoneAsReference_ThenByCash_CategoriesFromTheCatalogue()
+        public void J18_AirtimeByCardSellsTheProductPickedOnTheTerminalWithThePhoneAsReference_ThenByCash()
         {
             Ui.Run(() =>
             {
                 using (var d = new Dialogos())
                 {
                     e.Tarjeta(Visa);
+                    string producto = Path.Combine(e.Carpeta, "producto.txt");
+                    File.WriteAllText(producto, "201\n");
                     var p = Ui.Entrar(d);
                     var tae = Pagina<ucTAE>(p, "Tiempo Aire");
-                    Assert.Equal(new object[] { "Tiempo aire", "Paquetes de datos" }, tae.cbxCategoria.Items.Cast<object>());
-                    tae.cbxCategoria.SelectedIndex = 1;
-                    Assert.Equal(new object[] { "Datos 1 GB   ---   Operador Dos" }, tae.cbxProducto.Items.Cast<object>());
+                    Assert.False(tae.cbxProducto.Visible);
                     Assert.True(Tecla(tae.txtTel1, "55", 'a'));
                     Assert.False(Tecla(tae.txtTel1, "55", '1'));
 
@@ -44,6 +44,8 @@ namespace AlriMex.Tests
                     Assert.StartsWith("approved", r);
                     Assert.Contains("Ref = 5512345678", r);
                     Assert.Contains("CREDITO/VISA", Ui.Texto(tae, "TxtVoucher"));
+                    Assert.Contains("IMPORTE: $150.00", Ui.Texto(tae, "TxtVoucher"));
+                    File.Delete(producto);
                     string xml = null;
                     d.Cuando<frmXML>(f => { xml = f.TxtXML.Text; f.Close(); });
                     tae.CmdXML.PerformClick();
