@@ -93,11 +93,16 @@ namespace cpIntegracionEMV
             return ruta;
         }
 
+        /// <summary>The file named by the environment variable; when it is not set, <paramref name="nombre"/> in the folder of the card file.</summary>
+        static string ArchivoJuntoATarjeta(string variable, string nombre)
+        {
+            string ruta = Environment.GetEnvironmentVariable(variable);
+            return string.IsNullOrEmpty(ruta) ? Path.Combine(Path.GetDirectoryName(Path.GetFullPath(ArchivoTarjeta())), nombre) : ruta;
+        }
+
         public static void Imprimir(string texto)
         {
-            string ruta = Environment.GetEnvironmentVariable("CPINTEGRA_IMPRESORA");
-            if (string.IsNullOrEmpty(ruta))
-                ruta = Path.Combine(Path.GetDirectoryName(Path.GetFullPath(ArchivoTarjeta())), "impresora.txt");
+            string ruta = ArchivoJuntoATarjeta("CPINTEGRA_IMPRESORA", "impresora.txt");
             Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(ruta)));
             File.AppendAllText(ruta, "==== " + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss", Inv) + " ====" + Environment.NewLine
                 + texto + Environment.NewLine, new UTF8Encoding(false));
@@ -435,9 +440,7 @@ namespace cpIntegracionEMV
         /// </summary>
         public static string[] ProductoElegido()
         {
-            string ruta = Environment.GetEnvironmentVariable("CPINTEGRA_PRODUCTO");
-            if (string.IsNullOrEmpty(ruta))
-                ruta = Path.Combine(Path.GetDirectoryName(Path.GetFullPath(ArchivoTarjeta())), "producto.txt");
+            string ruta = ArchivoJuntoATarjeta("CPINTEGRA_PRODUCTO", "producto.txt");
             string id = File.Exists(ruta) ? (File.ReadLines(ruta).FirstOrDefault() ?? "").Trim() : "";
             return id == "" ? catalogo[0] : catalogo.FirstOrDefault(p => p[2] == id);
         }
