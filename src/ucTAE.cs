@@ -316,10 +316,10 @@ namespace AlriMex
         /// </summary>
         private void ejecutaTAEB() 
         {
-            // SelectedItem is null if no card type was chosen, and ToString then throws.
+            // The combo's text is sent, so a type left unchosen goes out empty.
             Program.Servicios.sndVtaTiempoAire(Program.User, Program.Pass, Program.Company, Program.Branch,
                                                Program.Country, txtOperType.Text, txtCurrency.Text, 
-                                               cbxType.SelectedItem.ToString(), txtTel1.Text, txtTel2.Text,
+                                               cbxType.Text, txtTel1.Text, txtTel2.Text,
                                                IdProveedor,IdCategoria, IdProducto, false, Program.CSVAmexenBanda);
         }//exejuta metodo TAE para tarjeta magnetica
 

@@ -51,6 +51,12 @@ namespace AlriMex.Tests
                     tae.CmdXML.PerformClick();
                     Assert.Contains("<foliocpagos>" + Ui.Numero(r) + "</foliocpagos>", xml);
 
+                    // no card type chosen in the combo: the sale still goes out
+                    tae.cbxType.SelectedIndex = -1;
+                    tae.CmdLeer.PerformClick();
+                    tae.CmdEnviar.PerformClick();
+                    Assert.StartsWith("approved", Ui.Texto(tae, "TxtParametros"));
+
                     e.Tarjeta(null);
                     var efectivo = Pagina<ucTAE>(p, "TAE Efectivo");
                     Assert.Equal("TAE Efectivo", Program.tabSelected);
