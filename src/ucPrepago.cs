@@ -105,7 +105,8 @@ namespace AlriMex
                tabSelected == "PelneRel")
             {
                 // These operations go ahead only if the reader becomes active. If it does not,
-                // nothing is sent and only the gateway error is shown.
+                // nothing is sent, only the gateway error is shown, and the earlier result's
+                // voucher and XML buttons are disabled.
                 if (Program.PPOperacion.dbgActivaLector())
                 {
                     // The tracks are read after the reader is active and are passed to the send
@@ -146,6 +147,8 @@ namespace AlriMex
                 {
                     this.TxtParametros.Text = " DescError = " + Program.PPOperacion.getRspDsError() + " CodError =  " + Program.PPOperacion.getRspCdError();
                     CmdEnviar.Enabled = true;
+                    CmdXML.Enabled = false;
+                    CmdVoucher.Enabled = false;
                     return;
                 }
                 // Se Validan los servicios que no leen la tarjeta.

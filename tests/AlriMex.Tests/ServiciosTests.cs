@@ -100,6 +100,8 @@ namespace AlriMex.Tests
                     Assert.StartsWith(" DescError = No se presentó ninguna tarjeta", act.TxtParametros.Text);
                     Assert.Contains("CodError =  PP01", act.TxtParametros.Text);
                     Assert.Equal(impreso, File.ReadAllText(e.Impresora));
+                    Assert.False(Ui.Campo<Button>(act, "CmdVoucher").Enabled);
+                    Assert.False(Ui.Campo<Button>(act, "CmdXML").Enabled);
 
                     var idp = Pagina<ucPrepago>(p, "Recarga IdPersonal");
                     Assert.True(Tecla(idp.txtOptional6, "", 'a'));
