@@ -181,7 +181,14 @@ namespace AlriMex
             // The typed or picked date is parsed with the current culture, then re-sent as
             // "dd/MM/yyyy", so a day picked without padding reaches the gateway as two digits. The
             // query result goes straight into the voucher box instead of through validaRespuesta.
-            this.txtVoucher.Text = Program.cpIntegraEMV.sndConsulta(Program.User, Program.Pass, Program.Company, Program.Branch, Convert.ToDateTime(this.txtOptional2.Text).ToString("dd/MM/yyyy"), this.txtOptional3.Text);
+            // An empty or unreadable date sends nothing.
+            DateTime fecha;
+            if (!DateTime.TryParse(this.txtOptional2.Text, out fecha))
+            {
+                MessageBox.Show("Por favor, verifique la fecha");
+                return;
+            }
+            this.txtVoucher.Text = Program.cpIntegraEMV.sndConsulta(Program.User, Program.Pass, Program.Company, Program.Branch, fecha.ToString("dd/MM/yyyy"), this.txtOptional3.Text);
         }
         private void CmdVoucher_Click(object sender, System.EventArgs e)
 		{

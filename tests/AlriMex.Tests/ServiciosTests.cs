@@ -234,6 +234,9 @@ namespace AlriMex.Tests
 
                     var consulta = Pagina<ucReOut>(p, "Consulta");
                     Assert.False(Tecla(consulta.txtOptional2, "5", '/'));
+                    consulta.txtOptional2.Text = "";
+                    consulta.CmdEnviar.PerformClick();
+                    Assert.Contains("Por favor, verifique la fecha", d.Mensajes);
                     consulta.mcConsulta.Value = DateTime.Today;
                     typeof(DateTimePicker).GetMethod("OnCloseUp", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(consulta.mcConsulta, new object[] { EventArgs.Empty });
                     consulta.txtOptional3.Text = referencia;
