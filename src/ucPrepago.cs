@@ -84,7 +84,7 @@ namespace AlriMex
                     break;
 
                 case "Cancelación Moto":
-                    Program.PPOperacion.setTrxAmount(this.txtOptional5.Text);
+                    Program.PPOperacion.setTrxAmount(this.txtOptional6.Text);
                     break;
 
                 case "Cobro Moto":
