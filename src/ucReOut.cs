@@ -125,7 +125,10 @@ namespace AlriMex
                     this.txtParametros.Text = Program.cpIntegraEMV.getRspDsResponse() + " NOperacion = " + Program.cpIntegraEMV.getRspOperationNumber() + " NAutorizacion = " + Program.cpIntegraEMV.getRspAuth() + " CDResp = " + Program.cpIntegraEMV.getRspCdResponse() + " Ref = " + Program.cpIntegraEMV.getTx_Reference() ;
                     this.txtVoucher.Text = Program.cpIntegraEMV.getRspVoucher();
                     // The customer voucher has the legend text appended. The merchant copy is
-                    // stored as returned.
+                    // stored as returned. Both are cleared first, so an approval without a
+                    // customer voucher does not show the previous one.
+                    this.VComercio = "";
+                    this.VCliente = "";
                     if (Program.cpIntegraEMV.getRspVoucherCliente() != "")
                     {
                         this.VComercio = Program.cpIntegraEMV.getRspVoucherComercio();
