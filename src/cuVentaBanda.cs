@@ -456,7 +456,8 @@ namespace AlriMex
 
         /// <summary>
         /// Returns true only when every field the tab requires is filled in. A tab value not listed
-        /// returns false. The first check only shows a message, and the switch decides the result.
+        /// returns false. The first check shows its message and returns, so a missing field is
+        /// reported once; otherwise the switch decides the result.
         /// </summary>
         private Boolean validaBanda(String operativa)
         {
@@ -465,6 +466,7 @@ namespace AlriMex
             {
                 MessageBox.Show("Ingrese la información solicitada");
                 validacion = false;
+                return validacion;
             }
 
             switch (operativa)
