@@ -200,7 +200,14 @@ namespace AlriMex
 
 		private void EjecutaCheckinMoto()
 		{
-			Program.cpIntegraEMV.sndCheckInMOTO(Program.User, Program.Pass, Program.UsrTrx, Program.Company, Program.Branch, Program.Country, txtMerchant.Text, txtRef.Text, txtOperType.Text, txtAmount.Text, txtCurrency.Text, txtRoom.Text, cbType.Text, txtName.Text, txtNumber.Text, txtExpMon.Text, txtExpYear.Text, txtCvv.Text);
+			try
+			{
+				Program.cpIntegraEMV.sndCheckInMOTO(Program.User, Program.Pass, Program.UsrTrx, Program.Company, Program.Branch, Program.Country, txtMerchant.Text, txtRef.Text, txtOperType.Text, txtAmount.Text, txtCurrency.Text, txtRoom.Text, cbType.Text, txtName.Text, txtNumber.Text, txtExpMon.Text, txtExpYear.Text, txtCvv.Text);
+			}
+			catch (Exception ex)
+			{
+				MessageBox.Show(ex.Message);
+			}
 		}
 
 		private void imprVoucher()
