@@ -432,9 +432,9 @@ namespace AlriMex
             this.ucPrepago4 = new AlriMex.ucPrepago();
             Program.tabSelected = "Recarga IdPersonal";
             this.ucPrepago5 = new AlriMex.ucPrepago();
-            Program.tabSelected = "Cancelación Manual";
+            Program.tabSelected = "Cancelación Moto";
             this.ucPrepago6 = new AlriMex.ucPrepago();
-            Program.tabSelected = "Cobro Manual";
+            Program.tabSelected = "Cobro Moto";
             this.ucPrepago7 = new AlriMex.ucPrepago();
             Program.tabSelected = "Tiempo Aire";
             this.tabPageServicios.SuspendLayout();
@@ -4256,19 +4256,19 @@ namespace AlriMex
             this.tpCancelacionManual.Controls.Add(this.ucPrepago6);
             this.tpCancelacionManual.Name = "tpCancelacionManual";
             this.tpCancelacionManual.TabIndex = 18;
-            this.tpCancelacionManual.Text = "Cancelación Manual";
+            this.tpCancelacionManual.Text = "Cancelación Moto";
             this.tpCancelacionManual.UseVisualStyleBackColor = true;
             // 
             // ucPrepago6
             // 
             this.ucPrepago6.lblOptional1.Text = "Tx_OperationNumber";
-            this.ucPrepago6.lblOptional2.Text = "Tx_Amount";
+            this.ucPrepago6.lblOptional2.Text = "Optional2";
             this.ucPrepago6.lblOptional2.Visible = true;
             this.ucPrepago6.txtOptional2.Visible = true;
             this.ucPrepago6.lblOptional5.Text = "Optional5";
             this.ucPrepago6.lblOptional5.Visible = true;
             this.ucPrepago6.txtOptional5.Visible = true;
-            this.ucPrepago6.lblOptional6.Text = "Optional6";
+            this.ucPrepago6.lblOptional6.Text = "Tx_Amount";
             this.ucPrepago6.lblOptional6.Visible = true;
             this.ucPrepago6.txtOptional6.Visible = true;
             this.ucPrepago6.lblOptional7.Text = "Optional7";
@@ -4285,19 +4285,19 @@ namespace AlriMex
             this.tpCobroManual.Controls.Add(this.ucPrepago7);
             this.tpCobroManual.Name = "tpCobroManual";
             this.tpCobroManual.TabIndex = 19;
-            this.tpCobroManual.Text = "Cobro Manual";
+            this.tpCobroManual.Text = "Cobro Moto";
             this.tpCobroManual.UseVisualStyleBackColor = true;
             // 
             // ucPrepago7
             // 
             this.ucPrepago7.lblOptional1.Text = "Cc_Number";
-            this.ucPrepago7.lblOptional2.Text = "Tx_Amount";
+            this.ucPrepago7.lblOptional2.Text = "Optional2";
             this.ucPrepago7.lblOptional2.Visible = true;
             this.ucPrepago7.txtOptional2.Visible = true;
             this.ucPrepago7.lblOptional3.Text = "Tx_Reference";
             this.ucPrepago7.lblOptional3.Visible = true;
             this.ucPrepago7.txtOptional3.Visible = true;
-            this.ucPrepago7.lblOptional4.Text = "Optional4";
+            this.ucPrepago7.lblOptional4.Text = "Tx_Amount";
             this.ucPrepago7.lblOptional4.Visible = true;
             this.ucPrepago7.txtOptional4.Visible = true;
             this.ucPrepago7.lblOptional5.Text = "Optional5";

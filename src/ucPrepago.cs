@@ -166,7 +166,7 @@ namespace AlriMex
                              "11", txtOptional6.Text, txtOptional7.Text, Program.UsrTrx);
                         break;
 
-                    case "Cancelación Manual":
+                    case "Cancelación Moto":
                         Program.PPOperacion.sndPrePagoCancelacionM
                                (Program.User, Program.Pass, Program.Company, Program.Branch,
                                 "MX", this.txtOptional1.Text, "", "", this.txtOptional2.Text, "11",
@@ -174,7 +174,7 @@ namespace AlriMex
                                 "MONEDA", Program.UsrTrx);
                         break;
 
-                    case "Cobro Manual":
+                    case "Cobro Moto":
                         Program.PPOperacion.sndPrePagoCobroM
                                (Program.User, Program.Pass, Program.Company, Program.Branch,
                                 "MX", this.txtOptional1.Text, "11", this.txtOptional2.Text, this.txtOptional3.Text,

@@ -111,6 +111,16 @@ namespace AlriMex.Tests
                     Assert.StartsWith("approved", idp.TxtParametros.Text);
                     Assert.Contains("Ref = IDP-77", idp.TxtParametros.Text);
                     Assert.Contains("IMPORTE: $120.00", File.ReadAllText(e.Impresora));
+
+                    // typed-card charge: its send case and its amount box (4) both follow the page
+                    var moto = Pagina<ucPrepago>(p, "Cobro Moto");
+                    moto.txtOptional1.Text = "4111111111111111";
+                    moto.txtOptional3.Text = "PP-MOTO";
+                    moto.txtOptional4.Text = "80.00";
+                    Ui.Clic(moto, "CmdEnviar");
+                    Assert.StartsWith("approved", moto.TxtParametros.Text);
+                    Assert.Contains("Ref = PP-MOTO", moto.TxtParametros.Text);
+                    Assert.Contains("IMPORTE: $80.00", File.ReadAllText(e.Impresora));
                     p.Dispose();
                 }
             });
