@@ -134,9 +134,9 @@ namespace AlriMex
         /// </summary>
         private void BTN_PROC_2_Click(System.Object sender, System.EventArgs e)
         {
-            // The pattern is not anchored at the start, so any text that ends in "F" followed by 7
-            // or 8 digits is accepted. For example, both "F1234567" and "XF12345678" pass.
-            Regex regex2 = new Regex("[F]{1}[0-9]{7,8}$");
+            // The whole text must be "F" followed by 7 or 8 digits. For example, "F1234567" and
+            // "F12345678" pass and "XF1234567" does not.
+            Regex regex2 = new Regex("^[F]{1}[0-9]{7,8}$");
             if (IMP_3.Text == "")
             {
                 MessageBox.Show("Debe ingresar el importe");

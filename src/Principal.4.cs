@@ -257,9 +257,8 @@ namespace AlriMex
 
                     ncontrato = Microsoft.VisualBasic.Interaction.InputBox("Ingresar Nº contrato", "OblaBex PcPay", "");
 
-                    // The pattern is anchored only at the end, so it checks that the input ends in
-                    // F followed by 7 or 8 digits.
-                    Regex patron_no_ext = new Regex("[F]{1}[0-9]{7,8}$");
+                    // The whole input must be F followed by 7 or 8 digits.
+                    Regex patron_no_ext = new Regex("^[F]{1}[0-9]{7,8}$");
 
                     if (!patron_no_ext.IsMatch(ncontrato))
                     {
@@ -268,9 +267,8 @@ namespace AlriMex
                     }
                 }
 
-                // Keeps the first 8 characters of what was typed. For example, "F1234567" stays as
-                // it is and "F12345678" becomes "F1234567".
-                ncontrato = ncontrato.Substring(0, 8);
+                // Keeps the contract as the pattern matched it, so "F12345678" keeps all its digits.
+                ncontrato = Regex.Match(ncontrato, "^[F]{1}[0-9]{7,8}$").Value;
 
                 // The session is invoiced only when some prepayment was collected and test mode is
                 // off. Otherwise it is finalized with the service and the contract number.
@@ -921,7 +919,7 @@ namespace AlriMex
         /// </summary>
         private void BTN_COB_INL_REA_Click(object sender, EventArgs e)
         {
-            Regex patron_no_ext = new Regex("[F]{1}[0-9]{7,8}$");
+            Regex patron_no_ext = new Regex("^[F]{1}[0-9]{7,8}$");
 
             if (IMP_3.Text == "")
             {

@@ -19,9 +19,8 @@ public partial class Principal : Form
 {
 	private void BTN_TER_INL_CO_Click(object sender, EventArgs e)
 	{
-		// Expects an F followed by 7 or 8 digits at the end of the text; because the start is not
-		// anchored, leading characters are also accepted, e.g. "XF1234567" matches.
-		Regex regex = new Regex("[F]{1}[0-9]{7,8}$");
+		// Expects the whole text to be an F followed by 7 or 8 digits, e.g. "F1234567".
+		Regex regex = new Regex("^[F]{1}[0-9]{7,8}$");
 		if (IMP_2.Text == "")
 		{
 			MessageBox.Show("Debe ingresar el importe del Check-Out");
@@ -60,9 +59,8 @@ public partial class Principal : Form
 			nAutorizacionTxt.Focus();
 			return;
 		}
-		// Keeps the first eight characters, so "F12345678" becomes "F1234567". This runs after the
-		// regex check, and the shortened number is the one charged and recorded.
-		CO_NUM_CNTR.Text = CO_NUM_CNTR.Text.Substring(0, 8);
+		// Keeps the contract as the regex matched it, so "F12345678" is charged and recorded whole.
+		CO_NUM_CNTR.Text = regex.Match(CO_NUM_CNTR.Text).Value;
 		string importe = IMP_2.Text;
 		if (ConfirmaOperacion("Check-out", importe))
 		{

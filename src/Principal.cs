@@ -747,9 +747,8 @@ namespace AlriMex
         /// </summary>
         private void BTN_PROC_Click(object sender, EventArgs e)
         {
-            // One "F" followed by seven or eight digits at the end of the text. Nothing anchors
-            // the start, so any prefix before the "F" is accepted.
-            Regex rgx = new Regex("[F]{1}[0-9]{7,8}$");
+            // The whole text must be one "F" followed by seven or eight digits.
+            Regex rgx = new Regex("^[F]{1}[0-9]{7,8}$");
             if (IMP_2.Text == "")
             {
                 MessageBox.Show("Debe ingresar el importe del Check-Out");
@@ -786,19 +785,15 @@ namespace AlriMex
                 return;
             }
 
-            // The pattern anchors only the end, so a longer text such as "XXF1234567" also
-            // matches; cutting to 8 characters keeps the first eight, which is "F" plus seven
-            // digits only when the text starts with the match. An eight-digit match like
-            // "F12345678" loses its last digit here.
-            CO_NUM_CNTR.Text = CO_NUM_CNTR.Text.Substring(0, 8);
+            // The contract is kept as the pattern matched it, so "F12345678" keeps all its digits.
+            CO_NUM_CNTR.Text = rgx.Match(CO_NUM_CNTR.Text).Value;
 
             // The confirmation runs after every field check, so the operator only confirms an
             // amount that has already passed validation.
             if (ConfirmaOperacion("Check-out", IMP_2.Text))
             {
                 ejecutaCheckout();
-                // The response is checked against the contract number after it has been cut to 8
-                // characters, not against what the operator typed.
+                // The response is checked against the contract number as validated above.
                 validaRespuesta(CO_NUM_CNTR.Text);
             }
         }

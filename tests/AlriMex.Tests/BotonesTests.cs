@@ -169,9 +169,10 @@ namespace AlriMex.Tests
                         Assert.DoesNotContain(Estado(e, "movimientos"), x => S(x, "NUM_OPE") == uno[0]);
                         Assert.Contains("600", Ui.Texto(p, "TOT_COB"));
 
-                        d.InputBox("X1234567").InputBox(contrato);
+                        d.InputBox("X1234567").InputBox("X" + contrato).InputBox(contrato);
                         string[] dos = CheckIn(p, d, "400.00");
                         Assert.Contains("El Nº de contrato: X1234567 es incorrecto", d.Mensajes);
+                        Assert.Contains("El Nº de contrato: X" + contrato + " es incorrecto", d.Mensajes);
                         JObject ape = Apertura(id);
                         Assert.Equal(new[] { "finalizada", contrato }, new[] { S(ape, "estado"), S(ape, "NUM_CNTR") });
                         var movs = Estado(e, "movimientos").Where(x => S(x, "APE_ID") == S(ape, "id_apertura")).ToList();

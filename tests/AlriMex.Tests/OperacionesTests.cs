@@ -34,7 +34,7 @@ namespace AlriMex.Tests
                     Ui.Pestana(p, "tabPage2");
                     Ui.Escribe(p, "IMP_2", "1500.00");
                     Ui.Escribe(p, "NUM_OPE", ci[0]);
-                    Ui.Escribe(p, "CO_NUM_CNTR", contrato);
+                    Contratos(p, "BTN_PROC", d, contrato);
                     Ui.Confirma(d);
                     Factura(d, true);
                     Ui.Clic(p, "BTN_PROC");
@@ -76,6 +76,9 @@ namespace AlriMex.Tests
                     int confirmaciones = d.Ventanas.Count(v => v == "Confirmación");
                     Ui.Clic(p, "BTN_PROC_2");
                     Assert.Contains("El Nº de contrato: X1234 es incorrecto", d.Mensajes);
+                    Ui.Escribe(p, "NUM_CNTR_REA", "X" + contrato);
+                    Ui.Clic(p, "BTN_PROC_2");
+                    Assert.Contains("El Nº de contrato: X" + contrato + " es incorrecto", d.Mensajes);
                     Assert.Equal(confirmaciones, d.Ventanas.Count(v => v == "Confirmación"));
 
                     Ui.Escribe(p, "NUM_CNTR_REA", contrato);
@@ -256,8 +259,8 @@ namespace AlriMex.Tests
                     Ui.Pestana(p, "tabPage2");
                     Ui.Escribe(p, "IMP_2", "1500.00");
                     Ui.Escribe(p, "NUM_OPE", ci[0]);
-                    Ui.Escribe(p, "CO_NUM_CNTR", contrato);
                     Ui.Escribe(p, "nAutorizacionTxt", ci[1]);
+                    Contratos(p, "BTN_TER_INL_CO", d, contrato);
                     Inalambrica(d, 0);
                     Factura(d, false);
                     Ui.Clic(p, "BTN_TER_INL_CO");
@@ -281,6 +284,21 @@ namespace AlriMex.Tests
             string contrato = Datos.Contrato();
             ContratoPdf.Crear(Path.Combine(ContratoPdf.Hoy(Program.dcontratos), contrato + ".pdf"), contrato);
             return contrato;
+        }
+
+        /// <summary>
+        /// Check-out tab: a contract with text before its F is refused, and one of F and eight digits
+        /// keeps them all up to the (unanswered) confirmation; then the contract is typed.
+        /// </summary>
+        private static void Contratos(Principal p, string boton, Dialogos d, string contrato)
+        {
+            Ui.Escribe(p, "CO_NUM_CNTR", "X" + contrato);
+            Ui.Clic(p, boton);
+            Assert.Contains("El Nº de contrato: X" + contrato + " es incorrecto", d.Mensajes);
+            Ui.Escribe(p, "CO_NUM_CNTR", contrato + "9");
+            Ui.Clic(p, boton);
+            Assert.Equal(contrato + "9", Ui.Texto(p, "CO_NUM_CNTR"));
+            Ui.Escribe(p, "CO_NUM_CNTR", contrato);
         }
 
         /// <summary>A check-in on tab 1 with a card read; returns operation and authorisation.</summary>
