@@ -142,9 +142,10 @@ namespace AlriMex
             {
                 if (MessageBox.Show("¿Confirma la cancelación de la apertura de contrato " + Program.identificador_apertura + "?", "OblaBex PcPay", MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
-                    // The local session state below is reset whether or not the service accepted
-                    // the cancellation, because the returned bool is not checked.
-                    CancelaIDE_Apertura(Program.motivo_cancelacion_apertura);
+                    // The local session state below is reset only when the service accepted the
+                    // cancellation; otherwise the opening stays open here too.
+                    if (CancelaIDE_Apertura(Program.motivo_cancelacion_apertura) == false)
+                        return;
 
                     BTN_INI_APE.Enabled = true;
                     TXT_PROC_APE.Visible = false;
@@ -201,7 +202,8 @@ namespace AlriMex
         /// <summary>
         /// Records one approved card operation in the open session and updates the running totals.
         /// When the session total is reached, it asks for the contract and then either invoices or
-        /// finalizes the session, and afterwards clears all session state.
+        /// finalizes the session, and afterwards clears all session state (not when the
+        /// finalization fails).
         /// </summary>
         private void AddOperacionJson(string REF, string IMP, string NUM_OPE2, string NUM_AUT2, string TIP_MOV, string NUM_TAR, string NAME_TAR, string AFI, string TipoTarjeta, string sMoneda)
         {
@@ -314,9 +316,10 @@ namespace AlriMex
                 }
                 else
                 {
-                    // The session is cleared locally even if finalization fails, because the
-                    // returned bool is not checked.
-                    FinalizaIDE_Apertura(ncontrato);
+                    // The session is cleared locally only when finalization succeeds; otherwise it
+                    // stays open with its operations.
+                    if (FinalizaIDE_Apertura(ncontrato) == false)
+                        return;
 
                     BTN_INI_APE.Enabled = true;
                     TXT_PROC_APE.Visible = false;

@@ -211,6 +211,19 @@ namespace AlriMex.Tests
                         Assert.Contains("MotivoCancelApertura", d.Ventanas);
                         Assert.Equal("abierta", S(Apertura(id), "estado"));
 
+                        // a cancellation or a finish that the back office does not take leaves the opening open here
+                        string servidor = Program.servidor;
+                        Program.servidor = "http://127.0.0.1:1/";
+                        d.Cuando<MotivoCancelApertura>(f => { Ui.Campo<ComboBox>(f, "MTV_CNC").SelectedIndex = 2; Ui.Clic(f, "BTN_ACE"); });
+                        Ui.Clic(p, "BTN_CNC_APE");
+                        d.InputBox(Contrato());
+                        Ui.Clic(p, "BTN_AJSON");
+                        Program.servidor = servidor;
+                        Assert.Equal("abierta", S(Apertura(id), "estado"));
+                        Assert.Equal(new[] { id, "2" }, new[] { Program.identificador_apertura, Program.total_apertura_cobrado.ToString() });
+                        Assert.Contains("987654321", Program.json_operaciones);
+                        Assert.True(Ui.Campo<Button>(p, "BTN_CNC_APE").Enabled);
+
                         d.Cuando<MotivoCancelApertura>(f => { Ui.Campo<ComboBox>(f, "MTV_CNC").SelectedIndex = 2; Ui.Clic(f, "BTN_ACE"); });
                         Ui.Clic(p, "BTN_CNC_APE");
                         Assert.Contains("¿Confirma la cancelación de la apertura de contrato " + id + "?", d.Mensajes);
