@@ -879,10 +879,9 @@ namespace AlriMex
                 String ServiceUrl = Program.servidor + "API_PCP_REG_MOV";
                 HttpWebRequest req = (HttpWebRequest)WebRequest.Create(ServiceUrl);
                 req.Method = "POST";
-                // Only the cardholder name, affiliation and card type are URL-encoded. The other
-                // values are sent as they are, so an '&' or '=' in them would split the form
-                // fields.
-                byte[] reqDataBytes = Encoding.UTF8.GetBytes("EMP=" + Program.Empresa.ToString() + "&SUC=" + Program.Sucursal.ToString() + "&FCH_TXT=" + FCH + "&HOR_TXT=" + HOR + "&REF=" + REF + "&IMP_TXT=" + IMP + "&NUM_OPE=" + NUM_OPE + "&NUM_AUT=" + NUM_AUT + "&USR_ID=" + Program.id_usuario.ToString() + "&NUM_CNTR=" + NUM_CNTR + "&TIP_MOV=" + TIP_MOV + "&NUM_TAR=" + NUM_TAR + "&NAME_TAR=" + HttpUtility.UrlEncode(NAME_TAR) + "&TKN_ID=" + stoken.ToString() + "&AFI=" + HttpUtility.UrlEncode(AFI) + "&TIP_TAR=" + HttpUtility.UrlEncode(TipoTarjeta) + "&DEP_GAR_TXT=" + DepGar + "&SOL_ID=" + Program.id_solicitud.ToString() + "&MON=" + sMoneda);
+                // The values that come from typed or read text are URL-encoded, so an '&' or '='
+                // in them cannot split the form fields.
+                byte[] reqDataBytes = Encoding.UTF8.GetBytes("EMP=" + Program.Empresa.ToString() + "&SUC=" + Program.Sucursal.ToString() + "&FCH_TXT=" + FCH + "&HOR_TXT=" + HOR + "&REF=" + HttpUtility.UrlEncode(REF) + "&IMP_TXT=" + HttpUtility.UrlEncode(IMP) + "&NUM_OPE=" + HttpUtility.UrlEncode(NUM_OPE) + "&NUM_AUT=" + HttpUtility.UrlEncode(NUM_AUT) + "&USR_ID=" + Program.id_usuario.ToString() + "&NUM_CNTR=" + HttpUtility.UrlEncode(NUM_CNTR) + "&TIP_MOV=" + TIP_MOV + "&NUM_TAR=" + HttpUtility.UrlEncode(NUM_TAR) + "&NAME_TAR=" + HttpUtility.UrlEncode(NAME_TAR) + "&TKN_ID=" + stoken.ToString() + "&AFI=" + HttpUtility.UrlEncode(AFI) + "&TIP_TAR=" + HttpUtility.UrlEncode(TipoTarjeta) + "&DEP_GAR_TXT=" + HttpUtility.UrlEncode(DepGar) + "&SOL_ID=" + Program.id_solicitud.ToString() + "&MON=" + HttpUtility.UrlEncode(sMoneda));
                 req.ContentType = "application/x-www-form-urlencoded";
                 req.ContentLength = reqDataBytes.Length;
                 Stream st = req.GetRequestStream();

@@ -776,7 +776,7 @@ namespace AlriMex
                     string url = "", param = "";
 
                     url = Program.servidor + "GET_NET_SOL_PAG";
-                    param = "TKN=" + System.Web.HttpUtility.UrlEncode(Program.token_servicios_inalambrica) + "&LOCA=" + System.Web.HttpUtility.UrlEncode(Program.SucursalNombre) + "&SER_TER=" + System.Web.HttpUtility.UrlEncode(Program.serie_inalambrica) + "&TIP_MOV=" + tipo_movimiento + "&REF=" + System.Web.HttpUtility.UrlEncode(referencia) + "&REF_CARS=" + System.Web.HttpUtility.UrlEncode(referencia_cars) + "&NUM_OPE_ORI=" + num_operacion_original + "&NUM_AUT_ORI=" + num_autorizacion_original + "&IMP=" + importe.Replace(",", "") + "&MON=" + moneda + "&USR_ID=" + Program.id_usuario.ToString() + "&TIP_PAG=" + tipo_pago;
+                    param = "TKN=" + System.Web.HttpUtility.UrlEncode(Program.token_servicios_inalambrica) + "&LOCA=" + System.Web.HttpUtility.UrlEncode(Program.SucursalNombre) + "&SER_TER=" + System.Web.HttpUtility.UrlEncode(Program.serie_inalambrica) + "&TIP_MOV=" + tipo_movimiento + "&REF=" + System.Web.HttpUtility.UrlEncode(referencia) + "&REF_CARS=" + System.Web.HttpUtility.UrlEncode(referencia_cars) + "&NUM_OPE_ORI=" + System.Web.HttpUtility.UrlEncode(num_operacion_original) + "&NUM_AUT_ORI=" + System.Web.HttpUtility.UrlEncode(num_autorizacion_original) + "&IMP=" + System.Web.HttpUtility.UrlEncode(importe.Replace(",", "")) + "&MON=" + moneda + "&USR_ID=" + Program.id_usuario.ToString() + "&TIP_PAG=" + tipo_pago;
 
                     HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url);
                     request.Method = "POST";
@@ -826,9 +826,9 @@ namespace AlriMex
                                 }
                             }
 
-                            // After the loop this condition is always true; the result is read
-                            // from Program.sJson, which the wait dialog fills.
-                            if (Program.operacion_terminada == true)
+                            // The result is read from Program.sJson, which the wait dialog fills;
+                            // it stays empty when the operator stopped waiting.
+                            if (Program.operacion_terminada == true && Program.sJson != "")
                             {
                                 JObject o3 = JObject.Parse(Program.sJson);
 

@@ -27,9 +27,8 @@ public partial class Principal : Form
 			IMP_2.Focus();
 			return;
 		}
-		// Only the exact strings "0" and "0.00" are rejected here; other spellings of zero such as
-		// "0.0" pass this check.
-		if ((IMP_2.Text == "0") | (IMP_2.Text == "0.00"))
+		// Any text that reads as zero ("0", "0.00", "0.0", "00", ...) is rejected here.
+		if (decimal.TryParse(IMP_2.Text.Replace(",", ""), out decimal cero) && cero == 0)
 		{
 			MessageBox.Show("El importe del Check-Out no puede ser cero, el minimo aceptado es 0.01");
 			IMP_2.Focus();
@@ -314,7 +313,7 @@ public partial class Principal : Form
 
 	private void BTN_SEL_PAT_Click(object sender, EventArgs e)
 	{
-		FolderBrowserDialog folderBrowserDialog = new FolderBrowserDialog();
+		using FolderBrowserDialog folderBrowserDialog = new FolderBrowserDialog();
 		if (folderBrowserDialog.ShowDialog() == DialogResult.OK && !string.IsNullOrWhiteSpace(folderBrowserDialog.SelectedPath))
 		{
 			PAT_CARS.Text = folderBrowserDialog.SelectedPath;

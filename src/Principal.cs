@@ -756,9 +756,8 @@ namespace AlriMex
                 return;
             }
             
-            // Only the literal texts "0" and "0.00" are rejected; "0.0", "00" or " 0" pass this
-            // check and reach the terminal as the amount.
-            if(IMP_2.Text == "0" || IMP_2.Text=="0.00")
+            // Any text that reads as zero ("0", "0.00", "00", ...) is rejected.
+            if(decimal.TryParse(IMP_2.Text.Replace(",", ""), out decimal cero) && cero == 0)
             {
                 MessageBox.Show("El importe del Check-Out no puede ser cero, el minimo aceptado es 0.01");
                 IMP_2.Focus();
