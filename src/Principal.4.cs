@@ -142,9 +142,10 @@ namespace AlriMex
             {
                 if (MessageBox.Show("¿Confirma la cancelación de la apertura de contrato " + Program.identificador_apertura + "?", "OblaBex PcPay", MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
-                    // The local session state below is reset whether or not the service accepted
-                    // the cancellation, because the returned bool is not checked.
-                    CancelaIDE_Apertura(Program.motivo_cancelacion_apertura);
+                    // The local session state below is reset only when the service accepted the
+                    // cancellation; otherwise the opening stays open here too.
+                    if (CancelaIDE_Apertura(Program.motivo_cancelacion_apertura) == false)
+                        return;
 
                     BTN_INI_APE.Enabled = true;
                     TXT_PROC_APE.Visible = false;
@@ -201,7 +202,8 @@ namespace AlriMex
         /// <summary>
         /// Records one approved card operation in the open session and updates the running totals.
         /// When the session total is reached, it asks for the contract and then either invoices or
-        /// finalizes the session, and afterwards clears all session state.
+        /// finalizes the session, and afterwards clears all session state (not when the
+        /// finalization fails).
         /// </summary>
         private void AddOperacionJson(string REF, string IMP, string NUM_OPE2, string NUM_AUT2, string TIP_MOV, string NUM_TAR, string NAME_TAR, string AFI, string TipoTarjeta, string sMoneda)
         {
@@ -257,9 +259,8 @@ namespace AlriMex
 
                     ncontrato = Microsoft.VisualBasic.Interaction.InputBox("Ingresar Nº contrato", "OblaBex PcPay", "");
 
-                    // The pattern is anchored only at the end, so it checks that the input ends in
-                    // F followed by 7 or 8 digits.
-                    Regex patron_no_ext = new Regex("[F]{1}[0-9]{7,8}$");
+                    // The whole input must be F followed by 7 or 8 digits.
+                    Regex patron_no_ext = new Regex("^[F]{1}[0-9]{7,8}$");
 
                     if (!patron_no_ext.IsMatch(ncontrato))
                     {
@@ -268,9 +269,8 @@ namespace AlriMex
                     }
                 }
 
-                // Keeps the first 8 characters of what was typed. For example, "F1234567" stays as
-                // it is and "F12345678" becomes "F1234567".
-                ncontrato = ncontrato.Substring(0, 8);
+                // Keeps the contract as the pattern matched it, so "F12345678" keeps all its digits.
+                ncontrato = Regex.Match(ncontrato, "^[F]{1}[0-9]{7,8}$").Value;
 
                 // The session is invoiced only when some prepayment was collected and test mode is
                 // off. Otherwise it is finalized with the service and the contract number.
@@ -316,9 +316,10 @@ namespace AlriMex
                 }
                 else
                 {
-                    // The session is cleared locally even if finalization fails, because the
-                    // returned bool is not checked.
-                    FinalizaIDE_Apertura(ncontrato);
+                    // The session is cleared locally only when finalization succeeds; otherwise it
+                    // stays open with its operations.
+                    if (FinalizaIDE_Apertura(ncontrato) == false)
+                        return;
 
                     BTN_INI_APE.Enabled = true;
                     TXT_PROC_APE.Visible = false;
@@ -775,7 +776,7 @@ namespace AlriMex
                     string url = "", param = "";
 
                     url = Program.servidor + "GET_NET_SOL_PAG";
-                    param = "TKN=" + System.Web.HttpUtility.UrlEncode(Program.token_servicios_inalambrica) + "&LOCA=" + System.Web.HttpUtility.UrlEncode(Program.SucursalNombre) + "&SER_TER=" + System.Web.HttpUtility.UrlEncode(Program.serie_inalambrica) + "&TIP_MOV=" + tipo_movimiento + "&REF=" + System.Web.HttpUtility.UrlEncode(referencia) + "&REF_CARS=" + System.Web.HttpUtility.UrlEncode(referencia_cars) + "&NUM_OPE_ORI=" + num_operacion_original + "&NUM_AUT_ORI=" + num_autorizacion_original + "&IMP=" + importe.Replace(",", "") + "&MON=" + moneda + "&USR_ID=" + Program.id_usuario.ToString() + "&TIP_PAG=" + tipo_pago;
+                    param = "TKN=" + System.Web.HttpUtility.UrlEncode(Program.token_servicios_inalambrica) + "&LOCA=" + System.Web.HttpUtility.UrlEncode(Program.SucursalNombre) + "&SER_TER=" + System.Web.HttpUtility.UrlEncode(Program.serie_inalambrica) + "&TIP_MOV=" + tipo_movimiento + "&REF=" + System.Web.HttpUtility.UrlEncode(referencia) + "&REF_CARS=" + System.Web.HttpUtility.UrlEncode(referencia_cars) + "&NUM_OPE_ORI=" + System.Web.HttpUtility.UrlEncode(num_operacion_original) + "&NUM_AUT_ORI=" + System.Web.HttpUtility.UrlEncode(num_autorizacion_original) + "&IMP=" + System.Web.HttpUtility.UrlEncode(importe.Replace(",", "")) + "&MON=" + moneda + "&USR_ID=" + Program.id_usuario.ToString() + "&TIP_PAG=" + tipo_pago;
 
                     HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url);
                     request.Method = "POST";
@@ -825,9 +826,9 @@ namespace AlriMex
                                 }
                             }
 
-                            // After the loop this condition is always true; the result is read
-                            // from Program.sJson, which the wait dialog fills.
-                            if (Program.operacion_terminada == true)
+                            // The result is read from Program.sJson, which the wait dialog fills;
+                            // it stays empty when the operator stopped waiting.
+                            if (Program.operacion_terminada == true && Program.sJson != "")
                             {
                                 JObject o3 = JObject.Parse(Program.sJson);
 
@@ -921,7 +922,7 @@ namespace AlriMex
         /// </summary>
         private void BTN_COB_INL_REA_Click(object sender, EventArgs e)
         {
-            Regex patron_no_ext = new Regex("[F]{1}[0-9]{7,8}$");
+            Regex patron_no_ext = new Regex("^[F]{1}[0-9]{7,8}$");
 
             if (IMP_3.Text == "")
             {

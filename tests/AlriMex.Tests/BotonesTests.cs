@@ -169,9 +169,10 @@ namespace AlriMex.Tests
                         Assert.DoesNotContain(Estado(e, "movimientos"), x => S(x, "NUM_OPE") == uno[0]);
                         Assert.Contains("600", Ui.Texto(p, "TOT_COB"));
 
-                        d.InputBox("X1234567").InputBox(contrato);
+                        d.InputBox("X1234567").InputBox("X" + contrato).InputBox(contrato);
                         string[] dos = CheckIn(p, d, "400.00");
                         Assert.Contains("El Nº de contrato: X1234567 es incorrecto", d.Mensajes);
+                        Assert.Contains("El Nº de contrato: X" + contrato + " es incorrecto", d.Mensajes);
                         JObject ape = Apertura(id);
                         Assert.Equal(new[] { "finalizada", contrato }, new[] { S(ape, "estado"), S(ape, "NUM_CNTR") });
                         var movs = Estado(e, "movimientos").Where(x => S(x, "APE_ID") == S(ape, "id_apertura")).ToList();
@@ -209,6 +210,19 @@ namespace AlriMex.Tests
                         Ui.Clic(p, "BTN_CNC_APE");
                         Assert.Contains("MotivoCancelApertura", d.Ventanas);
                         Assert.Equal("abierta", S(Apertura(id), "estado"));
+
+                        // a cancellation or a finish that the back office does not take leaves the opening open here
+                        string servidor = Program.servidor;
+                        Program.servidor = "http://127.0.0.1:1/";
+                        d.Cuando<MotivoCancelApertura>(f => { Ui.Campo<ComboBox>(f, "MTV_CNC").SelectedIndex = 2; Ui.Clic(f, "BTN_ACE"); });
+                        Ui.Clic(p, "BTN_CNC_APE");
+                        d.InputBox(Contrato());
+                        Ui.Clic(p, "BTN_AJSON");
+                        Program.servidor = servidor;
+                        Assert.Equal("abierta", S(Apertura(id), "estado"));
+                        Assert.Equal(new[] { id, "2" }, new[] { Program.identificador_apertura, Program.total_apertura_cobrado.ToString() });
+                        Assert.Contains("987654321", Program.json_operaciones);
+                        Assert.True(Ui.Campo<Button>(p, "BTN_CNC_APE").Enabled);
 
                         d.Cuando<MotivoCancelApertura>(f => { Ui.Campo<ComboBox>(f, "MTV_CNC").SelectedIndex = 2; Ui.Clic(f, "BTN_ACE"); });
                         Ui.Clic(p, "BTN_CNC_APE");
