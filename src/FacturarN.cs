@@ -480,8 +480,8 @@ namespace AlriMex
                             URI = Program.servidor + "API_PCP_EVA_DG_PFAC";
                             myParameters =
                                 "EMP=" + Program.Empresa.ToString() +
-                                "&LOCA_APE=" + LOC.Text +
-                                "&ARR_DEP_PAG=" + Arreglo_Depositos_Pagos
+                                "&LOCA_APE=" + HttpUtility.UrlEncode(LOC.Text) +
+                                "&ARR_DEP_PAG=" + HttpUtility.UrlEncode(Arreglo_Depositos_Pagos)
                                 ;
 
                             //SE CREA EL WebRequest.
@@ -604,12 +604,12 @@ namespace AlriMex
                                 "&USR_ID=" + Program.id_usuario.ToString() +
                                 "&REQ_FAC=" + REQ_FAC_TXT +
                                 "&ES_CXC=N" +
-                                "&CLT_CARS=" + BILL_TO.Text +
-                                "&USR_CARS=" + USR_CARS.Text +
+                                "&CLT_CARS=" + HttpUtility.UrlEncode(BILL_TO.Text) +
+                                "&USR_CARS=" + HttpUtility.UrlEncode(USR_CARS.Text) +
                                 "&CDP=" + HttpUtility.UrlEncode(CDP.Text) +
                                 "&GAS_TXT=" + GAS.Text +
                                 "&COND_CNTR=" + HttpUtility.UrlEncode(COND.Text) +
-                                "&LOCA_APE=" + LOC.Text +
+                                "&LOCA_APE=" + HttpUtility.UrlEncode(LOC.Text) +
                                 "&CPL_INE=" + CPL_INE_CHECK +
                                 "&TIP_PROC_ID=" + TIP_PROC_ID +
                                 "&TIP_COMI_ID=" + TIP_COMI_ID +
@@ -1460,6 +1460,7 @@ namespace AlriMex
             }
             catch
             {
+                CAJ_FAC_DAT.Visible = false;
                 MessageBox.Show("No se ha podido realizar la lectura de los datos del PDF del contrato, recuerde que el contrato ya debe estar cerrado para poder facturarse, verifique que el contrato ya esté cerrado e intente ubicar el PDF nuevamente. Si aún así continúa con problemas, contacte a soporte OblaBex.");
             }
         }

@@ -30,15 +30,26 @@ namespace AlriMex.Tests
                     string contrato = Contrato(e);
                     string[] ci = CheckIn(e, p, d, "1500.00");
                     string[] dep = Deposito(e, p, d, contrato, "500.00");
+                    // part of it goes to a bill-to (an '&' in its name) whose balance due is first missing from
+                    // the PDF: the read fails and nothing can be generated; then the PDF has it
+                    string pdf = Path.Combine(ContratoPdf.Hoy(Program.dcontratos), contrato + ".pdf");
+                    ContratoPdf.Crear(pdf, contrato, lineas: new[] { "BILL-TO: ACME & SONS", "BALANCE DUE (ACME & SONS)" });
 
                     Ui.Pestana(p, "tabPage2");
                     Ui.Escribe(p, "IMP_2", "1500.00");
                     Ui.Escribe(p, "NUM_OPE", ci[0]);
                     Ui.Escribe(p, "CO_NUM_CNTR", contrato);
                     Ui.Confirma(d);
-                    Factura(d, true);
+                    Exception generar = null;
+                    Factura(d, true, f =>
+                    {
+                        try { Ui.Clic(f, "BTN_GEN_FAC"); } catch (Exception ex) { generar = ex; }
+                        ContratoPdf.Crear(pdf, contrato, lineas: new[] { "BILL-TO: ACME & SONS", "BALANCE DUE (ACME & SONS) $200.00" });
+                        Ui.Clic(f, "BTN_FIL_BUS");
+                    });
                     Ui.Clic(p, "BTN_PROC");
 
+                    Assert.Null(generar);
                     Assert.StartsWith("approved", Ui.Texto(p, "txtDisplay2"));
                     var co = Movimientos(e).Single(m => S(m, "TIP_MOV") == "3" && S(m, "REF") == ci[0]);
                     Assert.Equal(contrato, S(co, "NUM_CNTR"));
@@ -46,6 +57,7 @@ namespace AlriMex.Tests
                     var fac = Estado(e, "facturas").Single(f => S(f, "servicio") == "API_PCP_FAC_N_CD_V3" && S(f, "NUM_CNTR") == contrato);
                     Assert.Equal("S", S(fac, "ES_CLO_TXT"));
                     Assert.Equal("PEGJ800101AB1", S(fac, "RFC"));
+                    Assert.Equal("ACME & SONS", S(fac, "CLT_CARS"));
                     Assert.NotEqual("", S(fac, "cfdi_folio"));
                     Assert.NotEqual("0", S(fac, "Lote_devolucion"));
                     // the deposit of the contract is refunded on the terminal and recorded as type 6 naming it
@@ -325,11 +337,13 @@ namespace AlriMex.Tests
         /// <summary>
         /// Answers the forced rental invoice: with the customer's fiscal data, or without an invoice.
         /// Should it fail, the omission dialog ends the loop so that the test fails instead of hanging.
+        /// antes: what the operator does first. The steps run after the form's load (and its messages).
         /// </summary>
-        private static void Factura(Dialogos d, bool fiscal)
+        private static void Factura(Dialogos d, bool fiscal, Action<FacturarN> antes = null)
         {
-            d.Cuando<FacturarN>(f =>
+            d.Cuando<FacturarN>(f => f.BeginInvoke((Action)(() =>
             {
+                antes?.Invoke(f);
                 if (fiscal)
                 {
                     Ui.Escribe(f, "RFC", "PEGJ800101AB1");
@@ -345,7 +359,7 @@ namespace AlriMex.Tests
                 }
                 Ui.Clic(f, "BTN_GEN_FAC");
                 if (f.Visible) f.Close();
-            });
+            })));
             d.Cuando<InformaFactura>(i => { Program.FacturaOK = true; i.Close(); });
         }
 
