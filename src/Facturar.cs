@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Data;
+using System.Globalization;
 using System.IO;
 using System.Net;
 using System.Text;
@@ -21,6 +22,8 @@ namespace AlriMex
         public static string archivo_xml;
         public static string serie;
         public static string folio;
+        // The RFC of this window's last successful lookup, the one Program.id_cliente belongs to.
+        private string rfc_cliente = "";
 
         public Facturar()
         {
@@ -66,10 +69,10 @@ namespace AlriMex
                 string smensaje = obj["mensaje"].ToString();
                 if (sestado == 200)
                 {
-                    // Program.id_cliente is global. The invoice request later sends it as CLT, so
-                    // if no lookup succeeds in this window, whatever value it already held is
-                    // used.
+                    // Program.id_cliente is global. The invoice request later sends it as CLT only
+                    // while RFC still holds the RFC looked up here, and 0 otherwise.
                     Program.id_cliente = int.Parse(obj["id_cliente"].ToString());
+                    rfc_cliente = RFC.Text;
                     NAME.Text = obj["nombre_cliente"].ToString();
                     EML.Text = obj["email_cliente"].ToString();
                     CLL.Text = obj["calle_cliente"].ToString();
@@ -280,6 +283,10 @@ namespace AlriMex
             {
                 sforpag = "04";
             }
+            if (RFC.Text != rfc_cliente)
+            {
+                Program.id_cliente = 0;
+            }
 
             try
             {
@@ -293,8 +300,8 @@ namespace AlriMex
                 {
                     surl = Program.servidor + "API_PCP_ATC_ALT";
                     // FCH_TXT is sent day-first as two-digit day, two-digit month and four-digit
-                    // year, separated by slashes. CPS, NUM_CNTR, IMP, NUM_AUT, NUM_EXT, NUM_INT
-                    // and RESE go in as typed, without URL encoding.
+                    // year, separated by slashes whatever the regional settings. CPS goes in as
+                    // typed, without URL encoding.
                     spost = "EMP=" + Program.Empresa.ToString() +
                             "&SUC=" + Program.Sucursal.ToString() +
                             "&CLT=" + Program.id_cliente.ToString() +
@@ -303,14 +310,14 @@ namespace AlriMex
                             "&CPS=" + CPS.Text +
                             "&EML=" + HttpUtility.UrlEncode(EML.Text) +
                             "&FOR_PAG_CLV=" + sforpag +
-                            "&NUM_CNTR=" + NUM_CNTR.Text +
-                            "&FCH_TXT=" + FCH.Value.ToString("dd/MM/yyyy") +
-                            "&IMP=" + TOT_FAC.Text +
+                            "&NUM_CNTR=" + HttpUtility.UrlEncode(NUM_CNTR.Text) +
+                            "&FCH_TXT=" + FCH.Value.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture) +
+                            "&IMP=" + HttpUtility.UrlEncode(TOT_FAC.Text) +
                             "&USR_ID=" + Program.id_usuario.ToString() +
-                            "&NUM_AUT=" + NUM_AUT.Text +
+                            "&NUM_AUT=" + HttpUtility.UrlEncode(NUM_AUT.Text) +
                             "&CLL=" + HttpUtility.UrlEncode(CLL.Text) +
-                            "&NUM_EXT=" + NUM_EXT.Text +
-                            "&NUM_INT=" + NUM_INT.Text +
+                            "&NUM_EXT=" + HttpUtility.UrlEncode(NUM_EXT.Text) +
+                            "&NUM_INT=" + HttpUtility.UrlEncode(NUM_INT.Text) +
                             "&CLL_CRZ_1=" + HttpUtility.UrlEncode(CLL_CRZ_1.Text) +
                             "&CLL_CRZ_2=" + HttpUtility.UrlEncode(CLL_CRZ_2.Text) +
                             "&COL=" + HttpUtility.UrlEncode(ASN.Text) +
@@ -330,15 +337,15 @@ namespace AlriMex
                             "&EML=" + HttpUtility.UrlEncode(EML.Text) +
                             "&USO_CFDI_CLV=" + suso +
                             "&FOR_PAG_CLV=" + sforpag +
-                            "&NUM_CNTR=" + NUM_CNTR.Text +
-                            "&FCH_TXT=" + FCH.Value.ToString("dd/MM/yyyy") +
-                            "&IMP=" + TOT_FAC.Text +
-                            "&RESE=" + RESE.Text +
+                            "&NUM_CNTR=" + HttpUtility.UrlEncode(NUM_CNTR.Text) +
+                            "&FCH_TXT=" + FCH.Value.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture) +
+                            "&IMP=" + HttpUtility.UrlEncode(TOT_FAC.Text) +
+                            "&RESE=" + HttpUtility.UrlEncode(RESE.Text) +
                             "&USR_ID=" + Program.id_usuario.ToString() +
-                            "&NUM_AUT=" + NUM_AUT.Text +
+                            "&NUM_AUT=" + HttpUtility.UrlEncode(NUM_AUT.Text) +
                             "&CLL=" + HttpUtility.UrlEncode(CLL.Text) +
-                            "&NUM_EXT=" + NUM_EXT.Text +
-                            "&NUM_INT=" + NUM_INT.Text +
+                            "&NUM_EXT=" + HttpUtility.UrlEncode(NUM_EXT.Text) +
+                            "&NUM_INT=" + HttpUtility.UrlEncode(NUM_INT.Text) +
                             "&CLL_CRZ_1=" + HttpUtility.UrlEncode(CLL_CRZ_1.Text) +
                             "&CLL_CRZ_2=" + HttpUtility.UrlEncode(CLL_CRZ_2.Text) +
                             "&COL=" + HttpUtility.UrlEncode(ASN.Text) +
@@ -358,15 +365,15 @@ namespace AlriMex
                             "&EML=" + HttpUtility.UrlEncode(EML.Text) +
                             "&USO_CFDI_CLV=" + suso +
                             "&FOR_PAG_CLV=" + sforpag +
-                            "&NUM_CNTR=" + NUM_CNTR.Text +
-                            "&FCH_TXT=" + FCH.Value.ToString("dd/MM/yyyy") +
-                            "&IMP=" + TOT_FAC.Text +
-                            "&RESE=" + RESE.Text +
+                            "&NUM_CNTR=" + HttpUtility.UrlEncode(NUM_CNTR.Text) +
+                            "&FCH_TXT=" + FCH.Value.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture) +
+                            "&IMP=" + HttpUtility.UrlEncode(TOT_FAC.Text) +
+                            "&RESE=" + HttpUtility.UrlEncode(RESE.Text) +
                             "&USR_ID=" + Program.id_usuario.ToString() +
-                            "&NUM_AUT=" + NUM_AUT.Text +
+                            "&NUM_AUT=" + HttpUtility.UrlEncode(NUM_AUT.Text) +
                             "&CLL=" + HttpUtility.UrlEncode(CLL.Text) +
-                            "&NUM_EXT=" + NUM_EXT.Text +
-                            "&NUM_INT=" + NUM_INT.Text +
+                            "&NUM_EXT=" + HttpUtility.UrlEncode(NUM_EXT.Text) +
+                            "&NUM_INT=" + HttpUtility.UrlEncode(NUM_INT.Text) +
                             "&CLL_CRZ_1=" + HttpUtility.UrlEncode(CLL_CRZ_1.Text) +
                             "&CLL_CRZ_2=" + HttpUtility.UrlEncode(CLL_CRZ_2.Text) +
                             "&COL=" + HttpUtility.UrlEncode(ASN.Text) +

@@ -379,6 +379,24 @@ namespace AlriMex.Tests
                             f.Close();
                         })));
                         Ui.Clic(p, "BTN_FAC_NEW");
+                        // a sale invoice whose RFC, once looked up, is changed by hand and not looked up again
+                        d.Cuando<Facturar>(f => f.BeginInvoke((Action)(() =>
+                        {
+                            Ui.Escribe(f, "RFC", "VTU010101AB2");
+                            Ui.Clic(f, "BTN_SQL_RFC");
+                            Ui.Escribe(f, "RFC", "LOMA750505QW3");
+                            Ui.Escribe(f, "NAME", "ANA LOPEZ MARTINEZ");
+                            Ui.Escribe(f, "EML", "ana.lopez@correo.example");
+                            Ui.Campo<RadioButton>(f, "CLO").Checked = true;
+                            Ui.Escribe(f, "NUM_AUT", "135790");
+                            Ui.Escribe(f, "NUM_CNTR", contrato);
+                            Ui.Escribe(f, "TOT_FAC", "300.00");
+                            Ui.Campo<ComboBox>(f, "USO_CFDI").SelectedIndex = 2;
+                            Ui.Campo<ComboBox>(f, "FOR_PAG").SelectedIndex = 1;
+                            Ui.Clic(f, "BTN_GEN_FAC");
+                            f.Close();
+                        })));
+                        Ui.Clic(p, "BTN_FAC_NEW");
 
                         // an advance whose amount and operation the operator types
                         d.Cuando<FacturarA>(f => f.BeginInvoke((Action)(() =>
@@ -408,6 +426,8 @@ namespace AlriMex.Tests
                         Assert.Equal(new[] { "2", "20", "502", "VTU010101AB2", "950.00", "G03", "28" },
                             new[] { "EMP", "SUC", "CLT", "RFC", "IMP", "USO_CFDI_CLV", "FOR_PAG_CLV" }.Select(c => S(dg, c)));
                         Descargados(descargas, "FDG-" + S(dg, "cfdi_folio"), contrato);
+                        JObject venta = Estado(e, "facturas").Single(x => S(x, "servicio") == "API_PCP_FAC_ALT" && S(x, "NUM_CNTR") == contrato);
+                        Assert.Equal(new[] { "LOMA750505QW3", "0" }, new[] { "RFC", "CLT" }.Select(c => S(venta, c)));
                         JObject atc = Estado(e, "facturas").Single(x => S(x, "servicio") == "API_PCP_ALT_ATC_OPE_PP" && S(x, "NUM_OPE") == "ANT-" + contrato);
                         Assert.Equal(new[] { "2", contrato, "1250.00", "S", "04" }, new[] { "EMP", "REF", "IMP_TXT", "REQ_FAC", "FOR_PAG_CLV" }.Select(c => S(atc, c)));
                         Descargados(descargas, "FA-" + S(atc, "cfdi_folio"), contrato);
