@@ -174,10 +174,9 @@ namespace AlriMex
                 }
                 else
                 {
-                    // The pattern has no ^ anchor, so only the end is fixed: "F1234567" and
-                    // "XF12345678" both match, and so does any text ending in F plus the last 7 or
-                    // 8 digits of a longer run. Only uppercase F is accepted.
-                    Regex regexn_cd = new Regex("[F]{1}[0-9]{7,8}$");
+                    // The whole text must be F plus 7 or 8 digits: "F1234567" matches and
+                    // "XF12345678" does not. Only uppercase F is accepted.
+                    Regex regexn_cd = new Regex("^[F]{1}[0-9]{7,8}$");
                     if (!regexn_cd.IsMatch(REF.Text))
                     {
                         MessageBox.Show("El Nº de contrato: " + REF.Text + " es incorrecto", "OblaBex Pcpay", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
