@@ -194,7 +194,7 @@ namespace AlriMex
 						{
 							text4 = "1";
 						}
-						SetCredenciales(text4 + "|" + txtUser.Text + "|" + txtPass.Text);
+						SetCredenciales(text4 + "|" + txtUser.Text + "|" + (GUA_ACS.Checked ? txtPass.Text : ""));
 						if (text != "")
 						{
 							SetLocaciones(text);

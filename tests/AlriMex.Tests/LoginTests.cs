@@ -46,15 +46,20 @@ namespace AlriMex.Tests
                     Assert.Contains(Program.SucursalNombre, Ui.Texto(p, "EMP_SUC_NAME"));
                     p.Dispose();
 
-                    // remembered credentials, then a login from the saved data without the back office
+                    // remembered credentials, then a login from the saved data without the back office,
+                    // this time without saving the credentials: the password is no longer kept
                     var otra = new frmLogin();
                     otra.Show();
                     Assert.Equal("cajero", Ui.Texto(otra, "txtUser"));
+                    Assert.Equal("cajero123", Ui.Texto(otra, "txtPass"));
                     Program.Empresa = 0;
                     Ui.Campo<CheckBox>(otra, "OFFLINE").Checked = true;
+                    Ui.Campo<CheckBox>(otra, "GUA_ACS").Checked = false;
                     Ui.Clic(otra, "btnAceptar");
                     Assert.True(otra.IsDisposed);
                     Assert.Equal(1, Program.Empresa);
+                    string credenciales = File.ReadAllText(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "OS_credenciales.txt"));
+                    Assert.DoesNotContain("cajero123", credenciales, StringComparison.OrdinalIgnoreCase);
 
                     // a user without the cancellation flags gets neither the deposit-refund nor the cancellation tab,
                     // nor the cancelling pages of «Servicios»
