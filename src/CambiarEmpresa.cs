@@ -39,6 +39,9 @@ namespace AlriMex
             {
                 numRegis = 0;
             }
+            // A count above the records present is cut to them, and the table takes that many rows.
+            numRegis = Math.Min(numRegis, (sParametros.Length - 2) / 4);
+            alocaciones = new string[Math.Max(numRegis, 0), 4];
             int contadr = 0;
             // Records start at field 2, four fields each: company id, company name, branch id,
             // branch name. For example, with a count of 2, the records are fields 2..5 and 6..9.

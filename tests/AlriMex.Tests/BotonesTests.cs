@@ -350,8 +350,13 @@ namespace AlriMex.Tests
                     try
                     {
                         var p = Ui.Entrar(d);
-                        d.Cuando<CambiarEmpresa>(f => { Ui.Campo<ComboBox>(f, "EMP").SelectedIndex = 2; Ui.Clic(f, "BTN_SEL"); });
+                        // eleven locations in the file: all of them are offered
+                        string locaciones = Path.Combine(AppData, "OS_locaciones.txt"), linea = File.ReadAllText(locaciones).Trim();
+                        File.WriteAllText(locaciones, "1|11" + linea.Substring(3) + string.Concat(Enumerable.Range(1, 8).Select(i => "|3|Renta de Autos del Bajio|3" + i + "|Leon " + i)));
+                        int ofrecidas = 0;
+                        d.Cuando<CambiarEmpresa>(f => { ofrecidas = Ui.Campo<ComboBox>(f, "EMP").Items.Count; Ui.Campo<ComboBox>(f, "EMP").SelectedIndex = 2; Ui.Clic(f, "BTN_SEL"); });
                         Ui.Clic(p, "BTN_CAM_EMP");
+                        Assert.Equal(11, ofrecidas);
                         Assert.Equal("Renta de Autos del Pacifico (Puerto Vallarta)", Ui.Texto(p, "EMP_SUC_NAME"));
                         Assert.Equal((2, 20), (Program.Empresa, Program.Sucursal));
 
