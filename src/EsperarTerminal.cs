@@ -14,6 +14,8 @@ namespace AlriMex
         public EsperarTerminal()
         {
             InitializeComponent();
+            // Polling ends when the dialog closes, however it is closed.
+            FormClosed += (s, e) => TMR.Stop();
         }
 
         private void EsperarTerminal_Load(object sender, EventArgs e)
@@ -83,17 +85,21 @@ namespace AlriMex
                         this.Close();
                     }               
                 }else{
-                    // A non-200 response only shows the message. The timer keeps running, so the
-                    // next tick polls again.
+                    // A non-200 response only shows the message. The timer pauses while it is shown,
+                    // so no other tick stacks a second box, and polls again once it is closed.
+                    TMR.Stop();
                     MessageBox.Show( mensaje, "OblaBex Pcpay", MessageBoxButtons.OK, MessageBoxIcon.Information );
+                    TMR.Start();
                 }
 
             }
             catch
             {
-                // Connection and parse errors are reported the same way, and polling continues on
-                // the next tick.
+                // Connection and parse errors are reported the same way, with the timer paused while
+                // the message is shown, and polling continues on the next tick.
+                TMR.Stop();
                 MessageBox.Show("Ocurrió un problema al tratar de establecer la conexión con el servicio, intente mas tarde.", "OblaBex Pcpay", MessageBoxButtons.OK, MessageBoxIcon.Information); 
+                TMR.Start();
             }
         }
     }

@@ -190,6 +190,13 @@ namespace AlriMex.Tests
             return this;
         }
 
+        /// <summary>Hands the message box whose text contains <paramref name="texto"/> to <paramref name="accion"/>.</summary>
+        public Dialogos Responde(string texto, Action<Form> accion)
+        {
+            reglas.Add((f => Mensaje(f)?.Contains(texto) == true, accion));
+            return this;
+        }
+
         /// <summary>Types into the next InputBox and accepts it.</summary>
         public Dialogos InputBox(string valor)
         {

@@ -266,6 +266,38 @@ namespace AlriMex.Tests
                     Assert.Contains(Movimientos(e), m => S(m, "TIP_MOV") == "3" && S(m, "REF") == ci[0] && S(m, "NUM_CNTR") == contrato);
                     Assert.Contains(Movimientos(e), m => S(m, "TIP_MOV") == "6" && S(m, "DEP_GAR_TXT") == Id(e, dep[0]) && S(m, "REF") == dep[0] + "-" + dep[1]);
                     Assert.Contains("Se realizaron 1 de 1 devoluciones automáticas.", d.Mensajes);
+
+                    // the wait dialog shows one message at a time and stops polling once closed: a request the
+                    // back office does not know, then no back office at all (a port nothing listens on)
+                    var libre = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+                    libre.Start();
+                    string servidor = Program.servidor, sinServidor = "http://127.0.0.1:" + ((System.Net.IPEndPoint)libre.LocalEndpoint).Port + "/";
+                    libre.Stop();
+                    Ui.Pestana(p, "tabPage11");
+                    Program.id_solicitud = -1;
+                    try
+                    {
+                        foreach (string s in new[] { servidor, sinServidor })
+                        {
+                            Program.servidor = s;
+                            string texto = s == servidor ? "No se encontró la solicitud -1." : "Ocurrió un problema";
+                            int antes = d.Mensajes.Count;
+                            Form espera = null;
+                            var reloj = new System.Windows.Forms.Timer { Interval = 1500 };
+                            d.Cuando<EsperarTerminal>(f => { espera = f; Ui.Campo<System.Windows.Forms.Timer>(f, "TMR").Interval = 1000; })
+                             .Responde(texto, m =>
+                             {
+                                 // the box stays open past a poll, then the wait is closed as soon as the box is
+                                 reloj.Tick += (x, y) => { if (m.Visible) { m.DialogResult = DialogResult.OK; reloj.Interval = 100; } else { reloj.Stop(); espera.Close(); } };
+                                 reloj.Start();
+                             });
+                            Ui.Clic(p, "TST_HUM");
+                            for (var fin = DateTime.Now.AddSeconds(1.5); DateTime.Now < fin; System.Threading.Thread.Sleep(20)) Application.DoEvents();
+                            reloj.Dispose();
+                            Assert.Single(d.Mensajes.Skip(antes), x => x.Contains(texto));
+                        }
+                    }
+                    finally { Program.servidor = servidor; }
                     p.Dispose();
                 }
             });
