@@ -22,9 +22,9 @@ namespace AlriMex
 
 		private void BTN_ACE_Click(object sender, EventArgs e)
 		{
-			// Only an empty box is checked. Convert.ToDecimal uses the current culture and throws
-			// on non-numeric text, which is not caught here.
-			if (TOT_TO_PROC.Text == "")
+			// An empty box, or text that is not an amount in the current culture, is asked for again.
+			decimal total;
+			if (TOT_TO_PROC.Text == "" || !decimal.TryParse(TOT_TO_PROC.Text, out total))
 			{
 				MessageBox.Show("Debe ingresar el importe total de la apertura a procesar", "OblaBex PcPay", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				TOT_TO_PROC.Focus();
@@ -32,7 +32,7 @@ namespace AlriMex
 			else
 			{
 				// The amount is handed back through Program.total_apertura.
-				Program.total_apertura = Convert.ToDecimal(TOT_TO_PROC.Text);
+				Program.total_apertura = total;
 				Close();
 			}
 		}

@@ -152,6 +152,11 @@ namespace AlriMex.Tests
                     try
                     {
                         ContratosHoy(e);
+                        // a total that is not a number is asked for again; closing the dialog then opens nothing
+                        d.Cuando<PedirImporteApertura>(f => f.BeginInvoke((Action)(() => { Ui.Escribe(f, "TOT_TO_PROC", "mil"); Ui.Clic(f, "BTN_ACE"); f.Close(); })));
+                        Ui.Clic(p, "BTN_INI_APE");
+                        Assert.Contains("Debe ingresar el importe total de la apertura a procesar", d.Mensajes);
+                        Assert.Equal(0, Program.id_apertura);
                         string id = Apertura(p, d, "1000.00");
                         Assert.Equal(Program.identificador_apertura, id);
                         Assert.Equal(new[] { "abierta", "1000.00" }, new[] { S(Apertura(id), "estado"), S(Apertura(id), "TOT_TXT") });
