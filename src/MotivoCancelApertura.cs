@@ -24,14 +24,14 @@ namespace AlriMex
 		/// </summary>
 		private void BTN_ACE_Click(object sender, EventArgs e)
 		{
-			if (MTV_CNC.Text == "")
+			if (MTV_CNC.Text == "" || MTV_CNC.SelectedIndex < 0)
 			{
 				MessageBox.Show("Debe seleccionar el motivo de cancelación de apertura de contrato", "OblaBex PcPay", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				MTV_CNC.Focus();
 				return;
 			}
 			// Item index maps to codes "2" to "5". Typed text not in the list has SelectedIndex
-			// -1, sets nothing and still closes.
+			// -1 and is asked for again above.
 			if (MTV_CNC.SelectedIndex == 0)
 			{
 				Program.motivo_cancelacion_apertura = "2";
