@@ -121,6 +121,13 @@ namespace AlriMex.Tests
                     Assert.StartsWith("approved", moto.TxtParametros.Text);
                     Assert.Contains("Ref = PP-MOTO", moto.TxtParametros.Text);
                     Assert.Contains("IMPORTE: $80.00", File.ReadAllText(e.Impresora));
+
+                    // its cancellation takes the amount from box 6
+                    var cancela = Pagina<ucPrepago>(p, "Cancelación Moto");
+                    cancela.txtOptional1.Text = Ui.Numero(moto.TxtParametros.Text);
+                    cancela.txtOptional6.Text = "80.00";
+                    Ui.Clic(cancela, "CmdEnviar");
+                    Assert.StartsWith("approved", cancela.TxtParametros.Text);
                     p.Dispose();
                 }
             });
