@@ -33,10 +33,7 @@ namespace AlriMex.Tests
             Environment.SetEnvironmentVariable("MONO_IOMAP", "all");
             Environment.SetEnvironmentVariable("CPINTEGRA_TARJETA", Path.Combine(Carpeta, "tarjeta.txt"));
             Environment.SetEnvironmentVariable("CPINTEGRA_IMPRESORA", Impresora);
-            var l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            Puerto = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
+            Puerto = PuertoLibre();
             string datos = Path.Combine(Carpeta, "datos.json");
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "datos.json"), datos);
             servidor = CentralFlota.Servidor.Iniciar(Puerto, datos);
@@ -47,6 +44,16 @@ namespace AlriMex.Tests
             s["ServidorPruebas"] = raiz + "api_rental/";
             s["ServidorDocumentos"] = raiz + "webservices/";
             Program.servidorOS = raiz + "webservices/";
+        }
+
+        /// <summary>A loopback port nothing listens on.</summary>
+        public static int PuertoLibre()
+        {
+            var l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            int puerto = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            return puerto;
         }
 
         /// <summary>The card the operator presents to the stand-in reader (none: no file).</summary>

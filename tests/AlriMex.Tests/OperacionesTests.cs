@@ -284,10 +284,7 @@ namespace AlriMex.Tests
 
                     // the wait dialog shows one message at a time and stops polling once closed: a request the
                     // back office does not know, then no back office at all (a port nothing listens on)
-                    var libre = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
-                    libre.Start();
-                    string servidor = Program.servidor, sinServidor = "http://127.0.0.1:" + ((System.Net.IPEndPoint)libre.LocalEndpoint).Port + "/";
-                    libre.Stop();
+                    string servidor = Program.servidor, sinServidor = "http://127.0.0.1:" + Entorno.PuertoLibre() + "/";
                     Ui.Pestana(p, "tabPage11");
                     Program.id_solicitud = -1;
                     try
