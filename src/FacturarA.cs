@@ -326,8 +326,8 @@ namespace AlriMex
                     sr.Close();
 
                     JObject joResponse = JObject.Parse(responsewebRequest);
-                    int estado = int.Parse(((object)joResponse["estado"]).ToString());
-                    string mensaje = ((object)joResponse["mensaje"]).ToString();
+                    int estado = int.Parse(joResponse["estado"].ToString());
+                    string mensaje = joResponse["mensaje"].ToString();
 
                     // Both 200 and 208 from the service are treated as a recorded advance.
                     // Program.FacturaOK is set before the invoice files are fetched, so it stays
@@ -338,10 +338,10 @@ namespace AlriMex
 
                         if (requiereFac == "S")
                         {
-                            OBS.Text = ((object)joResponse["observaciones"]).ToString();
+                            OBS.Text = joResponse["observaciones"].ToString();
 
-                            serie = ((object)joResponse["cfdi_serie"]).ToString();
-                            folio = ((object)joResponse["cfdi_folio"]).ToString();
+                            serie = joResponse["cfdi_serie"].ToString();
+                            folio = joResponse["cfdi_folio"].ToString();
                             // The whole service response, including cfdi_serie and cfdi_folio, is
                             // passed on unchanged as the single "parametros" field to the document
                             // generator.
@@ -410,13 +410,13 @@ namespace AlriMex
 
                 sr.Close();
                 JObject joResponse = JObject.Parse(responsewebRequest);
-                int estado = int.Parse(((object)joResponse["estado"]).ToString());
-                string mensaje = ((object)joResponse["mensaje"]).ToString();
+                int estado = int.Parse(joResponse["estado"].ToString());
+                string mensaje = joResponse["mensaje"].ToString();
 
                 if (estado == 200)
                 {
-                    archivo_xml = ((object)joResponse["file_xml"]).ToString();
-                    archivo_pdf = ((object)joResponse["file_pdf"]).ToString();
+                    archivo_xml = joResponse["file_xml"].ToString();
+                    archivo_pdf = joResponse["file_pdf"].ToString();
 
                     return true;
                 }
@@ -688,16 +688,16 @@ namespace AlriMex
                     sr.Close();
 
                     JObject joResponse = JObject.Parse(responsewebRequest);
-                    int estado = int.Parse(((object)joResponse["estado"]).ToString());
-                    string mensaje = ((object)joResponse["mensaje"]).ToString();
+                    int estado = int.Parse(joResponse["estado"].ToString());
+                    string mensaje = joResponse["mensaje"].ToString();
 
                     if (estado == 200)
                     {
-                        NAME.Text = ((object)joResponse["nombre_cliente"]).ToString();
-                        EML.Text = ((object)joResponse["email_cliente"]).ToString();
-                        CPS.Text = ((object)joResponse["cpostal_cliente"]).ToString();
+                        NAME.Text = joResponse["nombre_cliente"].ToString();
+                        EML.Text = joResponse["email_cliente"].ToString();
+                        CPS.Text = joResponse["cpostal_cliente"].ToString();
 
-                        string regimen = ((object)joResponse["regimen"]).ToString();
+                        string regimen = joResponse["regimen"].ToString();
 
                         // Maps the three-digit regime code to the REG item at the same position.
                         // This must stay in step with the order of REG's items. An unknown code

@@ -99,8 +99,8 @@ namespace AlriMex
 					string responseString = reader.ReadToEnd();
 					reader.Close();
 					JObject JsObjeto = JObject.Parse(responseString);
-					int estado = int.Parse(((object)JsObjeto["estado"]).ToString());
-					_ = ((object)JsObjeto["mensaje"]).ToString();
+					int estado = int.Parse(JsObjeto["estado"].ToString());
+					_ = JsObjeto["mensaje"].ToString();
 					// Every outcome, whether 200, 208, another status or an exception, sets
 					// FacturaOK and closes, so the caller cannot tell whether the reason was
 					// stored.

@@ -70,17 +70,17 @@ public partial class Principal : Form
 			if (CobrarConInalambrica(operacion, "", CO_NUM_CNTR.Text, NUM_OPE.Text, nAutorizacionTxt.Text, IMP_2.Text.Replace(",", ""), data, "0").Length > 0)
 			{
 				JObject jObject = JObject.Parse(Program.sJson);
-				txtDisplay2.Text = "Aprobado\r\nNOperacion = " + jObject["num_operacion"]!.ToString() + "\r\nNAutorizacion = " + jObject["num_autorizacion"]!.ToString() + "\r\nAidLabel = " + jObject["tipo_tarjeta"]!.ToString();
-				Program.h_autorizacion = jObject["num_autorizacion"]!.ToString();
+				txtDisplay2.Text = "Aprobado\r\nNOperacion = " + jObject["num_operacion"].ToString() + "\r\nNAutorizacion = " + jObject["num_autorizacion"].ToString() + "\r\nAidLabel = " + jObject["tipo_tarjeta"].ToString();
+				Program.h_autorizacion = jObject["num_autorizacion"].ToString();
 				Program.h_importe = IMP_2.Text;
 				// Recording is tried up to three times: the second call runs only if the first
 				// returns false, and the third only if both fail. The third result is not checked,
 				// so the flow continues to invoicing either way.
-				if (!RegistraMovimiento(NUM_OPE.Text, IMP_2.Text, jObject["num_operacion"]!.ToString(), Program.h_autorizacion, CO_NUM_CNTR.Text, "3", "", "", 0, "", "", "", data) && !RegistraMovimiento(NUM_OPE.Text, IMP_2.Text, jObject["num_operacion"]!.ToString(), Program.h_autorizacion, CO_NUM_CNTR.Text, "3", "", "", 0, "", "", "", data))
+				if (!RegistraMovimiento(NUM_OPE.Text, IMP_2.Text, jObject["num_operacion"].ToString(), Program.h_autorizacion, CO_NUM_CNTR.Text, "3", "", "", 0, "", "", "", data) && !RegistraMovimiento(NUM_OPE.Text, IMP_2.Text, jObject["num_operacion"].ToString(), Program.h_autorizacion, CO_NUM_CNTR.Text, "3", "", "", 0, "", "", "", data))
 				{
-					RegistraMovimiento(NUM_OPE.Text, IMP_2.Text, jObject["num_operacion"]!.ToString(), Program.h_autorizacion, CO_NUM_CNTR.Text, "3", "", "", 0, "", "", "", data);
+					RegistraMovimiento(NUM_OPE.Text, IMP_2.Text, jObject["num_operacion"].ToString(), Program.h_autorizacion, CO_NUM_CNTR.Text, "3", "", "", 0, "", "", "", data);
 				}
-				SET_AUT_PPL(jObject["num_autorizacion"]!.ToString());
+				SET_AUT_PPL(jObject["num_autorizacion"].ToString());
 				Program.ncontrato = CO_NUM_CNTR.Text;
 				Program.id_lote_dev_aut = 0;
 				if (!Program.ModoPruebas)
@@ -93,7 +93,7 @@ public partial class Principal : Form
 					{
 						Program.fe_es_cierre = "S";
 						Program.fe_importe = "0";
-						Program.num_operacion = jObject["num_operacion"]!.ToString();
+						Program.num_operacion = jObject["num_operacion"].ToString();
 						Program.ValidaDepositoGarantiaEnFact = false;
 						FacturarN facturarN = new FacturarN();
 						facturarN.ShowDialog();
@@ -153,12 +153,12 @@ public partial class Principal : Form
 				if (CobrarConInalambrica(operacion, "", NUM_CNTR_DG.Text, NUM_OPE_3.Text, REF_3.Text, IMP_5.Text.Replace(",", ""), data, "0").Length > 0)
 				{
 					JObject jObject = JObject.Parse(Program.sJson);
-					txtDisplay5.Text = "Aprobado\r\nNOperacion = " + jObject["num_operacion"]!.ToString() + "\r\nNAutorizacion = " + jObject["num_autorizacion"]!.ToString() + "\r\nAidLabel = " + jObject["tipo_tarjeta"]!.ToString();
-					if (!RegistraMovimiento(NUM_OPE_3.Text + "-" + REF_3.Text, IMP_5.Text, jObject["num_operacion"]!.ToString(), jObject["num_autorizacion"]!.ToString(), num_operacion, "6", "", "", 0, "", "", name, data) && !RegistraMovimiento(NUM_OPE_3.Text + "-" + REF_3.Text, IMP_5.Text, jObject["num_operacion"]!.ToString(), jObject["num_autorizacion"]!.ToString(), num_operacion, "6", "", "", 0, "", "", name, data))
+					txtDisplay5.Text = "Aprobado\r\nNOperacion = " + jObject["num_operacion"].ToString() + "\r\nNAutorizacion = " + jObject["num_autorizacion"].ToString() + "\r\nAidLabel = " + jObject["tipo_tarjeta"].ToString();
+					if (!RegistraMovimiento(NUM_OPE_3.Text + "-" + REF_3.Text, IMP_5.Text, jObject["num_operacion"].ToString(), jObject["num_autorizacion"].ToString(), num_operacion, "6", "", "", 0, "", "", name, data) && !RegistraMovimiento(NUM_OPE_3.Text + "-" + REF_3.Text, IMP_5.Text, jObject["num_operacion"].ToString(), jObject["num_autorizacion"].ToString(), num_operacion, "6", "", "", 0, "", "", name, data))
 					{
-						RegistraMovimiento(NUM_OPE_3.Text + "-" + REF_3.Text, IMP_5.Text, jObject["num_operacion"]!.ToString(), jObject["num_autorizacion"]!.ToString(), num_operacion, "6", "", "", 0, "", "", name, data);
+						RegistraMovimiento(NUM_OPE_3.Text + "-" + REF_3.Text, IMP_5.Text, jObject["num_operacion"].ToString(), jObject["num_autorizacion"].ToString(), num_operacion, "6", "", "", 0, "", "", name, data);
 					}
-					SET_AUT_PPL(jObject["num_autorizacion"]!.ToString());
+					SET_AUT_PPL(jObject["num_autorizacion"].ToString());
 					// For deposit refunds, the contract used for invoicing is the operation number
 					// returned by validation, not the text typed into NUM_CNTR_DG.
 					Program.ncontrato = num_operacion;
@@ -169,7 +169,7 @@ public partial class Principal : Form
 						{
 							Program.fe_es_cierre = "S";
 							Program.fe_importe = "0";
-							Program.num_operacion = jObject["num_operacion"]!.ToString();
+							Program.num_operacion = jObject["num_operacion"].ToString();
 							Program.ValidaDepositoGarantiaEnFact = false;
 							FacturarN facturarN = new FacturarN();
 							facturarN.ShowDialog();
@@ -232,15 +232,15 @@ public partial class Principal : Form
 				if (CobrarConInalambrica(operacion, "", CAT_REF.Text, CAT_NUM_OPE.Text, CAT_NUM_AUT.Text, CAT_IMP.Text.Replace(",", ""), data, "0").Length > 0)
 				{
 					JObject jObject = JObject.Parse(Program.sJson);
-					txtDisplayCAT.Text = "Aprobado\r\nNOperacion = " + jObject["num_operacion"]!.ToString() + "\r\nNAutorizacion = " + jObject["num_autorizacion"]!.ToString() + "\r\nAidLabel = " + jObject["tipo_tarjeta"]!.ToString();
+					txtDisplayCAT.Text = "Aprobado\r\nNOperacion = " + jObject["num_operacion"].ToString() + "\r\nNAutorizacion = " + jObject["num_autorizacion"].ToString() + "\r\nAidLabel = " + jObject["tipo_tarjeta"].ToString();
 					// Cancellations are recorded with an empty contract, and this method never
 					// opens the invoice dialog.
 					Program.ncontrato = "";
-					if (!RegistraMovimiento(CAT_REF.Text, CAT_IMP.Text, jObject["num_operacion"]!.ToString(), jObject["num_autorizacion"]!.ToString(), Program.ncontrato, "6", "", "", 0, "", "", "", data) && !RegistraMovimiento(CAT_REF.Text, CAT_IMP.Text, jObject["num_operacion"]!.ToString(), jObject["num_autorizacion"]!.ToString(), Program.ncontrato, "6", "", "", 0, "", "", "", data))
+					if (!RegistraMovimiento(CAT_REF.Text, CAT_IMP.Text, jObject["num_operacion"].ToString(), jObject["num_autorizacion"].ToString(), Program.ncontrato, "6", "", "", 0, "", "", "", data) && !RegistraMovimiento(CAT_REF.Text, CAT_IMP.Text, jObject["num_operacion"].ToString(), jObject["num_autorizacion"].ToString(), Program.ncontrato, "6", "", "", 0, "", "", "", data))
 					{
-						RegistraMovimiento(CAT_REF.Text, CAT_IMP.Text, jObject["num_operacion"]!.ToString(), jObject["num_autorizacion"]!.ToString(), Program.ncontrato, "6", "", "", 0, "", "", "", data);
+						RegistraMovimiento(CAT_REF.Text, CAT_IMP.Text, jObject["num_operacion"].ToString(), jObject["num_autorizacion"].ToString(), Program.ncontrato, "6", "", "", 0, "", "", "", data);
 					}
-					SET_AUT_PPL(jObject["num_autorizacion"]!.ToString());
+					SET_AUT_PPL(jObject["num_autorizacion"].ToString());
 				}
 			}
 		}

@@ -475,7 +475,7 @@ namespace AlriMex
             // Only the first "|"-separated field of the reference result is used. It fills REF_2
             // only when that box is empty, so a typed reference always wins.
             string spResult = ObtenerReferencia();
-            string[] lref = spResult.Split(Convert.ToChar('|'));
+            string[] lref = spResult.Split('|');
             if (REF_2.Text == "")
             {
                 this.REF_2.Text = lref[0];
@@ -711,7 +711,7 @@ namespace AlriMex
             {
                 if (ConfirmaOperacion("Devolución de depósito en garantía", IMP_5.Text))
                 {
-                    string[] lvalues = ldp.Split(Convert.ToChar('|'));
+                    string[] lvalues = ldp.Split('|');
                     string lresult = lvalues[0];
                     string lncontrato = lvalues[1];
                     ejecutaCancelacion();

@@ -117,22 +117,22 @@ namespace AlriMex
 						string text2 = streamReader.ReadToEnd();
 						streamReader.Close();
 						JObject jObject = JObject.Parse(text2);
-						int num = int.Parse(((object)jObject["estado"]).ToString());
-						string text3 = ((object)jObject["mensaje"]).ToString();
+						int num = int.Parse(jObject["estado"].ToString());
+						string text3 = jObject["mensaje"].ToString();
 						Program.off_cobros_usd = false;
 						if (num == 200)
 						{
-							Program.Empresa = int.Parse(((object)jObject["empresa"]).ToString());
-							Program.EmpresaNombre = ((object)jObject["empresa_nombre"]).ToString();
-							Program.Sucursal = int.Parse(((object)jObject["sucursal"]).ToString());
-							Program.SucursalNombre = ((object)jObject["sucursal_nombre"]).ToString();
-							Program.id_usuario = int.Parse(((object)jObject["id_usuario"]).ToString());
-							Program.UsuarioNombre = ((object)jObject["nombre_usuario"]).ToString();
-							Program.cancela_devuelve = ((object)jObject["cancela_devuelve"]).ToString();
-							Program.cancela_devuelve_cat = ((object)jObject["cancela_devuelve_cat"]).ToString();
-							text = ((object)jObject["locaciones"]).ToString();
+							Program.Empresa = int.Parse(jObject["empresa"].ToString());
+							Program.EmpresaNombre = jObject["empresa_nombre"].ToString();
+							Program.Sucursal = int.Parse(jObject["sucursal"].ToString());
+							Program.SucursalNombre = jObject["sucursal_nombre"].ToString();
+							Program.id_usuario = int.Parse(jObject["id_usuario"].ToString());
+							Program.UsuarioNombre = jObject["nombre_usuario"].ToString();
+							Program.cancela_devuelve = jObject["cancela_devuelve"].ToString();
+							Program.cancela_devuelve_cat = jObject["cancela_devuelve_cat"].ToString();
+							text = jObject["locaciones"].ToString();
 							Program.pcpay_usuario = txtUser.Text;
-							if (((object)jObject["off_cobro_usd"]).ToString() == "S")
+							if (jObject["off_cobro_usd"].ToString() == "S")
 							{
 								Program.off_cobros_usd = true;
 							}
@@ -360,8 +360,8 @@ namespace AlriMex
 				string text = streamReader.ReadToEnd();
 				streamReader.Close();
 				JObject jObject = JObject.Parse(text);
-				string result = ((object)jObject["servidor"]).ToString();
-				string text2 = ((object)jObject["state"]).ToString();
+				string result = jObject["servidor"].ToString();
+				string text2 = jObject["state"].ToString();
 				if (text2 == "")
 				{
 					return result;

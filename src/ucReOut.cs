@@ -223,7 +223,7 @@ namespace AlriMex
                 String mes = "0" + mcConsulta.Value.Month.ToString();
                 // Only the month is zero-padded, so day 5 and month 3 give "5/03/" followed by the
                 // four-digit year. MaxLength 10 is enough for the longest form, "dd/MM/yyyy".
-                txtOptional2.Text = Convert.ToString(mcConsulta.Value.Day.ToString() + "/" + mes.Substring(mes.Length - 2) + "/" + mcConsulta.Value.Year.ToString());
+                txtOptional2.Text = mcConsulta.Value.Day.ToString() + "/" + mes.Substring(mes.Length - 2) + "/" + mcConsulta.Value.Year.ToString();
             }
         }
 
