@@ -76,9 +76,8 @@ namespace AlriMex
                 locaciones = objReader.ReadLine();
                 objReader.Close();
             }
-            catch (Exception ex)
+            catch
             {
-                string error = ex.Message;
                 locaciones = "";
             }
             if (string.IsNullOrEmpty(locaciones))

@@ -2191,9 +2191,8 @@ namespace AlriMex
                 sw.Write(nuevoPath);
                 sw.Close();
             }
-            catch (Exception ex)
+            catch
             {
-                String error = ex.Message;
             }
         }
     }

@@ -100,7 +100,6 @@ namespace AlriMex
 					reader.Close();
 					JObject JsObjeto = JObject.Parse(responseString);
 					int estado = int.Parse(JsObjeto["estado"].ToString());
-					_ = JsObjeto["mensaje"].ToString();
 					// Every outcome, whether 200, 208, another status or an exception, sets
 					// FacturaOK and closes, so the caller cannot tell whether the reason was
 					// stored.

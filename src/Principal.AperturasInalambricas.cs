@@ -489,9 +489,8 @@ namespace AlriMex
                     referencia = FacturarN.ParseaPDF(text, "LOCAL RES#:", "RATE CODE:");
                 }
             }
-            catch (Exception ex)
+            catch
             {
-                string ExMessage = ex.Message;
             }
             Program.ncontrato = contrato;
             return referencia + "|" + contrato;
@@ -514,9 +513,8 @@ namespace AlriMex
                 t = Lector.ReadLine();
                 Lector.Close();
             }
-            catch (Exception ex)
+            catch
             {
-                string ExMessage = ex.Message;
                 t = "";
             }
 
@@ -601,9 +599,8 @@ namespace AlriMex
                 Lector.WriteLine(t);
                 Lector.Close();
             }
-            catch (Exception ex)
+            catch
             {
-                string ExMessage = ex.Message;
             }
         }
         private void SetInalambricasFileFromCadena(string cadenaterminales)
@@ -616,9 +613,8 @@ namespace AlriMex
                 Lector.WriteLine(cadenaterminales);
                 Lector.Close();
             }
-            catch (Exception ex)
+            catch
             {
-                string ExMessage = ex.Message;
             }
         }
         private void BTN_TI_BAJ_Click(object sender, EventArgs e)

@@ -337,11 +337,10 @@ public partial class Principal : Form
 			streamWriter.Write(nuevoPath);
 			streamWriter.Close();
 		}
-		catch (Exception ex)
+		catch
 		{
 			// Write errors are caught and the message is not shown, so the user gets no sign that
 			// the folder was not saved.
-			string message = ex.Message;
 		}
 	}
 

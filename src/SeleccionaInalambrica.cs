@@ -43,9 +43,8 @@ namespace AlriMex
                 objReader.Close();
                 
             }
-            catch (Exception err)
+            catch
             {
-                var _Noutilizar = err.Message;
                 // Any read failure, such as a missing file, gives an empty string.
                 _streamReading = "";
             }

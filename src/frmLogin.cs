@@ -316,9 +316,8 @@ namespace AlriMex
 				text = streamReader.ReadLine();
 				streamReader.Close();
 			}
-			catch (Exception ex)
+			catch
 			{
-				_ = ex.Message;
 				text = "";
 			}
 			if (text == "")
@@ -337,9 +336,8 @@ namespace AlriMex
 				streamWriter.WriteLine(credenciales);
 				streamWriter.Close();
 			}
-			catch (Exception ex)
+			catch
 			{
-				_ = ex.Message;
 			}
 		}
 
@@ -386,9 +384,8 @@ namespace AlriMex
 				text = streamReader.ReadLine();
 				streamReader.Close();
 			}
-			catch (Exception ex)
+			catch
 			{
-				_ = ex.Message;
 				text = "";
 			}
 			if (text == "")
@@ -407,9 +404,8 @@ namespace AlriMex
 				streamWriter.WriteLine(datosconexion);
 				streamWriter.Close();
 			}
-			catch (Exception ex)
+			catch
 			{
-				_ = ex.Message;
 			}
 		}
 
@@ -422,9 +418,8 @@ namespace AlriMex
 				streamWriter.WriteLine(locaciones);
 				streamWriter.Close();
 			}
-			catch (Exception ex)
+			catch
 			{
-				_ = ex.Message;
 			}
 		}
 
@@ -438,9 +433,8 @@ namespace AlriMex
 				Program.dcontratos = streamReader.ReadLine();
 				streamReader.Close();
 			}
-			catch (Exception ex)
+			catch
 			{
-				_ = ex.Message;
 				Program.dcontratos = "C:/CARS+tmp";
 			}
 		}
@@ -460,9 +454,8 @@ namespace AlriMex
 					Program.ModoPruebas = true;
 				}
 			}
-			catch (Exception ex)
+			catch
 			{
-				_ = ex.Message;
 				Program.ModoPruebas = false;
 			}
 		}
