@@ -68,22 +68,21 @@ namespace AlriMex
 				GUA_ACS.Enabled = false;
 				cbAmbiente.Enabled = false;
 				txtURL.Enabled = false;
-				string text = "";
+				string locaciones = "";
 				if (OFFLINE.Checked)
 				{
 					string datOffline = GetDatOffline();
-					char[] separator = new char[1] { '|' };
-					string[] array = datOffline.Split(separator);
-					if (array[0] == "1")
+					string[] campos = datOffline.Split('|');
+					if (campos[0] == "1")
 					{
-						Program.Empresa = Convert.ToInt32(array[1]);
-						Program.EmpresaNombre = array[2];
-						Program.Sucursal = Convert.ToInt32(array[3]);
-						Program.SucursalNombre = array[4];
-						Program.id_usuario = Convert.ToInt32(array[5]);
-						Program.UsuarioNombre = array[6];
-						Program.cancela_devuelve = array[7];
-						Program.cancela_devuelve_cat = array[8];
+						Program.Empresa = Convert.ToInt32(campos[1]);
+						Program.EmpresaNombre = campos[2];
+						Program.Sucursal = Convert.ToInt32(campos[3]);
+						Program.SucursalNombre = campos[4];
+						Program.id_usuario = Convert.ToInt32(campos[5]);
+						Program.UsuarioNombre = campos[6];
+						Program.cancela_devuelve = campos[7];
+						Program.cancela_devuelve_cat = campos[8];
 						Program.pcpay_usuario = txtUser.Text;
 					}
 					else
@@ -114,13 +113,13 @@ namespace AlriMex
 						requestStream.Close();
 						HttpWebResponse httpWebResponse = (HttpWebResponse)httpWebRequest.GetResponse();
 						StreamReader streamReader = new StreamReader(httpWebResponse.GetResponseStream(), Encoding.UTF8);
-						string text2 = streamReader.ReadToEnd();
+						string respuesta = streamReader.ReadToEnd();
 						streamReader.Close();
-						JObject jObject = JObject.Parse(text2);
-						int num = int.Parse(jObject["estado"].ToString());
-						string text3 = jObject["mensaje"].ToString();
+						JObject jObject = JObject.Parse(respuesta);
+						int estado = int.Parse(jObject["estado"].ToString());
+						string mensaje = jObject["mensaje"].ToString();
 						Program.off_cobros_usd = false;
-						if (num == 200)
+						if (estado == 200)
 						{
 							Program.Empresa = int.Parse(jObject["empresa"].ToString());
 							Program.EmpresaNombre = jObject["empresa_nombre"].ToString();
@@ -130,7 +129,7 @@ namespace AlriMex
 							Program.UsuarioNombre = jObject["nombre_usuario"].ToString();
 							Program.cancela_devuelve = jObject["cancela_devuelve"].ToString();
 							Program.cancela_devuelve_cat = jObject["cancela_devuelve_cat"].ToString();
-							text = jObject["locaciones"].ToString();
+							locaciones = jObject["locaciones"].ToString();
 							Program.pcpay_usuario = txtUser.Text;
 							if (jObject["off_cobro_usd"].ToString() == "S")
 							{
@@ -143,7 +142,7 @@ namespace AlriMex
 						}
 						else
 						{
-							MessageBox.Show(text3);
+							MessageBox.Show(mensaje);
 							btnAceptar.Enabled = true;
 							btnSalir.Enabled = true;
 							txtUser.Enabled = true;
@@ -189,15 +188,15 @@ namespace AlriMex
 					}
 					else
 					{
-						string text4 = "0";
+						string guardar = "0";
 						if (GUA_ACS.Checked)
 						{
-							text4 = "1";
+							guardar = "1";
 						}
-						SetCredenciales(text4 + "|" + txtUser.Text + "|" + (GUA_ACS.Checked ? txtPass.Text : ""));
-						if (text != "")
+						SetCredenciales(guardar + "|" + txtUser.Text + "|" + (GUA_ACS.Checked ? txtPass.Text : ""));
+						if (locaciones != "")
 						{
-							SetLocaciones(text);
+							SetLocaciones(locaciones);
 						}
 						SetDatOffline("1|" + Program.Empresa.ToString() + "|" + Program.EmpresaNombre + "|" + Program.Sucursal.ToString() + "|" + Program.SucursalNombre + "|" + Program.id_usuario.ToString() + "|" + Program.UsuarioNombre + "|" + Program.cancela_devuelve + "|" + Program.cancela_devuelve_cat);
 						Close();
@@ -249,13 +248,12 @@ namespace AlriMex
 			}
 			GetDcontratos();
 			string credenciales = GetCredenciales();
-			char[] separator = new char[1] { '|' };
-			string[] array = credenciales.Split(separator);
-			if (array[0] == "1")
+			string[] campos = credenciales.Split('|');
+			if (campos[0] == "1")
 			{
 				GUA_ACS.Checked = true;
-				txtUser.Text = array[1];
-				txtPass.Text = array[2];
+				txtUser.Text = campos[1];
+				txtPass.Text = campos[2];
 			}
 			else
 			{
@@ -309,22 +307,22 @@ namespace AlriMex
 		private string GetCredenciales()
 		{
 			string path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "OS_credenciales.txt");
-			string text = "";
+			string credenciales = "";
 			try
 			{
 				StreamReader streamReader = new StreamReader(path);
-				text = streamReader.ReadLine();
+				credenciales = streamReader.ReadLine();
 				streamReader.Close();
 			}
 			catch
 			{
-				text = "";
+				credenciales = "";
 			}
-			if (text == "")
+			if (credenciales == "")
 			{
-				text = "0||";
+				credenciales = "0||";
 			}
-			return text;
+			return credenciales;
 		}
 
 		private void SetCredenciales(string credenciales)
@@ -355,16 +353,16 @@ namespace AlriMex
 				requestStream.Close();
 				HttpWebResponse httpWebResponse = (HttpWebResponse)httpWebRequest.GetResponse();
 				StreamReader streamReader = new StreamReader(httpWebResponse.GetResponseStream(), Encoding.UTF8);
-				string text = streamReader.ReadToEnd();
+				string respuesta = streamReader.ReadToEnd();
 				streamReader.Close();
-				JObject jObject = JObject.Parse(text);
-				string result = jObject["servidor"].ToString();
-				string text2 = jObject["state"].ToString();
-				if (text2 == "")
+				JObject jObject = JObject.Parse(respuesta);
+				string servidor = jObject["servidor"].ToString();
+				string error = jObject["state"].ToString();
+				if (error == "")
 				{
-					return result;
+					return servidor;
 				}
-				MessageBox.Show(text2);
+				MessageBox.Show(error);
 				return Properties.Settings.Default.ServidorDefecto;
 			}
 			catch
@@ -377,22 +375,22 @@ namespace AlriMex
 		private string GetDatOffline()
 		{
 			string path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "OS_DatOffline.txt");
-			string text = "";
+			string datOffline = "";
 			try
 			{
 				StreamReader streamReader = new StreamReader(path);
-				text = streamReader.ReadLine();
+				datOffline = streamReader.ReadLine();
 				streamReader.Close();
 			}
 			catch
 			{
-				text = "";
+				datOffline = "";
 			}
-			if (text == "")
+			if (datOffline == "")
 			{
-				text = "0||";
+				datOffline = "0||";
 			}
-			return text;
+			return datOffline;
 		}
 
 		private void SetDatOffline(string datosconexion)
@@ -443,13 +441,13 @@ namespace AlriMex
 		{
 			string path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "OS_ModoPruebas.txt");
 			Program.ModoPruebas = false;
-			string text = "";
+			string modo = "";
 			try
 			{
 				StreamReader streamReader = new StreamReader(path);
-				text = streamReader.ReadLine();
+				modo = streamReader.ReadLine();
 				streamReader.Close();
-				if (text == "1")
+				if (modo == "1")
 				{
 					Program.ModoPruebas = true;
 				}
