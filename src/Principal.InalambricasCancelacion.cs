@@ -63,11 +63,11 @@ public partial class Principal : Form
 		string importe = IMP_2.Text;
 		if (ConfirmaOperacion("Check-out", importe))
 		{
-			string operacion = "3";
-			string data = "MXN";
+			string tipo_mov = "3";
+			string moneda_cobro = "MXN";
 			// A non-empty result from CobrarConInalambrica is treated as approval; the approved
 			// details are then read from Program.sJson, not from the returned string.
-			if (CobrarConInalambrica(operacion, "", CO_NUM_CNTR.Text, NUM_OPE.Text, nAutorizacionTxt.Text, IMP_2.Text.Replace(",", ""), data, "0").Length > 0)
+			if (CobrarConInalambrica(tipo_mov, "", CO_NUM_CNTR.Text, NUM_OPE.Text, nAutorizacionTxt.Text, IMP_2.Text.Replace(",", ""), moneda_cobro, "0").Length > 0)
 			{
 				JObject jObject = JObject.Parse(Program.sJson);
 				txtDisplay2.Text = "Aprobado\r\nNOperacion = " + jObject["num_operacion"].ToString() + "\r\nNAutorizacion = " + jObject["num_autorizacion"].ToString() + "\r\nAidLabel = " + jObject["tipo_tarjeta"].ToString();
@@ -76,9 +76,9 @@ public partial class Principal : Form
 				// Recording is tried up to three times: the second call runs only if the first
 				// returns false, and the third only if both fail. The third result is not checked,
 				// so the flow continues to invoicing either way.
-				if (!RegistraMovimiento(NUM_OPE.Text, IMP_2.Text, jObject["num_operacion"].ToString(), Program.h_autorizacion, CO_NUM_CNTR.Text, "3", "", "", 0, "", "", "", data) && !RegistraMovimiento(NUM_OPE.Text, IMP_2.Text, jObject["num_operacion"].ToString(), Program.h_autorizacion, CO_NUM_CNTR.Text, "3", "", "", 0, "", "", "", data))
+				if (!RegistraMovimiento(NUM_OPE.Text, IMP_2.Text, jObject["num_operacion"].ToString(), Program.h_autorizacion, CO_NUM_CNTR.Text, "3", "", "", 0, "", "", "", moneda_cobro) && !RegistraMovimiento(NUM_OPE.Text, IMP_2.Text, jObject["num_operacion"].ToString(), Program.h_autorizacion, CO_NUM_CNTR.Text, "3", "", "", 0, "", "", "", moneda_cobro))
 				{
-					RegistraMovimiento(NUM_OPE.Text, IMP_2.Text, jObject["num_operacion"].ToString(), Program.h_autorizacion, CO_NUM_CNTR.Text, "3", "", "", 0, "", "", "", data);
+					RegistraMovimiento(NUM_OPE.Text, IMP_2.Text, jObject["num_operacion"].ToString(), Program.h_autorizacion, CO_NUM_CNTR.Text, "3", "", "", 0, "", "", "", moneda_cobro);
 				}
 				SET_AUT_PPL(jObject["num_autorizacion"].ToString());
 				Program.ncontrato = CO_NUM_CNTR.Text;
@@ -136,32 +136,32 @@ public partial class Principal : Form
 			return;
 		}
 		// An empty result means the deposit refund did not validate; otherwise the result is
-		// pipe-separated, with the name first and the contract's operation number second.
-		string text = ValidaDevDepGar(NUM_OPE_3.Text, "", IMP_5.Text);
-		if (text != "")
+		// pipe-separated, with the movement id first and the contract second.
+		string validacion = ValidaDevDepGar(NUM_OPE_3.Text, "", IMP_5.Text);
+		if (validacion != "")
 		{
 			string importe = IMP_5.Text;
 			if (ConfirmaOperacion("Devolución de depósito en garantía", importe))
 			{
 				char[] separator = "|".ToCharArray();
-				string[] array = text.Split(separator);
+				string[] valores = validacion.Split(separator);
 				// Indexing assumes at least two fields; a result without a pipe would throw here.
-				string name = array[0];
-				string num_operacion = array[1];
-				string operacion = "6";
-				string data = "MXN";
-				if (CobrarConInalambrica(operacion, "", NUM_CNTR_DG.Text, NUM_OPE_3.Text, REF_3.Text, IMP_5.Text.Replace(",", ""), data, "0").Length > 0)
+				string id_movimiento = valores[0];
+				string contrato = valores[1];
+				string tipo_mov = "6";
+				string moneda_cobro = "MXN";
+				if (CobrarConInalambrica(tipo_mov, "", NUM_CNTR_DG.Text, NUM_OPE_3.Text, REF_3.Text, IMP_5.Text.Replace(",", ""), moneda_cobro, "0").Length > 0)
 				{
 					JObject jObject = JObject.Parse(Program.sJson);
 					txtDisplay5.Text = "Aprobado\r\nNOperacion = " + jObject["num_operacion"].ToString() + "\r\nNAutorizacion = " + jObject["num_autorizacion"].ToString() + "\r\nAidLabel = " + jObject["tipo_tarjeta"].ToString();
-					if (!RegistraMovimiento(NUM_OPE_3.Text + "-" + REF_3.Text, IMP_5.Text, jObject["num_operacion"].ToString(), jObject["num_autorizacion"].ToString(), num_operacion, "6", "", "", 0, "", "", name, data) && !RegistraMovimiento(NUM_OPE_3.Text + "-" + REF_3.Text, IMP_5.Text, jObject["num_operacion"].ToString(), jObject["num_autorizacion"].ToString(), num_operacion, "6", "", "", 0, "", "", name, data))
+					if (!RegistraMovimiento(NUM_OPE_3.Text + "-" + REF_3.Text, IMP_5.Text, jObject["num_operacion"].ToString(), jObject["num_autorizacion"].ToString(), contrato, "6", "", "", 0, "", "", id_movimiento, moneda_cobro) && !RegistraMovimiento(NUM_OPE_3.Text + "-" + REF_3.Text, IMP_5.Text, jObject["num_operacion"].ToString(), jObject["num_autorizacion"].ToString(), contrato, "6", "", "", 0, "", "", id_movimiento, moneda_cobro))
 					{
-						RegistraMovimiento(NUM_OPE_3.Text + "-" + REF_3.Text, IMP_5.Text, jObject["num_operacion"].ToString(), jObject["num_autorizacion"].ToString(), num_operacion, "6", "", "", 0, "", "", name, data);
+						RegistraMovimiento(NUM_OPE_3.Text + "-" + REF_3.Text, IMP_5.Text, jObject["num_operacion"].ToString(), jObject["num_autorizacion"].ToString(), contrato, "6", "", "", 0, "", "", id_movimiento, moneda_cobro);
 					}
 					SET_AUT_PPL(jObject["num_autorizacion"].ToString());
-					// For deposit refunds, the contract used for invoicing is the operation number
-					// returned by validation, not the text typed into NUM_CNTR_DG.
-					Program.ncontrato = num_operacion;
+					// For deposit refunds, the contract used for invoicing is the one returned by
+					// validation, not the text typed into NUM_CNTR_DG.
+					Program.ncontrato = contrato;
 					if (!Program.ModoPruebas)
 					{
 						Program.FacturaOK = false;
@@ -227,18 +227,18 @@ public partial class Principal : Form
 			string importe = CAT_IMP.Text;
 			if (ConfirmaOperacion("Cancelación/Devolución", importe))
 			{
-				string operacion = "6";
-				string data = "MXN";
-				if (CobrarConInalambrica(operacion, "", CAT_REF.Text, CAT_NUM_OPE.Text, CAT_NUM_AUT.Text, CAT_IMP.Text.Replace(",", ""), data, "0").Length > 0)
+				string tipo_mov = "6";
+				string moneda_cobro = "MXN";
+				if (CobrarConInalambrica(tipo_mov, "", CAT_REF.Text, CAT_NUM_OPE.Text, CAT_NUM_AUT.Text, CAT_IMP.Text.Replace(",", ""), moneda_cobro, "0").Length > 0)
 				{
 					JObject jObject = JObject.Parse(Program.sJson);
 					txtDisplayCAT.Text = "Aprobado\r\nNOperacion = " + jObject["num_operacion"].ToString() + "\r\nNAutorizacion = " + jObject["num_autorizacion"].ToString() + "\r\nAidLabel = " + jObject["tipo_tarjeta"].ToString();
 					// Cancellations are recorded with an empty contract, and this method never
 					// opens the invoice dialog.
 					Program.ncontrato = "";
-					if (!RegistraMovimiento(CAT_REF.Text, CAT_IMP.Text, jObject["num_operacion"].ToString(), jObject["num_autorizacion"].ToString(), Program.ncontrato, "6", "", "", 0, "", "", "", data) && !RegistraMovimiento(CAT_REF.Text, CAT_IMP.Text, jObject["num_operacion"].ToString(), jObject["num_autorizacion"].ToString(), Program.ncontrato, "6", "", "", 0, "", "", "", data))
+					if (!RegistraMovimiento(CAT_REF.Text, CAT_IMP.Text, jObject["num_operacion"].ToString(), jObject["num_autorizacion"].ToString(), Program.ncontrato, "6", "", "", 0, "", "", "", moneda_cobro) && !RegistraMovimiento(CAT_REF.Text, CAT_IMP.Text, jObject["num_operacion"].ToString(), jObject["num_autorizacion"].ToString(), Program.ncontrato, "6", "", "", 0, "", "", "", moneda_cobro))
 					{
-						RegistraMovimiento(CAT_REF.Text, CAT_IMP.Text, jObject["num_operacion"].ToString(), jObject["num_autorizacion"].ToString(), Program.ncontrato, "6", "", "", 0, "", "", "", data);
+						RegistraMovimiento(CAT_REF.Text, CAT_IMP.Text, jObject["num_operacion"].ToString(), jObject["num_autorizacion"].ToString(), Program.ncontrato, "6", "", "", 0, "", "", "", moneda_cobro);
 					}
 					SET_AUT_PPL(jObject["num_autorizacion"].ToString());
 				}
@@ -268,13 +268,13 @@ public partial class Principal : Form
 		{
 			txtDisplayCAT.Text = Program.cpIntegraEMV.getRspDsResponse() + "\r\nNOperacion = " + Program.cpIntegraEMV.getRspOperationNumber() + "\r\nNAutorizacion = " + Program.cpIntegraEMV.getRspAuth() + "\r\nCDResp = " + Program.cpIntegraEMV.getRspCdResponse() + "\r\nRef = " + Program.cpIntegraEMV.getTx_Reference();
 			TxtVoucherCAT.Text = Program.cpIntegraEMV.getRspVoucher();
-			string data = ((TxtVoucherCAT.Text.IndexOf(" USD") > 0) ? "USD" : "MXN");
+			string moneda_cobro = ((TxtVoucherCAT.Text.IndexOf(" USD") > 0) ? "USD" : "MXN");
 			BTN_VOU_CAT.Enabled = true;
 			BTN_VOU_CAT_Click(sender, e);
 			Program.ncontrato = "";
-			if (!RegistraMovimiento(CAT_REF.Text, CAT_IMP.Text, Program.cpIntegraEMV.getRspOperationNumber(), Program.cpIntegraEMV.getRspAuth(), Program.ncontrato, "6", "", "", 0, Program.cpIntegraEMV.getRspDsMerchant(), "", "", data) && !RegistraMovimiento(CAT_REF.Text, CAT_IMP.Text, Program.cpIntegraEMV.getRspOperationNumber(), Program.cpIntegraEMV.getRspAuth(), Program.ncontrato, "6", "", "", 0, Program.cpIntegraEMV.getRspDsMerchant(), "", "", data))
+			if (!RegistraMovimiento(CAT_REF.Text, CAT_IMP.Text, Program.cpIntegraEMV.getRspOperationNumber(), Program.cpIntegraEMV.getRspAuth(), Program.ncontrato, "6", "", "", 0, Program.cpIntegraEMV.getRspDsMerchant(), "", "", moneda_cobro) && !RegistraMovimiento(CAT_REF.Text, CAT_IMP.Text, Program.cpIntegraEMV.getRspOperationNumber(), Program.cpIntegraEMV.getRspAuth(), Program.ncontrato, "6", "", "", 0, Program.cpIntegraEMV.getRspDsMerchant(), "", "", moneda_cobro))
 			{
-				RegistraMovimiento(CAT_REF.Text, CAT_IMP.Text, Program.cpIntegraEMV.getRspOperationNumber(), Program.cpIntegraEMV.getRspAuth(), Program.ncontrato, "6", "", "", 0, Program.cpIntegraEMV.getRspDsMerchant(), "", "", data);
+				RegistraMovimiento(CAT_REF.Text, CAT_IMP.Text, Program.cpIntegraEMV.getRspOperationNumber(), Program.cpIntegraEMV.getRspAuth(), Program.ncontrato, "6", "", "", 0, Program.cpIntegraEMV.getRspDsMerchant(), "", "", moneda_cobro);
 			}
 			SET_AUT_PPL(Program.cpIntegraEMV.getRspAuth());
 			break;
