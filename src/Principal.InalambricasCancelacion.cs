@@ -1,17 +1,8 @@
 using System;
-using System.Data.SqlClient;
 using System.IO;
-using System.Resources;
-using System.Runtime.CompilerServices;
-using System.Runtime.InteropServices;
 using System.Text.RegularExpressions;
-using System.Timers;
 using System.Windows.Forms;
-using Microsoft.VisualBasic;
-using Microsoft.VisualBasic.CompilerServices;
-using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using AlriMex;
 
 namespace AlriMex;
 
@@ -60,8 +51,7 @@ public partial class Principal : Form
 		}
 		// Keeps the contract as the regex matched it, so "F12345678" is charged and recorded whole.
 		CO_NUM_CNTR.Text = regex.Match(CO_NUM_CNTR.Text).Value;
-		string importe = IMP_2.Text;
-		if (ConfirmaOperacion("Check-out", importe))
+		if (ConfirmaOperacion("Check-out", IMP_2.Text))
 		{
 			string tipo_mov = "3";
 			string moneda_cobro = "MXN";
@@ -76,9 +66,9 @@ public partial class Principal : Form
 				// Recording is tried up to three times: the second call runs only if the first
 				// returns false, and the third only if both fail. The third result is not checked,
 				// so the flow continues to invoicing either way.
-				if (!RegistraMovimiento(NUM_OPE.Text, IMP_2.Text, jObject["num_operacion"].ToString(), Program.h_autorizacion, CO_NUM_CNTR.Text, "3", "", "", 0, "", "", "", moneda_cobro) && !RegistraMovimiento(NUM_OPE.Text, IMP_2.Text, jObject["num_operacion"].ToString(), Program.h_autorizacion, CO_NUM_CNTR.Text, "3", "", "", 0, "", "", "", moneda_cobro))
+				if (!RegistraMovimiento(NUM_OPE.Text, IMP_2.Text, jObject["num_operacion"].ToString(), Program.h_autorizacion, CO_NUM_CNTR.Text, tipo_mov, "", "", 0, "", "", "", moneda_cobro) && !RegistraMovimiento(NUM_OPE.Text, IMP_2.Text, jObject["num_operacion"].ToString(), Program.h_autorizacion, CO_NUM_CNTR.Text, tipo_mov, "", "", 0, "", "", "", moneda_cobro))
 				{
-					RegistraMovimiento(NUM_OPE.Text, IMP_2.Text, jObject["num_operacion"].ToString(), Program.h_autorizacion, CO_NUM_CNTR.Text, "3", "", "", 0, "", "", "", moneda_cobro);
+					RegistraMovimiento(NUM_OPE.Text, IMP_2.Text, jObject["num_operacion"].ToString(), Program.h_autorizacion, CO_NUM_CNTR.Text, tipo_mov, "", "", 0, "", "", "", moneda_cobro);
 				}
 				SET_AUT_PPL(jObject["num_autorizacion"].ToString());
 				Program.ncontrato = CO_NUM_CNTR.Text;
@@ -140,11 +130,9 @@ public partial class Principal : Form
 		string validacion = ValidaDevDepGar(NUM_OPE_3.Text, "", IMP_5.Text);
 		if (validacion != "")
 		{
-			string importe = IMP_5.Text;
-			if (ConfirmaOperacion("Devolución de depósito en garantía", importe))
+			if (ConfirmaOperacion("Devolución de depósito en garantía", IMP_5.Text))
 			{
-				char[] separator = "|".ToCharArray();
-				string[] valores = validacion.Split(separator);
+				string[] valores = validacion.Split('|');
 				// Indexing assumes at least two fields; a result without a pipe would throw here.
 				string id_movimiento = valores[0];
 				string contrato = valores[1];
@@ -154,9 +142,9 @@ public partial class Principal : Form
 				{
 					JObject jObject = JObject.Parse(Program.sJson);
 					txtDisplay5.Text = "Aprobado\r\nNOperacion = " + jObject["num_operacion"].ToString() + "\r\nNAutorizacion = " + jObject["num_autorizacion"].ToString() + "\r\nAidLabel = " + jObject["tipo_tarjeta"].ToString();
-					if (!RegistraMovimiento(NUM_OPE_3.Text + "-" + REF_3.Text, IMP_5.Text, jObject["num_operacion"].ToString(), jObject["num_autorizacion"].ToString(), contrato, "6", "", "", 0, "", "", id_movimiento, moneda_cobro) && !RegistraMovimiento(NUM_OPE_3.Text + "-" + REF_3.Text, IMP_5.Text, jObject["num_operacion"].ToString(), jObject["num_autorizacion"].ToString(), contrato, "6", "", "", 0, "", "", id_movimiento, moneda_cobro))
+					if (!RegistraMovimiento(NUM_OPE_3.Text + "-" + REF_3.Text, IMP_5.Text, jObject["num_operacion"].ToString(), jObject["num_autorizacion"].ToString(), contrato, tipo_mov, "", "", 0, "", "", id_movimiento, moneda_cobro) && !RegistraMovimiento(NUM_OPE_3.Text + "-" + REF_3.Text, IMP_5.Text, jObject["num_operacion"].ToString(), jObject["num_autorizacion"].ToString(), contrato, tipo_mov, "", "", 0, "", "", id_movimiento, moneda_cobro))
 					{
-						RegistraMovimiento(NUM_OPE_3.Text + "-" + REF_3.Text, IMP_5.Text, jObject["num_operacion"].ToString(), jObject["num_autorizacion"].ToString(), contrato, "6", "", "", 0, "", "", id_movimiento, moneda_cobro);
+						RegistraMovimiento(NUM_OPE_3.Text + "-" + REF_3.Text, IMP_5.Text, jObject["num_operacion"].ToString(), jObject["num_autorizacion"].ToString(), contrato, tipo_mov, "", "", 0, "", "", id_movimiento, moneda_cobro);
 					}
 					SET_AUT_PPL(jObject["num_autorizacion"].ToString());
 					// For deposit refunds, the contract used for invoicing is the one returned by
@@ -224,8 +212,7 @@ public partial class Principal : Form
 		// moving focus, unlike the other buttons.
 		if (ValidaPwdDevCAT(PWD_DEV.Text))
 		{
-			string importe = CAT_IMP.Text;
-			if (ConfirmaOperacion("Cancelación/Devolución", importe))
+			if (ConfirmaOperacion("Cancelación/Devolución", CAT_IMP.Text))
 			{
 				string tipo_mov = "6";
 				string moneda_cobro = "MXN";
@@ -236,9 +223,9 @@ public partial class Principal : Form
 					// Cancellations are recorded with an empty contract, and this method never
 					// opens the invoice dialog.
 					Program.ncontrato = "";
-					if (!RegistraMovimiento(CAT_REF.Text, CAT_IMP.Text, jObject["num_operacion"].ToString(), jObject["num_autorizacion"].ToString(), Program.ncontrato, "6", "", "", 0, "", "", "", moneda_cobro) && !RegistraMovimiento(CAT_REF.Text, CAT_IMP.Text, jObject["num_operacion"].ToString(), jObject["num_autorizacion"].ToString(), Program.ncontrato, "6", "", "", 0, "", "", "", moneda_cobro))
+					if (!RegistraMovimiento(CAT_REF.Text, CAT_IMP.Text, jObject["num_operacion"].ToString(), jObject["num_autorizacion"].ToString(), Program.ncontrato, tipo_mov, "", "", 0, "", "", "", moneda_cobro) && !RegistraMovimiento(CAT_REF.Text, CAT_IMP.Text, jObject["num_operacion"].ToString(), jObject["num_autorizacion"].ToString(), Program.ncontrato, tipo_mov, "", "", 0, "", "", "", moneda_cobro))
 					{
-						RegistraMovimiento(CAT_REF.Text, CAT_IMP.Text, jObject["num_operacion"].ToString(), jObject["num_autorizacion"].ToString(), Program.ncontrato, "6", "", "", 0, "", "", "", moneda_cobro);
+						RegistraMovimiento(CAT_REF.Text, CAT_IMP.Text, jObject["num_operacion"].ToString(), jObject["num_autorizacion"].ToString(), Program.ncontrato, tipo_mov, "", "", 0, "", "", "", moneda_cobro);
 					}
 					SET_AUT_PPL(jObject["num_autorizacion"].ToString());
 				}
@@ -268,7 +255,7 @@ public partial class Principal : Form
 		{
 			txtDisplayCAT.Text = Program.cpIntegraEMV.getRspDsResponse() + "\r\nNOperacion = " + Program.cpIntegraEMV.getRspOperationNumber() + "\r\nNAutorizacion = " + Program.cpIntegraEMV.getRspAuth() + "\r\nCDResp = " + Program.cpIntegraEMV.getRspCdResponse() + "\r\nRef = " + Program.cpIntegraEMV.getTx_Reference();
 			TxtVoucherCAT.Text = Program.cpIntegraEMV.getRspVoucher();
-			string moneda_cobro = ((TxtVoucherCAT.Text.IndexOf(" USD") > 0) ? "USD" : "MXN");
+			string moneda_cobro = TxtVoucherCAT.Text.IndexOf(" USD") > 0 ? "USD" : "MXN";
 			BTN_VOU_CAT.Enabled = true;
 			BTN_VOU_CAT_Click(sender, e);
 			Program.ncontrato = "";
