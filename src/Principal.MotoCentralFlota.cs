@@ -132,7 +132,7 @@ namespace AlriMex
                     // depth.
                     resultConsulta = resultConsulta.Replace("<transaccionesCautM>", "");
                     resultConsulta = resultConsulta.Replace("</transaccionesCautM>", "");
-                    String XMLResponseS = "";
+                    String elementoActual = "";
                     XmlTextReader textReader = new XmlTextReader(new StringReader(resultConsulta));
                     // With the resolver set to null, no external DTDs or entities are fetched
                     // while reading the reply.
@@ -149,13 +149,13 @@ namespace AlriMex
                                 // This remembers the last opened element, so each Text node goes
                                 // to the column of the tag that encloses it. Tags not listed in
                                 // the inner switch are read but ignored.
-                                XMLResponseS = textReader.Name;
+                                elementoActual = textReader.Name;
                                 break;
 
                             // Nodos de texto
                             case XmlNodeType.Text:
 
-                                switch (XMLResponseS)
+                                switch (elementoActual)
                                 {
                                     // The tag names here must match the service reply exactly as
                                     // written, including spelling. Each column name must match one
@@ -571,7 +571,7 @@ namespace AlriMex
                         cbxType3.SelectedIndex = 0;
                         BTN_VOU_MOTO.Enabled = true;
 
-                        string sCCliente = Program.ncontrato;
+                        string sContrato = Program.ncontrato;
                         int sTokenTmp = 0;
                         if (UTI_TKN.Checked == true)
                         {
@@ -589,11 +589,11 @@ namespace AlriMex
                             // Registration is tried up to three times and stops at the first
                             // success. The result of the third attempt is not checked, and a
                             // charge approved by the bank stays approved either way.
-                            if (RegistraMovimiento(MOTO_REF.Text, MOTO_IMP.Text, Program.cpIntegraEMV.getRspOperationNumber(), Program.cpIntegraEMV.getRspAuth(), sCCliente, "1", numeroTarjeta, nombreTarjeta, sTokenTmp, Program.cpIntegraEMV.getRspDsMerchant(), Program.cpIntegraEMV.getRspAppidlabel(), "", sMoneda) == false)
+                            if (RegistraMovimiento(MOTO_REF.Text, MOTO_IMP.Text, Program.cpIntegraEMV.getRspOperationNumber(), Program.cpIntegraEMV.getRspAuth(), sContrato, "1", numeroTarjeta, nombreTarjeta, sTokenTmp, Program.cpIntegraEMV.getRspDsMerchant(), Program.cpIntegraEMV.getRspAppidlabel(), "", sMoneda) == false)
                             {
-                                if (RegistraMovimiento(MOTO_REF.Text, MOTO_IMP.Text, Program.cpIntegraEMV.getRspOperationNumber(), Program.cpIntegraEMV.getRspAuth(), sCCliente, "1", numeroTarjeta, nombreTarjeta, sTokenTmp, Program.cpIntegraEMV.getRspDsMerchant(), Program.cpIntegraEMV.getRspAppidlabel(), "", sMoneda) == false)
+                                if (RegistraMovimiento(MOTO_REF.Text, MOTO_IMP.Text, Program.cpIntegraEMV.getRspOperationNumber(), Program.cpIntegraEMV.getRspAuth(), sContrato, "1", numeroTarjeta, nombreTarjeta, sTokenTmp, Program.cpIntegraEMV.getRspDsMerchant(), Program.cpIntegraEMV.getRspAppidlabel(), "", sMoneda) == false)
                                 {
-                                    RegistraMovimiento(MOTO_REF.Text, MOTO_IMP.Text, Program.cpIntegraEMV.getRspOperationNumber(), Program.cpIntegraEMV.getRspAuth(), sCCliente, "1", numeroTarjeta, nombreTarjeta, sTokenTmp, Program.cpIntegraEMV.getRspDsMerchant(), Program.cpIntegraEMV.getRspAppidlabel(), "", sMoneda);
+                                    RegistraMovimiento(MOTO_REF.Text, MOTO_IMP.Text, Program.cpIntegraEMV.getRspOperationNumber(), Program.cpIntegraEMV.getRspAuth(), sContrato, "1", numeroTarjeta, nombreTarjeta, sTokenTmp, Program.cpIntegraEMV.getRspDsMerchant(), Program.cpIntegraEMV.getRspAppidlabel(), "", sMoneda);
                                 }
                             }
                         }
@@ -685,8 +685,7 @@ namespace AlriMex
         /// </summary>
         private void imprVoucher7()
         {
-            string imp = Program.cpIntegraEMV.chkPp_Printer();
-            if (imp == "1")
+            if (Program.cpIntegraEMV.chkPp_Printer() == "1")
             {
                 String voucher = TxtVoucher8.Text;
                 Program.cpIntegraEMV.dbgPrintVoucher(voucher);
@@ -1377,9 +1376,7 @@ namespace AlriMex
                     // The merchant is resolved from the card number, so it changes whenever the
                     // number is re-entered.
                     Program.cpIntegraEMV.dbgHidePopUp(Program.off_cobros_usd);
-                    string Moneda = "12";
-                    string EMerchant = Program.cpIntegraEMV.dbgGetMerchantMoto(NUM_TAR.Text, Moneda);
-                    txtMerchant3.Text = EMerchant;
+                    txtMerchant3.Text = Program.cpIntegraEMV.dbgGetMerchantMoto(NUM_TAR.Text, "12");
                 }
                 else
                 {

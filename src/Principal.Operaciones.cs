@@ -712,10 +712,10 @@ namespace AlriMex
                 if (ConfirmaOperacion("Devolución de depósito en garantía", IMP_5.Text))
                 {
                     string[] lvalues = ldp.Split('|');
-                    string lresult = lvalues[0];
+                    string lid_movimiento = lvalues[0];
                     string lncontrato = lvalues[1];
                     ejecutaCancelacion();
-                    validaRespuesta3(lresult, NUM_CNTR_DG.Text);
+                    validaRespuesta3(lid_movimiento, NUM_CNTR_DG.Text);
                 }
             }
         }
