@@ -502,12 +502,8 @@ namespace AlriMex
                 string smensaje = obj["mensaje"].ToString();
                 if (sestado == 200)
                 {
-                    // The assignments are crossed: archivo_pdf takes file_xml and archivo_xml
-                    // takes file_pdf. The download handlers read them crosswise too, so each
-                    // button ends up with the matching file. Changing one side without the other
-                    // mixes up the downloads.
-                    archivo_pdf = obj["file_xml"].ToString();
-                    archivo_xml = obj["file_pdf"].ToString();
+                    archivo_pdf = obj["file_pdf"].ToString();
+                    archivo_xml = obj["file_xml"].ToString();
                     return true;
                 }
                 else
@@ -536,10 +532,9 @@ namespace AlriMex
                 {
                     dir_descarga = f.SelectedPath;
                     WebClient webClient = new WebClient();
-                    // archivo_xml holds the file_pdf URL, so this saves the PDF. The name is built
-                    // from serie and folio, for example serie "A" and folio "15" give "A-15.pdf".
-                    // An existing file with that name is overwritten.
-                    webClient.DownloadFile(archivo_xml, dir_descarga + "\\" + Facturar.serie + "-" + Facturar.folio + ".pdf");
+                    // The name is built from serie and folio, for example serie "A" and folio "15"
+                    // give "A-15.pdf". An existing file with that name is overwritten.
+                    webClient.DownloadFile(archivo_pdf, dir_descarga + "\\" + Facturar.serie + "-" + Facturar.folio + ".pdf");
                     MessageBox.Show("Archivo descargado correctamente.");
                 }
             }
@@ -563,9 +558,8 @@ namespace AlriMex
                 {
                     dir_descarga = f.SelectedPath;
                     WebClient webClient = new WebClient();
-                    // archivo_pdf holds the file_xml URL, so this saves the XML under the same
-                    // serie-folio name with a .xml extension.
-                    webClient.DownloadFile(archivo_pdf, dir_descarga + "\\" + Facturar.serie + "-" + Facturar.folio + ".xml");
+                    // The XML is saved under the same serie-folio name with a .xml extension.
+                    webClient.DownloadFile(archivo_xml, dir_descarga + "\\" + Facturar.serie + "-" + Facturar.folio + ".xml");
                     MessageBox.Show("Archivo descargado correctamente.");
                 }
             }
