@@ -595,8 +595,8 @@ namespace AlriMex
 
         private void BTN_CAM_EMP_Click(object sender, EventArgs e)
         {
-            CambiarEmpresa dev = new CambiarEmpresa();
-            dev.ShowDialog();
+            CambiarEmpresa frm_CamEmp = new CambiarEmpresa();
+            frm_CamEmp.ShowDialog();
 
             // The dialog may change Program's company and branch, so the label is re-read after it
             // closes.

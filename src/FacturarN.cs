@@ -569,14 +569,14 @@ namespace AlriMex
                     {
                         FOR_PAG_CLV = "13";
                     }
-                    string REQ_FAC_TXT = "";
+                    string REQ_FAC = "";
                     if (REQ_FAC_SI.Checked)
                     {
-                        REQ_FAC_TXT = "S";
+                        REQ_FAC = "S";
                     }
                     else
                     {
-                        REQ_FAC_TXT = "N";
+                        REQ_FAC = "N";
                     }
 
                     // Only "D" and "DC" are sent to the API. A pure credit contract ("C") never
@@ -602,7 +602,7 @@ namespace AlriMex
                                 "&IMP_TXT=" + TOT_CON.Text +
                                 "&RESE=" + RESE.Text +
                                 "&USR_ID=" + Program.id_usuario.ToString() +
-                                "&REQ_FAC=" + REQ_FAC_TXT +
+                                "&REQ_FAC=" + REQ_FAC +
                                 "&ES_CXC=N" +
                                 "&CLT_CARS=" + HttpUtility.UrlEncode(BILL_TO.Text) +
                                 "&USR_CARS=" + HttpUtility.UrlEncode(USR_CARS.Text) +
@@ -664,7 +664,7 @@ namespace AlriMex
                                 // With no invoice requested and debit only, the form closes here.
                                 // With "DC" and no invoice, it stays open until the credit block
                                 // below closes it.
-                                if (REQ_FAC_TXT == "N" && TipoPago == "D")
+                                if (REQ_FAC == "N" && TipoPago == "D")
                                 {
                                     if (observaciones_alerta.Length > 0)
                                     {
@@ -672,7 +672,7 @@ namespace AlriMex
                                     }
                                     this.Close();
                                 }
-                                else if (REQ_FAC_TXT == "S")
+                                else if (REQ_FAC == "S")
                                 {
                                     OBS.Text = jResult["observaciones"].ToString();
                                     serie = jResult["cfdi_serie"].ToString();
@@ -715,7 +715,7 @@ namespace AlriMex
                             Program.FacturaOK = true;
                             // "DC" with an invoice is not closed here, because the download panel
                             // shown above must stay visible.
-                            if (TipoPago == "C" || REQ_FAC_TXT == "N")
+                            if (TipoPago == "C" || REQ_FAC == "N")
                             {
                                 this.Close();
                             }
@@ -1117,7 +1117,7 @@ namespace AlriMex
 
                 string GAS = "0.00";
 
-                string NumContratoM = "0";
+                string NumDiasM = "0";
                 string CostoPorDiaM = "0.00";
 
                 string stt_r_encabezado = "|";
@@ -1350,7 +1350,7 @@ namespace AlriMex
                     char separador = '|';
                     string[] arr = digscd.Split(separador);
                     // digscd always holds exactly one '|', so both indexes exist.
-                    NumContratoM = arr[0];
+                    NumDiasM = arr[0];
                     CostoPorDiaM = arr[1];
 
                     // The checks run in this order, and only the first missing value is reported.
@@ -1406,7 +1406,7 @@ namespace AlriMex
                         CDP.Text = Cdp;
                         CASH.Text = Cash;
                         this.GAS.Text = GAS;
-                        NUM_DIA.Text = NumContratoM;
+                        NUM_DIA.Text = NumDiasM;
                         COS_DIA.Text = CostoPorDiaM;
                         CAJ_FAC_DAT.Visible = true;
                         // The texts are compared as strings, so "100.00" and "100.0" count as
@@ -2063,7 +2063,7 @@ namespace AlriMex
         public static string GetDiasCostoDia(string Cadena)
         {
             string PHOUR = "";
-            int NOURS = 0;
+            int NHOURS = 0;
             double COSTHOUR = 0;
 
             string PDAY = "";
@@ -2091,7 +2091,7 @@ namespace AlriMex
                     // between " X" and " $" in the rest of the line ("3"). The unit cost is the
                     // text between the label and " X" ("350.00"). A non-numeric piece makes
                     // Convert throw, and the exception propagates to the caller.
-                    NOURS = Convert.ToInt32(ParseaPDF(PHOUR, " X", " $").Trim());
+                    NHOURS = Convert.ToInt32(ParseaPDF(PHOUR, " X", " $").Trim());
                     COSTHOUR = Convert.ToDouble(ParseaPDF(Cadena, "HORAS $", " X").Trim());
                 }
                 else
@@ -2100,7 +2100,7 @@ namespace AlriMex
                     // be the cost, or Convert throws.
                     COSTHOUR = Convert.ToDouble(PHOUR.Trim());
                 }
-                Console.WriteLine("Horas: " + PHOUR + "%N°: " + NOURS + " Costo: " + COSTHOUR);
+                Console.WriteLine("Horas: " + PHOUR + "%N°: " + NHOURS + " Costo: " + COSTHOUR);
             }
             //DIAS.
             if (Cadena.Contains("DIAS $"))
@@ -2184,10 +2184,10 @@ namespace AlriMex
             Program.dcontratos = nuevoPath;
             // The chosen folder is kept in a file under AppData. A write failure is ignored, and
             // the folder then holds only for this session.
-            String tempDir = Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData), "OS_Dcontratos.txt");
+            String path = Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData), "OS_Dcontratos.txt");
             try
             {
-                StreamWriter sw = new StreamWriter(tempDir);
+                StreamWriter sw = new StreamWriter(path);
                 sw.Write(nuevoPath);
                 sw.Close();
             }

@@ -595,9 +595,9 @@ namespace AlriMex
 
             try
             {
-                StreamWriter Lector = new StreamWriter(path);
-                Lector.WriteLine(t);
-                Lector.Close();
+                StreamWriter Escritor = new StreamWriter(path);
+                Escritor.WriteLine(t);
+                Escritor.Close();
             }
             catch
             {
@@ -609,9 +609,9 @@ namespace AlriMex
 
             try
             {
-                StreamWriter Lector = new StreamWriter(path);
-                Lector.WriteLine(cadenaterminales);
-                Lector.Close();
+                StreamWriter Escritor = new StreamWriter(path);
+                Escritor.WriteLine(cadenaterminales);
+                Escritor.Close();
             }
             catch
             {
