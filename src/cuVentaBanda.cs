@@ -73,9 +73,9 @@ namespace AlriMex
                     Mes.Text = Program.cpIntegraEMV.chkCc_ExpMonth();
                     Anio.Text = Program.cpIntegraEMV.chkCc_ExpYear();
 
-                    // The same fixed user id is sent on every read to fetch the merchant.
-                    string Id_User = "11";
-                    string merchant = Program.cpIntegraEMV.dbgGetMerchantBanda(Id_User);
+                    // The same fixed channel is sent on every read to fetch the merchant.
+                    string canal = "11";
+                    string merchant = Program.cpIntegraEMV.dbgGetMerchantBanda(canal);
 
                     // When the merchant pop-up is hidden, the merchant goes to the voucher box,
                     // and txtMerchant keeps whatever was typed there.

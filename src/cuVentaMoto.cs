@@ -214,8 +214,7 @@ namespace AlriMex
 		{
 			if (Program.cpIntegraEMV.chkPp_Printer() == "1")
 			{
-				string text = TxtVoucher.Text;
-				Program.cpIntegraEMV.dbgPrintVoucher(text);
+				Program.cpIntegraEMV.dbgPrintVoucher(TxtVoucher.Text);
 			}
 			else if (VCliente != "")
 			{
@@ -241,7 +240,7 @@ namespace AlriMex
 
 		private bool validaMoto(string operativa)
 		{
-			bool result = false;
+			bool validacion = false;
 			switch (operativa)
 			{
 			case "Venta Moto":
@@ -250,29 +249,29 @@ namespace AlriMex
 					if (txtCavv.Text == "" || txtEci.Text == "" || txtXid.Text == "")
 					{
 						MessageBox.Show("Ingrese la información solicitada para el cobro con 3DS", "Centro de Pagos");
-						result = false;
+						validacion = false;
 						break;
 					}
 				}
 				if (txtRef.Text != "" && txtOperType.Text != "" && txtAmount.Text != "" && txtCurrency.Text != "" && txtName.Text != "" && txtNumber.Text != "" && txtExpMon.Text != "" && txtExpYear.Text != "" && txtCvv.Text != "")
 				{
-					result = true;
+					validacion = true;
 					break;
 				}
 				MessageBox.Show("Ingrese la información solicitada");
-				result = false;
+				validacion = false;
 				break;
 			case "Checkin Moto":
 				if (txtRef.Text != "" && txtOperType.Text != "" && txtAmount.Text != "" && txtCurrency.Text != "" && txtName.Text != "" && txtNumber.Text != "" && txtExpMon.Text != "" && txtExpYear.Text != "" && txtCvv.Text != "" && txtRoom.Text != "")
 				{
-					result = true;
+					validacion = true;
 					break;
 				}
 				MessageBox.Show("Ingrese la información solicitada");
-				result = false;
+				validacion = false;
 				break;
 			}
-			return result;
+			return validacion;
 		}
 
 		private void cbType_SelectedIndexChanged(object sender, EventArgs e)
@@ -321,7 +320,7 @@ namespace AlriMex
 
 		private void txtNumber_Leave(object sender, EventArgs e)
 		{
-			if (!(txtNumber.Text != ""))
+			if (txtNumber.Text == "")
 			{
 				return;
 			}
@@ -345,8 +344,8 @@ namespace AlriMex
 				cbType.SelectedIndex = 0;
 			}
 
-            string ptype = "12";
-			txtMerchant.Text = Program.cpIntegraEMV.dbgGetMerchantMoto(txtNumber.Text, ptype);
+            string canal = "12";
+			txtMerchant.Text = Program.cpIntegraEMV.dbgGetMerchantMoto(txtNumber.Text, canal);
         }
 
 		private void txtNumber2_Click(object sender, EventArgs e)

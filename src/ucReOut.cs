@@ -91,8 +91,7 @@ namespace AlriMex
             // Otherwise it is shown on screen.
             if (Program.cpIntegraEMV.chkPp_Printer() == "1")
 			{
-				string strHex = this.txtVoucher.Text;
-                Program.cpIntegraEMV.dbgPrintVoucher(strHex);
+				Program.cpIntegraEMV.dbgPrintVoucher(this.txtVoucher.Text);
 			}
 			else
 			{

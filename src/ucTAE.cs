@@ -127,10 +127,9 @@ namespace AlriMex
             TAMes.Text = "";
             TAAnio.Text = "";
 
-            string URLTest = Program.Url;
-            // The service URL is set again on every read, so a change to Program.Url applies
+                        // The service URL is set again on every read, so a change to Program.Url applies
             // without reopening the screen.
-            Program.Servicios.dbgSetUrl(URLTest);
+            Program.Servicios.dbgSetUrl(Program.Url);
 
             // Product ids are fetched before the reader runs, so they are ready for ejecutaTAEB
             // when Cobrar is pressed.
@@ -457,7 +456,7 @@ namespace AlriMex
         {
             int i = 1;
             string StrProducto = "";
-            string ProductName = "";
+            string StrProveedor = "";
             
             string ProductoXML = "";
 
@@ -474,14 +473,14 @@ namespace AlriMex
                  Tools.getDataXML("producto" + i.ToString(), ProductoXML)
                  );
 
-                ProductName = Tools.getDataXML(
+                StrProveedor = Tools.getDataXML(
                     "desc_proveedor",
                     Tools.getDataXML("producto" + i.ToString(), ProductoXML)
                     );
 
                 // Each entry reads as description, separator, supplier name, for example "Recarga
                 // 100   ---   ProveedorX".
-                cbxProducto.Items.Add(StrProducto + "   ---   " + ProductName);
+                cbxProducto.Items.Add(StrProducto + "   ---   " + StrProveedor);
                 i++;
             }
 
