@@ -13,7 +13,7 @@ using static AlriMex.Tests.Datos;
 namespace AlriMex.Tests
 {
     /// <summary>
-    /// The buttons of issue 7: MOTO sale (tab 9), cancellation behind a password (tab 10), openings,
+    /// The buttons of the MOTO sale (tab 9), cancellation behind a password (tab 10), openings,
     /// the invoice forms and the check-in look-up of the check-out tab.
     /// Steps that open a dialog from inside an answered dialog run through BeginInvoke, after the
     /// answering timer tick has returned, so that the nested dialog is answered too.
@@ -28,7 +28,7 @@ namespace AlriMex.Tests
         public BotonesTests(Entorno e) { this.e = e; }
 
         [Fact]
-        public void J10_MotoSale_CardTypeFromNumber_MovementTypeFromOption_SaleInvoiced()
+        public void MotoSale_CardTypeFromNumber_MovementTypeFromOption_SaleInvoiced()
         {
             string contrato = Contrato();
             Ui.Run(() =>
@@ -74,7 +74,7 @@ namespace AlriMex.Tests
         }
 
         [Fact]
-        public void J11_CancellationBehindPassword_ByCardTerminalAndByWirelessTerminal_Type6WithoutContract()
+        public void CancellationBehindPassword_ByCardTerminalAndByWirelessTerminal_Type6WithoutContract()
         {
             File.WriteAllText(Path.Combine(AppData, "OS_inalambricas.txt"), "TI0001");
             Ui.Run(() =>
@@ -105,7 +105,7 @@ namespace AlriMex.Tests
                     Assert.Equal(new[] { "TI0001", "6", ci[0], ci[1], "200.00" },
                         new[] { S(sol, "SER_TER"), S(sol, "TIP_MOV"), S(sol, "NUM_OPE_ORI"), S(sol, "NUM_AUT_ORI"), S(sol, "IMP") });
                     string ope = S(sol["resultado"], "num_operacion");
-                    // issue 9 item 5: the result lands on tab 10's own display, not on the check-out tab's
+                    // the result lands on tab 10's own display, not on the check-out tab's
                     Assert.StartsWith("Aprobado\r\nNOperacion = " + ope, Ui.Texto(p, "txtDisplayCAT"));
                     Assert.Equal("", Ui.Texto(p, "txtDisplay2"));
                     m = Estado(e, "movimientos").Single(x => S(x, "NUM_OPE") == ope);
@@ -141,7 +141,7 @@ namespace AlriMex.Tests
         }
 
         [Fact]
-        public void J13_Opening_TwoCheckInsReachItsTotal_ContractPromptFinishesIt_NoExitWhileOpen_IdCopied()
+        public void Opening_TwoCheckInsReachItsTotal_ContractPromptFinishesIt_NoExitWhileOpen_IdCopied()
         {
             string contrato = Contrato();
             Ui.Run(() =>
@@ -194,7 +194,7 @@ namespace AlriMex.Tests
         }
 
         [Fact]
-        public void J13_TestMode_SamplePaymentJoinsAnOpening_CancelledOnlyWithAReason()
+        public void TestMode_SamplePaymentJoinsAnOpening_CancelledOnlyWithAReason()
         {
             string modo = Path.Combine(AppData, "OS_ModoPruebas.txt");
             File.WriteAllText(modo, "1");
@@ -246,7 +246,7 @@ namespace AlriMex.Tests
         }
 
         [Fact]
-        public void J14_RentalInvoiceOfAnOpening_FromTheContractPdfWithItsId_RfcLookedUp_PdfAndXmlDownloaded()
+        public void RentalInvoiceOfAnOpening_FromTheContractPdfWithItsId_RfcLookedUp_PdfAndXmlDownloaded()
         {
             string contrato = Contrato(), descargas = Path.Combine(e.Carpeta, "descargas-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(descargas);
@@ -310,7 +310,7 @@ namespace AlriMex.Tests
         }
 
         [Fact]
-        public void J14_SaleLeftWithoutInvoice_BackToInvoicing_ThenOmittedWithAReasonOnlyAfterTheCountdown()
+        public void SaleLeftWithoutInvoice_BackToInvoicing_ThenOmittedWithAReasonOnlyAfterTheCountdown()
         {
             string contrato = Contrato();
             bool omitibleAlAbrir = true;
@@ -355,7 +355,7 @@ namespace AlriMex.Tests
         }
 
         [Fact]
-        public void J14_TestMode_CompanyChanged_ThenOlderInvoiceAndAdvanceForIt_RfcLookUps_Downloads()
+        public void TestMode_CompanyChanged_ThenOlderInvoiceAndAdvanceForIt_RfcLookUps_Downloads()
         {
             string modo = Path.Combine(AppData, "OS_ModoPruebas.txt"), contrato = Contrato();
             string descargas = Path.Combine(e.Carpeta, "descargas-" + Guid.NewGuid().ToString("N"));
@@ -463,7 +463,7 @@ namespace AlriMex.Tests
         }
 
         [Fact]
-        public void J17_CheckInLookedUpByOperation_ContractIntoCheckOutTab_HtmlShown_UnknownOperationRefused()
+        public void CheckInLookedUpByOperation_ContractIntoCheckOutTab_HtmlShown_UnknownOperationRefused()
         {
             string contrato = Contrato();
             Ui.Run(() =>

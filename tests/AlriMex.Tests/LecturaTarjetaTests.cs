@@ -25,7 +25,7 @@ namespace AlriMex.Tests
         public LecturaTarjetaTests(Entorno e) { this.e = e; }
 
         [Fact]
-        public void J2_CheckInRead_CancelThenApproved_VoucherPrintedType1Recorded()
+        public void CheckInRead_CancelThenApproved_VoucherPrintedType1Recorded()
         {
             string contrato = Contrato(), reserva = "RES" + contrato.Substring(1);
             e.Tarjeta(Visa + "|JUAN PEREZ|12|30");
@@ -66,7 +66,7 @@ namespace AlriMex.Tests
         }
 
         [Fact]
-        public void J5_SalePrepaymentDepositPaymentChange_RecordTypes5_4_7_8_SaleInvoiced()
+        public void SalePrepaymentDepositPaymentChange_RecordTypes5_4_7_8_SaleInvoiced()
         {
             string contrato = Contrato();
             Ui.Run(() =>
@@ -120,7 +120,7 @@ namespace AlriMex.Tests
                     Assert.Equal("N", (string)fac["ES_CLO_TXT"]);
                     Assert.Equal("850.00", (string)fac["IMP_TXT"]);
                     Assert.DoesNotContain(Estado(e, "facturas"), x => ops.Where(o => o.Key != "5").Any(o => (string)x["NUM_OPE"] == o.Value));
-                    // issue 9 item 4: the CVV of tab 4 is the one saved and sent (tab 1's box is empty)
+                    // the CVV of tab 4 is the one saved and sent (tab 1's box is empty)
                     Assert.Equal("", Ui.Texto(p, "txtCvvAmex"));
                     Assert.Equal("123", Ui.Campo<string>(p, "cvvAmex"));
                     Assert.Contains("<cvvAmex>****</cvvAmex>", Ui.Campo<string>(p, "XML"));
@@ -130,7 +130,7 @@ namespace AlriMex.Tests
         }
 
         [Fact]
-        public void J9_MotoCheckInTypedCard_CardTypeAndMerchantFromNumber_Type1Recorded()
+        public void MotoCheckInTypedCard_CardTypeAndMerchantFromNumber_Type1Recorded()
         {
             string contrato = Contrato();
             Ui.Run(() =>
@@ -173,7 +173,7 @@ namespace AlriMex.Tests
         }
 
         [Fact]
-        public void J15_Configuration_LibraryValuesTimeOutTerminalInfoContractsFolder()
+        public void Configuration_LibraryValuesTimeOutTerminalInfoContractsFolder()
         {
             string carpeta = Path.Combine(Path.GetTempPath(), "contratos-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(carpeta);
@@ -215,7 +215,7 @@ namespace AlriMex.Tests
         }
 
         [Fact]
-        public void J16_ApprovalAuthorisationOnClipboard_ClearEmptiesPaymentFieldsOnly()
+        public void ApprovalAuthorisationOnClipboard_ClearEmptiesPaymentFieldsOnly()
         {
             e.Tarjeta(Visa + "|JUAN PEREZ|12|30");
             Ui.Run(() =>
@@ -226,7 +226,7 @@ namespace AlriMex.Tests
                     ContratosHoy(e);
                     Ui.Pestana(p, "tabPage1");
                     Ui.Escribe(p, "IMP", "700.00");
-                    Ui.Escribe(p, "REF", "RES-J16");
+                    Ui.Escribe(p, "REF", "RES-CLN");
                     Ui.Confirma(d);
                     Ui.Clic(p, "BTN_LEE");
                     Ui.Clic(p, "BTN_COB");
@@ -271,7 +271,7 @@ namespace AlriMex.Tests
                         (Visa, Visa, "Sólo puede realizar depósitos en garantía con tarjetas de débito."),
                         (Debito, Debito, "¿El N° de tarjeta es correcto?"),
                     };
-                    // issue 9 item 2: a "No" to the card-number question stops the deposit
+                    // a "No" to the card-number question stops the deposit
                     d.Responde("¿El N° de tarjeta es correcto?", DialogResult.No);
                     foreach (var (numero, confirmacion, mensaje) in casos)
                     {
@@ -287,7 +287,7 @@ namespace AlriMex.Tests
                     Assert.DoesNotContain("Confirmación", d.Ventanas);
                     Assert.Equal(antes, Program.cpIntegraEMV.getRspOperationNumber());
 
-                    // issue 9 item 3: a failed read shows the description as DescError and the code as CodError
+                    // a failed read shows the description as DescError and the code as CodError
                     Ui.Campo<RadioButton>(p, "CLO").Checked = true;
                     e.Tarjeta(null);
                     Ui.Confirma(d);

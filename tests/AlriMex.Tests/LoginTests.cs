@@ -13,7 +13,7 @@ namespace AlriMex.Tests
         public LoginTests(Entorno e) { }
 
         [Fact]
-        public void J1_WrongPasswordShowsBackOfficeMessage_RightOneOpensMainWindow_ThenOfflineFromSavedData()
+        public void WrongPasswordShowsBackOfficeMessage_RightOneOpensMainWindow_ThenOfflineFromSavedData()
         {
             Ui.Run(() =>
             {

@@ -20,7 +20,7 @@ namespace AlriMex.Tests
         public OperacionesTests(Entorno e) { this.e = e; }
 
         [Fact]
-        public void J3_CheckOutRecordsType3_ForcesRentalInvoiceFromContractPdf_ThenRefundsTheContractDeposit()
+        public void CheckOutRecordsType3_ForcesRentalInvoiceFromContractPdf_ThenRefundsTheContractDeposit()
         {
             Ui.Run(() =>
             {
@@ -72,7 +72,7 @@ namespace AlriMex.Tests
         }
 
         [Fact]
-        public void J4_ReauthorisationRecordsType2_AfterRefusingABadContract()
+        public void ReauthorisationRecordsType2_AfterRefusingABadContract()
         {
             Ui.Run(() =>
             {
@@ -111,7 +111,7 @@ namespace AlriMex.Tests
         }
 
         [Fact]
-        public void J6_DepositRefundRecordsType6AndClosingInvoice_RefusedForAnOperationThatIsNoDeposit()
+        public void DepositRefundRecordsType6AndClosingInvoice_RefusedForAnOperationThatIsNoDeposit()
         {
             Ui.Run(() =>
             {
@@ -154,7 +154,7 @@ namespace AlriMex.Tests
         }
 
         [Fact]
-        public void J7_ReprintShowsAndPrintsTheStoredVoucher_UnknownOperationDenied()
+        public void ReprintShowsAndPrintsTheStoredVoucher_UnknownOperationDenied()
         {
             Ui.Run(() =>
             {
@@ -184,14 +184,14 @@ namespace AlriMex.Tests
         }
 
         [Fact]
-        public void J8_QueryFillsTheGridWithTheDaysOperationsOfAReference_NoneGivesAMessage()
+        public void QueryFillsTheGridWithTheDaysOperationsOfAReference_NoneGivesAMessage()
         {
             Ui.Run(() =>
             {
                 using (var d = new Dialogos())
                 {
                     var p = Ui.Entrar(d);
-                    string referencia = "J8-" + Guid.NewGuid().ToString("N").Substring(0, 6);
+                    string referencia = "CN-" + Guid.NewGuid().ToString("N").Substring(0, 6);
                     string[] ci = CheckIn(e, p, d, "750.00", referencia);
                     Ui.Pestana(p, "tabPage7");
                     Ui.Escribe(p, "REF_4", referencia);
@@ -214,7 +214,7 @@ namespace AlriMex.Tests
         }
 
         [Fact]
-        public void J12_WirelessTerminalsAddedAndRemoved_DepositRefundAndCheckOutThroughThem()
+        public void WirelessTerminalsAddedAndRemoved_DepositRefundAndCheckOutThroughThem()
         {
             string archivo = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "OS_inalambricas.txt");
             File.Delete(archivo);

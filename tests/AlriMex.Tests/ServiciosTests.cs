@@ -10,7 +10,7 @@ using Xunit;
 
 namespace AlriMex.Tests
 {
-    /// <summary>The five user controls on the main window's «Servicios» page (jobs J18–J22).</summary>
+    /// <summary>The five user controls on the main window's «Servicios» page.</summary>
     [Collection("programa")]
     public class ServiciosTests
     {
@@ -20,7 +20,7 @@ namespace AlriMex.Tests
         public ServiciosTests(Entorno e) { this.e = e; }
 
         [Fact]
-        public void J18_AirtimeByCardSellsTheProductPickedOnTheTerminalWithThePhoneAsReference_ThenByCash()
+        public void AirtimeByCardSellsTheProductPickedOnTheTerminalWithThePhoneAsReference_ThenByCash()
         {
             Ui.Run(() =>
             {
@@ -72,7 +72,7 @@ namespace AlriMex.Tests
         }
 
         [Fact]
-        public void J19_PrepaidActivationApproved_NoCardShowsTheReaderError_RechargeByPersonalIdIsSent()
+        public void PrepaidActivationApproved_NoCardShowsTheReaderError_RechargeByPersonalIdIsSent()
         {
             Ui.Run(() =>
             {
@@ -134,7 +134,7 @@ namespace AlriMex.Tests
         }
 
         [Fact]
-        public void J20_CardPresentSaleSignedAndMailed_CheckInAndConsumption_ReadButtonBackAfterMissingData()
+        public void CardPresentSaleSignedAndMailed_CheckInAndConsumption_ReadButtonBackAfterMissingData()
         {
             Ui.Run(() =>
             {
@@ -178,7 +178,7 @@ namespace AlriMex.Tests
         }
 
         [Fact]
-        public void J21_MotoSaleWithALuhnFailingCardDenied_MotoCheckInApproved()
+        public void MotoSaleWithALuhnFailingCardDenied_MotoCheckInApproved()
         {
             Ui.Run(() =>
             {
@@ -212,7 +212,7 @@ namespace AlriMex.Tests
         }
 
         [Fact]
-        public void J22_ReauthorisationCheckOutCancellationRefundReprintAndQuery_OnOneEarlierMotoCheckIn()
+        public void ReauthorisationCheckOutCancellationRefundReprintAndQuery_OnOneEarlierMotoCheckIn()
         {
             Ui.Run(() =>
             {
@@ -220,7 +220,7 @@ namespace AlriMex.Tests
                 using (var d = new Dialogos())
                 {
                     var p = Ui.Entrar(d);
-                    string referencia = "J22-" + DateTime.Now.Ticks;
+                    string referencia = "REF-" + DateTime.Now.Ticks;
                     var moto = Pagina<cuVentaMoto>(p, "Checkin Moto");
                     moto.txtRoom.Text = "305";
                     Ui.Escribe(moto, "txtRef", referencia);
