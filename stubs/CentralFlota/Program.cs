@@ -107,7 +107,7 @@ namespace CentralFlota
                 JObject r;
                 lock (candado)
                 {
-                    r = Despachar(nombre, f, ctx);
+                    r = Despachar(nombre, f);
                 }
                 Console.WriteLine(DateTime.Now.ToString("HH:mm:ss") + " " + nombre + " -> " + (r["estado"] ?? r["state"]));
                 Escribir(ctx, 200, "application/json; charset=utf-8", new UTF8Encoding(false).GetBytes(r.ToString(Formatting.None)));
@@ -178,7 +178,7 @@ namespace CentralFlota
             return -1;
         }
 
-        JObject Despachar(string nombre, Dictionary<string, string> f, HttpListenerContext ctx)
+        JObject Despachar(string nombre, Dictionary<string, string> f)
         {
             switch (nombre)
             {
@@ -205,7 +205,7 @@ namespace CentralFlota
                 case "API_PCP_TIP_TAR": return TipoTarjeta(f);
                 case "API_PCP_VAL_DEV_DG": return ValidaDevolucion(f);
                 case "API_PCP_LOT_DEV_SQL": return LoteDevolucion(f);
-                case "genera_documentos.php": return GeneraDocumentos(f, ctx);
+                case "genera_documentos.php": return GeneraDocumentos(f);
             }
             return Resp(404, "El servicio " + nombre + " no existe.");
         }
@@ -647,7 +647,7 @@ namespace CentralFlota
         // ---------------------------------------------------------------- documents
 
         /// <summary>genera_documentos.php: writes the PDF and XML of the invoice whose response it is sent.</summary>
-        JObject GeneraDocumentos(Dictionary<string, string> f, HttpListenerContext ctx)
+        JObject GeneraDocumentos(Dictionary<string, string> f)
         {
             JObject p;
             try { p = JsonConvert.DeserializeObject<JObject>(C(f, "parametros"), SinFechas); }
@@ -860,7 +860,7 @@ namespace CentralFlota
             return r;
         }
 
-        // ---------------------------------------------------------------- new calls (card type, deposit refunds)
+        // ---------------------------------------------------------------- the main window's own calls (card type, deposit refunds)
 
         /// <summary>API_PCP_TIP_TAR: the type of the longest matching card-number prefix; none -> CREDIT.</summary>
         JObject TipoTarjeta(Dictionary<string, string> f)
