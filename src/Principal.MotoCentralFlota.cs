@@ -558,7 +558,7 @@ namespace AlriMex
                             VComercio = Program.cpIntegraEMV.getRspVoucherComercio();
                             VCliente = Program.cpIntegraEMV.getRspVoucherCliente() + Program.cpIntegraEMV.getRspFeTxLeyenda();
                         }
-                            imprVoucher7();
+                            imprVoucher8();
                         // The card number and name are copied to fields before the inputs are
                         // cleared, because they are needed for registration below.
                         numeroTarjeta = NUM_TAR.Text;
@@ -683,7 +683,7 @@ namespace AlriMex
         /// Prints only when the DLL reports a printer ("1"). Otherwise the user is told to note the
         /// operation number so the voucher can be reprinted later.
         /// </summary>
-        private void imprVoucher7()
+        private void imprVoucher8()
         {
             if (Program.cpIntegraEMV.chkPp_Printer() == "1")
             {
@@ -698,7 +698,7 @@ namespace AlriMex
 
         private void BTN_VOU_MOTO_Click(object sender, EventArgs e)
         {
-            imprVoucher7();
+            imprVoucher8();
         }  
 
         /// <summary>
