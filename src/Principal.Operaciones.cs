@@ -703,7 +703,7 @@ namespace AlriMex
                 return;
             }
 
-            // The deposit check must return a non-empty value shaped like "result|contract". Its
+            // The deposit check must return a non-empty value shaped like "id|contract". Its
             // first field becomes the movement id linked to the refund record. The second field is
             // read but never used, so the contract typed on screen is the one recorded.
             string ldp = ValidaDevDepGar(NUM_OPE_3.Text, "", IMP_5.Text);
