@@ -524,7 +524,7 @@ namespace AlriMex
         {
             try
             {
-                FolderBrowserDialog f = new FolderBrowserDialog();
+                using FolderBrowserDialog f = new FolderBrowserDialog();
                 f.Description = "Seleccione el directorio de descarga";
                 var r = f.ShowDialog(this);
                 string dir_descarga = "";
@@ -550,7 +550,7 @@ namespace AlriMex
         {
             try
             {
-                FolderBrowserDialog f = new FolderBrowserDialog();
+                using FolderBrowserDialog f = new FolderBrowserDialog();
                 f.Description = "Seleccione el directorio de descarga";
                 var r = f.ShowDialog(this);
                 string dir_descarga = "";

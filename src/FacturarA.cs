@@ -437,7 +437,7 @@ namespace AlriMex
         {
             try
             {
-                FolderBrowserDialog destino = new FolderBrowserDialog();
+                using FolderBrowserDialog destino = new FolderBrowserDialog();
                 destino.Description = "Seleccione el directorio de descarga";
                 DialogResult resultado = destino.ShowDialog(this);
                 string path = "";
@@ -595,7 +595,7 @@ namespace AlriMex
 
         private void BTN_CAM_EMP_Click(object sender, EventArgs e)
         {
-            CambiarEmpresa frm_CamEmp = new CambiarEmpresa();
+            using CambiarEmpresa frm_CamEmp = new CambiarEmpresa();
             frm_CamEmp.ShowDialog();
 
             // The dialog may change Program's company and branch, so the label is re-read after it

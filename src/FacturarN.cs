@@ -48,7 +48,7 @@ namespace AlriMex
             base.OnFormClosed(e);
             if (!Program.FacturaOK)
             {
-                InformaFactura frmInf = new InformaFactura();
+                using InformaFactura frmInf = new InformaFactura();
                 frmInf.ShowDialog();
             }
         }
@@ -770,7 +770,7 @@ namespace AlriMex
         {
             try
             {
-                FolderBrowserDialog folderBrowserDialog = new FolderBrowserDialog();
+                using FolderBrowserDialog folderBrowserDialog = new FolderBrowserDialog();
                 folderBrowserDialog.Description = "Seleccione el directorio de descarga";
                 DialogResult result = folderBrowserDialog.ShowDialog(this);
                 String folderPath = "";
@@ -1524,7 +1524,7 @@ namespace AlriMex
 
         private void BTN_SEL_PAT_Click(object sender, EventArgs e)
         {
-            FolderBrowserDialog folderBrowserDialog = new FolderBrowserDialog();
+            using FolderBrowserDialog folderBrowserDialog = new FolderBrowserDialog();
             if (folderBrowserDialog.ShowDialog() == DialogResult.OK)
             {
                 if (!string.IsNullOrWhiteSpace(folderBrowserDialog.SelectedPath))
@@ -1616,7 +1616,7 @@ namespace AlriMex
 
         private void BTN_CAM_EMP_Click(object sender, EventArgs e)
         {
-            CambiarEmpresa frm_CamEmp = new CambiarEmpresa();
+            using CambiarEmpresa frm_CamEmp = new CambiarEmpresa();
             frm_CamEmp.ShowDialog();
             // The dialog may change Program.EmpresaNombre and SucursalNombre, so the header is
             // refreshed after it closes.

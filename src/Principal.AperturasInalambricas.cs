@@ -96,7 +96,7 @@ namespace AlriMex
         {
             Program.total_apertura = 0;
 
-            PedirImporteApertura PedImp = new PedirImporteApertura();
+            using PedirImporteApertura PedImp = new PedirImporteApertura();
 
             PedImp.ShowDialog();
 
@@ -134,7 +134,7 @@ namespace AlriMex
         {
             Program.motivo_cancelacion_apertura = "";
 
-            MotivoCancelApertura MtvCnc = new MotivoCancelApertura();
+            using MotivoCancelApertura MtvCnc = new MotivoCancelApertura();
 
             MtvCnc.ShowDialog();
 
@@ -291,7 +291,7 @@ namespace AlriMex
                         Program.num_operacion = "";
                         Program.ValidaDepositoGarantiaEnFact = false;
 
-                        FacturarN sFactura = new FacturarN();
+                        using FacturarN sFactura = new FacturarN();
                         sFactura.ShowDialog();
                     }
                     #region Limpieza
@@ -549,7 +549,7 @@ namespace AlriMex
         {
             Program.serie_inalambrica = "";
 
-            IngresarTerminal AdmTer = new IngresarTerminal();
+            using IngresarTerminal AdmTer = new IngresarTerminal();
 
             AdmTer.ShowDialog();
 
@@ -628,7 +628,7 @@ namespace AlriMex
 
         private void TST_HUM_Click(object sender, EventArgs e)
         {
-            EsperarTerminal p = new EsperarTerminal();
+            using EsperarTerminal p = new EsperarTerminal();
             p.ShowDialog();
         }
 
@@ -718,7 +718,7 @@ namespace AlriMex
                             Program.fe_importe = IMP_4.Text;
                             Program.num_operacion = o2["num_operacion"].ToString();
                             Program.ValidaDepositoGarantiaEnFact = false;
-                            FacturarN sFactura = new FacturarN();
+                            using FacturarN sFactura = new FacturarN();
                             sFactura.ShowDialog();
                         }
 
@@ -761,7 +761,7 @@ namespace AlriMex
             { 
                 // With several terminals, the selection dialog sets Program.serie_inalambrica;
                 // leaving it empty skips the charge.
-                SeleccionaInalambrica frmInal = new SeleccionaInalambrica();
+                using SeleccionaInalambrica frmInal = new SeleccionaInalambrica();
                 frmInal.ShowDialog();
             }
 
@@ -810,7 +810,7 @@ namespace AlriMex
                             // terminal after the wait is stopped.
                             while (Program.operacion_terminada == false)
                             {
-                                EsperarTerminal p = new EsperarTerminal();
+                                using EsperarTerminal p = new EsperarTerminal();
                                 p.ShowDialog();
 
                                 if (Program.operacion_terminada == false)

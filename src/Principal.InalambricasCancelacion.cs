@@ -85,7 +85,7 @@ public partial class Principal : Form
 						Program.fe_importe = "0";
 						Program.num_operacion = jObject["num_operacion"].ToString();
 						Program.ValidaDepositoGarantiaEnFact = false;
-						FacturarN facturarN = new FacturarN();
+						using FacturarN facturarN = new FacturarN();
 						facturarN.ShowDialog();
 					}
 					if (Program.id_lote_dev_aut > 0)
@@ -159,7 +159,7 @@ public partial class Principal : Form
 							Program.fe_importe = "0";
 							Program.num_operacion = jObject["num_operacion"].ToString();
 							Program.ValidaDepositoGarantiaEnFact = false;
-							FacturarN facturarN = new FacturarN();
+							using FacturarN facturarN = new FacturarN();
 							facturarN.ShowDialog();
 						}
 					}

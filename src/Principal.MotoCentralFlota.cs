@@ -809,7 +809,7 @@ namespace AlriMex
                                 Program.fe_importe = MOTO_IMP2.Text;
                                 Program.num_operacion = Program.cpIntegraEMV.getRspOperationNumber();
                                 Program.ValidaDepositoGarantiaEnFact = false;
-                                FacturarN fncfac = new FacturarN();
+                                using FacturarN fncfac = new FacturarN();
                                 fncfac.ShowDialog();
                             }
                             EMP_SUC_NAME.Text = Program.EmpresaNombre + " (" + Program.SucursalNombre + ")";
@@ -1032,7 +1032,7 @@ namespace AlriMex
                 string html = ConsultaCheckIn(NUM_OPE.Text);
                 if (html != "")
                 {
-                    frmXML frmHtml = new frmXML();
+                    using frmXML frmHtml = new frmXML();
                     frmHtml.TxtXML.Text = html;
                     frmHtml.ShowDialog();
                 }
@@ -1273,7 +1273,7 @@ namespace AlriMex
         private void BTN_FAC_Click(object sender, EventArgs e)
         {
             Program.h_tipo = "C";
-            Facturar Fac = new Facturar();
+            using Facturar Fac = new Facturar();
             Fac.ShowDialog();
         }
 
@@ -1295,7 +1295,7 @@ namespace AlriMex
             {
                 Program.h_tipo = "C";
             }
-                Facturar Fac = new Facturar();
+                using Facturar Fac = new Facturar();
             Fac.ShowDialog();
         }
 
@@ -1305,14 +1305,14 @@ namespace AlriMex
         private void BTN_ATC_NEW_Click(object sender, EventArgs e)
         {
             Program.CapturaImporte = true;
-            FacturarA frmAtc = new FacturarA();
+            using FacturarA frmAtc = new FacturarA();
             frmAtc.ShowDialog();
             EMP_SUC_NAME.Text = Program.EmpresaNombre + " (" + Program.SucursalNombre + ")";
         }
 
         private void BTN_CAM_EMP_Click(object sender, EventArgs e)
         {
-            CambiarEmpresa frm_CamEmp = new CambiarEmpresa();
+            using CambiarEmpresa frm_CamEmp = new CambiarEmpresa();
             frm_CamEmp.ShowDialog();
             // The dialog may change Program.EmpresaNombre and SucursalNombre, so the header is
             // refreshed after it closes.

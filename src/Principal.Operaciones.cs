@@ -73,7 +73,7 @@ namespace AlriMex
                             Program.fe_importe = "0";
                             Program.num_operacion = Program.cpIntegraEMV.getRspOperationNumber();
                             Program.ValidaDepositoGarantiaEnFact = false;
-                            FacturarN fncfac = new FacturarN();
+                            using FacturarN fncfac = new FacturarN();
                             fncfac.ShowDialog();
                         }
                         // Automatic refunds run only after the invoicing loop has finished, and
@@ -585,7 +585,7 @@ namespace AlriMex
                         Program.fe_importe = IMP_4.Text;
                         Program.num_operacion = Program.cpIntegraEMV.getRspOperationNumber();
                         Program.ValidaDepositoGarantiaEnFact = false;
-                        FacturarN fncfac = new FacturarN();
+                        using FacturarN fncfac = new FacturarN();
                         fncfac.ShowDialog();
                     }
                     EMP_SUC_NAME.Text = Program.EmpresaNombre + " (" + Program.SucursalNombre + ")";
@@ -783,7 +783,7 @@ namespace AlriMex
                             Program.fe_importe = "0";
                             Program.num_operacion = Program.cpIntegraEMV.getRspOperationNumber();
                             Program.ValidaDepositoGarantiaEnFact = false;
-                            FacturarN fncfac = new FacturarN();
+                            using FacturarN fncfac = new FacturarN();
                             fncfac.ShowDialog();
                         }
                     }

@@ -485,7 +485,7 @@ namespace AlriMex
             Program.OperacionConf = operacion;
             Program.ImporteConf = importe;
             Program.ConfirmaOK = false;
-            Confirmación frmConf = new Confirmación();
+            using Confirmación frmConf = new Confirmación();
             frmConf.ShowDialog();
             return Program.ConfirmaOK;
         }
